@@ -1,0 +1,43 @@
+namespace JalviVan
+{
+    /// <summary>
+    /// checkBox1 to checkBox4, no button3, and the fewest Value texts of the cfg structs.
+    /// </summary>
+    public struct cfg_ICOAnimForm
+    {
+        public string checkBox1;
+        public string toolStripButton1;
+        public string toolStripButton2;
+        public string toolStripButton3;
+        public string toolStripButton4;
+        public string checkBox3;
+        public string checkBox2;
+        public string checkBox4;
+        public string label8;
+        public string label4;
+        public string button2;
+        public string button1;
+        public string Text;
+        /// <summary>
+        /// Eighteen Value texts, Value1 to Value18.
+        /// </summary>
+        public string Value1;
+        public string Value2;
+        public string Value3;
+        public string Value4;
+        public string Value5;
+        public string Value6;
+        public string Value7;
+        public string Value8;
+        public string Value9;
+        public string Value10;
+        public string Value11;
+        public string Value12;
+        public string Value13;
+        public string Value14;
+        public string Value15;
+        public string Value16;
+        public string Value17;
+        public string Value18;
+    }
+}
