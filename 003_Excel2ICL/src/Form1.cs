@@ -10,6 +10,8 @@ using System.Text;
 using Excel2ICL.Language;
 using Excel2ICL.Models;
 using Excel2ICL.Utils;
+using JalviVan;
+using JalviVan.Utils;
 
 namespace Excel2ICL
 {
@@ -40,9 +42,6 @@ namespace Excel2ICL
       public Form1()
       {
          InitializeComponent();
-
-         // EPPlus needs a license context before any package is opened.
-         ExcelPackage.License.SetNonCommercialPersonal("Sample User");
 
          idList = new List<string>();
 
@@ -109,9 +108,9 @@ namespace Excel2ICL
             MessageBox.Show(@"excel no exist");
             return;
          }
-         using (ExcelPackage package = new ExcelPackage(lblExcel.Text))
+         using (ExcelPackage package = new ExcelPackage(new FileInfo(lblExcel.Text)))
          {
-            ExcelWorksheet worksheet = package.Workbook.Worksheets[0];
+            ExcelWorksheet worksheet = package.Workbook.Worksheets[1];
 
             int height = 1;
             int num = 0;
@@ -182,8 +181,8 @@ namespace Excel2ICL
                      font = new Font(worksheet.Cells[row, column].Style.Font.Name, (float)worksheet.Cells[row, column].Style.Font.Size, FontStyle.Bold);
                   }
                   cellItem.font = font;
-                  cellItem.color = worksheet.Cells[row, column].Style.Font.Color.LookupColor();
-                  cellItem.backgroundColor = worksheet.Cells[row, column].Style.Fill.BackgroundColor.LookupColor();
+                  cellItem.color = argb(worksheet.Cells[row, column].Style.Font.Color);
+                  cellItem.backgroundColor = argb(worksheet.Cells[row, column].Style.Fill.BackgroundColor);
                   // Any alignment other than Right or Center, including General, is treated as
                   // Left.
                   if (worksheet.Cells[row, column].Style.HorizontalAlignment == ExcelHorizontalAlignment.Right)
@@ -322,11 +321,19 @@ namespace Excel2ICL
          };
             th.Start(op);
       }
+      /// <summary>
+      /// The colour as "#AARRGGBB", or "" where the cell sets none.
+      /// </summary>
+      private static string argb(ExcelColor color)
+      {
+         return string.IsNullOrEmpty(color.Rgb) ? "" : "#" + color.Rgb;
+      }
+
       public void messageDeal(object o)
       {
          MyMessage msg = (o as MyMessage);
          if (msg == null) return;
-         if (msg.MsgType == MsgType.progress)
+         if (msg.MsgType == MsgType.Progress)
          {
             // The ProgressBar keeps its default 0 to 100 range, and a value outside it throws.
             progressBar.Value = int.Parse(msg.Msg.ToString());

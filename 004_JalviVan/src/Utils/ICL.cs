@@ -1,3 +1,4 @@
+using Excel2ICL.Models;
 using JalviVan.Models;
 using System;
 using System.Collections.Generic;
@@ -41,6 +42,7 @@ namespace JalviVan.Utils
 
         public void run(object context)
         {
+            oper = context as AsyncOperation;
             FileInfo fileInfo = new FileInfo(savePath);
             // The library number is taken from the leading digits of the output file name, so
             // "12abc.icl" gives 12; a name with no leading digits gives -1.
@@ -170,6 +172,7 @@ namespace JalviVan.Utils
                     buffer[9] = qByte4[3];
                     data.AddRange(buffer);
                 }
+                post(MsgType.Progress, (i + 1) * 100 / (maxId + 1));
             }
 
             List<byte> headBuffer = new List<byte>();
@@ -196,6 +199,16 @@ namespace JalviVan.Utils
             headBuffer[6] = nextByte[0];
             headBuffer[7] = nextByte[1];
             File.WriteAllBytes(savePath, headBuffer.ToArray());
+            post(MsgType.IclDone, savePath);
+        }
+
+        /// <summary>
+        /// Hands a message to callbackFunc on the thread that created the operation.
+        /// </summary>
+        void post(MsgType type, object msg)
+        {
+            if (oper != null && callbackFunc != null)
+                oper.Post(callbackFunc, new MyMessage(type, msg));
         }
         /// <summary>
         /// Big-endian; higher bytes are dropped when len is too small, so getBytes(0x12345, 2)

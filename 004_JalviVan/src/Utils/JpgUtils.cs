@@ -129,7 +129,7 @@ namespace JalviVan.Utils
                 return start;
             }
             else {
-                return start - 2;
+                return 0;
             }
         }
 

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds every project of the solution, then runs all tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build JalviVan.sln -c Release -nologo -v q
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+export MONO_IOMAP=all
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/bin/Release/net48/Tests.dll -noshadow -parallel none -xml tests/bin/results.xml "$@"
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse("tests/bin/results.xml").getroot().find("assembly")
+print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors'))} failed, {a.get('skipped')} skipped")
+PY
