@@ -48,10 +48,10 @@ namespace JalviVan.Utils
             // "12abc.icl" gives 12; a name with no leading digits gives -1.
             iclId = getId(fileInfo.Name);
             iconDic.Clear();
+            maxId = 0;
             DirectoryInfo directory = new DirectoryInfo(imgPath);
 
-            // Each file's Id must be unique, because Dictionary.Add throws on a duplicate; maxId
-            // is not reset here, so it carries over between runs.
+            // Each file's Id must be unique, because Dictionary.Add throws on a duplicate.
             foreach (FileInfo item in directory.GetFiles())
             {
                 IconItem iconItem = new IconItem(item.FullName);
