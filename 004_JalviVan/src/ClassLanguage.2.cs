@@ -8,11 +8,10 @@ namespace JalviVan
     /// use when the file has no such entry, so a partial or missing language file still leaves
     /// every screen with text.
     /// </summary>
-    public class ClassLanguage
+    public partial class ClassLanguage
     {
         /// <summary>
-        /// Each change_language_* method reads only its own field. Set that field to the live form
-        /// before the call, or the first assignment throws a NullReferenceException.
+        /// Each change_language_* method fills only its own field, the texts that its screen reads.
         /// </summary>
         public FormMain myFormMain;
         public JalviVan.DummyTaskListForm myDummy;

@@ -8,11 +8,9 @@ namespace JalviVan
     /// section named after its form class. When a key is absent it falls back to the Chinese text
     /// given as the third argument, so every caption is still filled.
     /// </summary>
-    public class ClassLanguage {
+    public partial class ClassLanguage {
         /// <summary>
-        /// Each field must point at a live dialog before its matching change_language_ method runs.
-        /// The methods use it with no null check, so an unset field throws NullReferenceException
-        /// on the first assignment.
+        /// Each field holds the texts of one dialog, filled by its matching change_language_ method.
         /// </summary>
         public cfg_DimensionForm mycfg_DimensionForm;
         public cfg_DisDataForm mycfg_DisDataForm;
@@ -28,21 +26,21 @@ namespace JalviVan
             // Control keys carry a trailing space ("checkBox1 "), unlike the "String_N" keys
             // below. That exact text is what gets looked up, so keep the spelling as written or
             // existing language-file entries stop matching.
-            mycfg_DimensionForm.checkBox1.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "checkBox1 ", "全选");
-            mycfg_DimensionForm.toolStripButton1.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton1 ", "上移");
-            mycfg_DimensionForm.toolStripButton2.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton2 ", "下移");
-            mycfg_DimensionForm.toolStripButton3.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton3 ", "删除");
-            mycfg_DimensionForm.toolStripButton4.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton4 ", "刷新--回到选中状态");
-            mycfg_DimensionForm.checkBox3.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "checkBox3 ", "描述指针按顺序增加--");
-            mycfg_DimensionForm.checkBox2.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "checkBox2 ", "变量地址按顺序增加--");
-            mycfg_DimensionForm.button3.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "button3 ", "指定基准");
+            mycfg_DimensionForm.checkBox1 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "checkBox1 ", "全选");
+            mycfg_DimensionForm.toolStripButton1 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton1 ", "上移");
+            mycfg_DimensionForm.toolStripButton2 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton2 ", "下移");
+            mycfg_DimensionForm.toolStripButton3 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton3 ", "删除");
+            mycfg_DimensionForm.toolStripButton4 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "toolStripButton4 ", "刷新--回到选中状态");
+            mycfg_DimensionForm.checkBox3 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "checkBox3 ", "描述指针按顺序增加--");
+            mycfg_DimensionForm.checkBox2 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "checkBox2 ", "变量地址按顺序增加--");
+            mycfg_DimensionForm.button3 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "button3 ", "指定基准");
             // The default spans several lines through "\r\n" pairs, which a Label shows as line
             // breaks. A replacement entry needs its own way of carrying those breaks to keep the
             // numbered steps on separate lines.
-            mycfg_DimensionForm.label8.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
-            mycfg_DimensionForm.label4.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "label4 ", "二维码设置");
-            mycfg_DimensionForm.button2.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "button2 ", "退  出");
-            mycfg_DimensionForm.button1.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "button1 ", "批量修改");
+            mycfg_DimensionForm.label8 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
+            mycfg_DimensionForm.label4 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "label4 ", "二维码设置");
+            mycfg_DimensionForm.button2 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "button2 ", "退  出");
+            mycfg_DimensionForm.button1 = ClassINI.GetIniKeyValue("cfg_DimensionForm", "button1 ", "批量修改");
             // The "Text " key sets the window caption rather than a control.
             mycfg_DimensionForm.Text = ClassINI.GetIniKeyValue("cfg_DimensionForm", "Text ", "二维码批量设置");
 
@@ -111,22 +109,22 @@ namespace JalviVan
         /// </summary>
         public void change_language_cfg_DisDataForm()
         {
-            mycfg_DisDataForm.checkBox1.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox1 ", "全选");
-            mycfg_DisDataForm.toolStripButton1.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton1 ", "上移");
-            mycfg_DisDataForm.toolStripButton2.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton2 ", "下移");
-            mycfg_DisDataForm.toolStripButton3.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton3 ", "删除");
-            mycfg_DisDataForm.toolStripButton4.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton4 ", "刷新--回到选中状态");
+            mycfg_DisDataForm.checkBox1 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox1 ", "全选");
+            mycfg_DisDataForm.toolStripButton1 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton1 ", "上移");
+            mycfg_DisDataForm.toolStripButton2 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton2 ", "下移");
+            mycfg_DisDataForm.toolStripButton3 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton3 ", "删除");
+            mycfg_DisDataForm.toolStripButton4 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "toolStripButton4 ", "刷新--回到选中状态");
             // The caption-to-control mapping differs between dialogs. Here checkBox4 takes the
             // pointer-increment text and checkBox3 the colour text. The QR and icon dialogs give
             // the pointer text to checkBox3. Keys follow control names, so a line copied between
             // methods must be checked against the target form.
-            mycfg_DisDataForm.checkBox4.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox4 ", "描述指针按顺序增加--");
-            mycfg_DisDataForm.checkBox2.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox2 ", "变量地址按顺序增加--");
-            mycfg_DisDataForm.checkBox3.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox3 ", "显示颜色");
-            mycfg_DisDataForm.label8.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
-            mycfg_DisDataForm.label4.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "label4 ", "数据显示");
-            mycfg_DisDataForm.button2.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "button2 ", "退  出");
-            mycfg_DisDataForm.button1.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "button1 ", "批量修改");
+            mycfg_DisDataForm.checkBox4 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox4 ", "描述指针按顺序增加--");
+            mycfg_DisDataForm.checkBox2 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox2 ", "变量地址按顺序增加--");
+            mycfg_DisDataForm.checkBox3 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "checkBox3 ", "显示颜色");
+            mycfg_DisDataForm.label8 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
+            mycfg_DisDataForm.label4 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "label4 ", "数据显示");
+            mycfg_DisDataForm.button2 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "button2 ", "退  出");
+            mycfg_DisDataForm.button1 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "button1 ", "批量修改");
             mycfg_DisDataForm.Text = ClassINI.GetIniKeyValue("cfg_DisDataForm", "Text ", "数据显示量设置");
 
             mycfg_DisDataForm.Value1 = ClassINI.GetIniKeyValue("cfg_DisDataForm", "String_1", "基础属性设置");
@@ -171,18 +169,18 @@ namespace JalviVan
         /// </summary>
         public void change_language_cfg_DisTextForm()
         {
-            mycfg_DisTextForm.checkBox1.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox1 ", "全选");
-            mycfg_DisTextForm.toolStripButton1.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton1 ", "上移");
-            mycfg_DisTextForm.toolStripButton2.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton2 ", "下移");
-            mycfg_DisTextForm.toolStripButton3.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton3 ", "删除");
-            mycfg_DisTextForm.toolStripButton4.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton4 ", "刷新--回到选中状态");
-            mycfg_DisTextForm.checkBox4.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox4 ", "描述指针按顺序增加--");
-            mycfg_DisTextForm.checkBox2.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox2 ", "变量地址按顺序增加--");
-            mycfg_DisTextForm.checkBox3.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox3 ", "显示颜色");
-            mycfg_DisTextForm.label8.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
-            mycfg_DisTextForm.label4.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "label4 ", "数据显示");
-            mycfg_DisTextForm.button2.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "button2 ", "退  出");
-            mycfg_DisTextForm.button1.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "button1 ", "批量修改");
+            mycfg_DisTextForm.checkBox1 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox1 ", "全选");
+            mycfg_DisTextForm.toolStripButton1 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton1 ", "上移");
+            mycfg_DisTextForm.toolStripButton2 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton2 ", "下移");
+            mycfg_DisTextForm.toolStripButton3 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton3 ", "删除");
+            mycfg_DisTextForm.toolStripButton4 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "toolStripButton4 ", "刷新--回到选中状态");
+            mycfg_DisTextForm.checkBox4 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox4 ", "描述指针按顺序增加--");
+            mycfg_DisTextForm.checkBox2 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox2 ", "变量地址按顺序增加--");
+            mycfg_DisTextForm.checkBox3 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "checkBox3 ", "显示颜色");
+            mycfg_DisTextForm.label8 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
+            mycfg_DisTextForm.label4 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "label4 ", "数据显示");
+            mycfg_DisTextForm.button2 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "button2 ", "退  出");
+            mycfg_DisTextForm.button1 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "button1 ", "批量修改");
             mycfg_DisTextForm.Text = ClassINI.GetIniKeyValue("cfg_DisTextForm", "Text ", "数据显示量设置");
 
             mycfg_DisTextForm.Value1 = ClassINI.GetIniKeyValue("cfg_DisTextForm", "String_1", "基础属性设置");
@@ -230,20 +228,20 @@ namespace JalviVan
         /// </summary>
         public void change_language_cfg_ICOAnimForm()
         {
-            mycfg_ICOAnimForm.checkBox1.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox1 ", "全选");
-            mycfg_ICOAnimForm.toolStripButton1.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton1 ", "上移");
-            mycfg_ICOAnimForm.toolStripButton2.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton2 ", "下移");
-            mycfg_ICOAnimForm.toolStripButton3.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton3 ", "删除");
-            mycfg_ICOAnimForm.toolStripButton4.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton4 ", "刷新--回到选中状态");
+            mycfg_ICOAnimForm.checkBox1 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox1 ", "全选");
+            mycfg_ICOAnimForm.toolStripButton1 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton1 ", "上移");
+            mycfg_ICOAnimForm.toolStripButton2 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton2 ", "下移");
+            mycfg_ICOAnimForm.toolStripButton3 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton3 ", "删除");
+            mycfg_ICOAnimForm.toolStripButton4 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "toolStripButton4 ", "刷新--回到选中状态");
             // Here checkBox3 carries the pointer-increment text and checkBox4 the colour text, the
             // reverse of the data and text dialogs.
-            mycfg_ICOAnimForm.checkBox3.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox3 ", "描述指针按顺序增加--");
-            mycfg_ICOAnimForm.checkBox2.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox2 ", "变量地址按顺序增加--");
-            mycfg_ICOAnimForm.checkBox4.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox4 ", "显示颜色");
-            mycfg_ICOAnimForm.label8.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
-            mycfg_ICOAnimForm.label4.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "label4 ", "动画图标");
-            mycfg_ICOAnimForm.button2.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "button2 ", "退  出");
-            mycfg_ICOAnimForm.button1.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "button1 ", "批量修改");
+            mycfg_ICOAnimForm.checkBox3 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox3 ", "描述指针按顺序增加--");
+            mycfg_ICOAnimForm.checkBox2 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox2 ", "变量地址按顺序增加--");
+            mycfg_ICOAnimForm.checkBox4 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "checkBox4 ", "显示颜色");
+            mycfg_ICOAnimForm.label8 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "label8 ", "操作方法：\r\n1、双击列表，可以修改触控按钮名称,按回车键确认修改\r\n2、选中列表时在设计界面上可对应选中，以便用户对应参考\r\n3、点击【批量修改】按钮，使属性栏中打钩选项的属性一致\r\n4、点击上下移动按钮，可改变列表中的顺序，设置时按列表顺序执行");
+            mycfg_ICOAnimForm.label4 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "label4 ", "动画图标");
+            mycfg_ICOAnimForm.button2 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "button2 ", "退  出");
+            mycfg_ICOAnimForm.button1 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "button1 ", "批量修改");
             mycfg_ICOAnimForm.Text = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "Text ", "动画图标批量设置");
 
             mycfg_ICOAnimForm.Value1 = ClassINI.GetIniKeyValue("cfg_ICOAnimForm", "String_1", "基础属性设置");

@@ -9,12 +9,10 @@ namespace JalviVan
 	/// third argument when the key is missing. The section name passed is always the dialog's class
 	/// name, so a translated file needs one section per dialog, named exactly as written here.
 	/// </summary>
-	public class ClassLanguage
+	public partial class ClassLanguage
 	{
 		/// <summary>
-		/// These form references are never created here. The caller must assign the matching field
-		/// before calling its change_language method, because each method dereferences its field on
-		/// every line and a null field throws a NullReferenceException on the first assignment.
+		/// Each field holds the texts of one dialog, filled by its change_language method.
 		/// </summary>
 		public cfg_ICOArtForm mycfg_ICOArtForm;
 		public cfg_ICOBitForm mycfg_ICOBitForm;

@@ -28,7 +28,7 @@ namespace DaltaTo
             if (tDocumentSpace1.currentDocument != null)
             {
                 //退出程序时先询问是否保存已修改的数据
-                DialogResult result = Globel.MessageShow(classlanguage.myFormMain.string_1, classlanguage.myFormMain.string_2, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult result = Globel.MessageShow(classlanguage.myFormMain.Value1, classlanguage.myFormMain.Value2, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 // Yes saves to the current file name and lets the form close, No closes without
                 // saving, and Cancel keeps the form open.
                 if (result == DialogResult.Yes)
@@ -355,7 +355,7 @@ namespace DaltaTo
         private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tDocumentSpace1.tempeditor == null)
-            { Globel.MessageShow(classlanguage.myFormMain.string_3); return; }
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             DrawObject tmp;
             int Cbh = toolStripComboBox1.SelectedIndex;
             switch (Cbh)
@@ -612,7 +612,7 @@ namespace DaltaTo
             if (tDocumentSpace1.IsOpenprj)
                 tDocumentSpace1.m_Btnproperty.button5_Click(null, null);
             else
-                Globel.MessageShow(classlanguage.myFormMain.string_3);
+                Globel.MessageShow(classlanguage.myFormMain.Value3);
         }
         private void toolStripButton36_Click(object sender, EventArgs e)
         {
@@ -621,7 +621,7 @@ namespace DaltaTo
                 tDocumentSpace1.InitFonts();
             }
             else
-                Globel.MessageShow(classlanguage.myFormMain.string_3);
+                Globel.MessageShow(classlanguage.myFormMain.Value3);
         }
 
         private void tDocumentSpace1_Load(object sender, EventArgs e)

@@ -340,13 +340,13 @@ namespace DaltaTo
             myButton107.Text = toolStripButton28.Text;
 
 
-            tabPage13.Text = classlanguage.myFormMain.string_9;
-            tabPage1.Text = classlanguage.myFormMain.string_10;
-            tabPage2.Text = classlanguage.myFormMain.string_11;
-            tabPage3.Text = classlanguage.myFormMain.string_12;
-            tabPage4.Text = classlanguage.myFormMain.string_13;
-            tabPage5.Text = classlanguage.myFormMain.string_14;
-            tabPage6.Text = classlanguage.myFormMain.string_15;
+            tabPage13.Text = classlanguage.myFormMain.Value9;
+            tabPage1.Text = classlanguage.myFormMain.Value10;
+            tabPage2.Text = classlanguage.myFormMain.Value11;
+            tabPage3.Text = classlanguage.myFormMain.Value12;
+            tabPage4.Text = classlanguage.myFormMain.Value13;
+            tabPage5.Text = classlanguage.myFormMain.Value14;
+            tabPage6.Text = classlanguage.myFormMain.Value15;
             // Any language value other than exactly "Chinese" falls into the English branch. Both
             // branches set the same FileName_13 and FileName_14.
             if (language_name == "Chinese")
