@@ -87,8 +87,8 @@ namespace JalviVan
         }
 
         /// <summary>
-        /// Each of the following methods follows the same pattern with its own section and form
-        /// field. That field must be set before the call, or the first assignment throws.
+        /// Each of the following methods follows the same pattern with its own section and text
+        /// field.
         /// </summary>
         public void change_language_Anim_DisICOForm()
         {
