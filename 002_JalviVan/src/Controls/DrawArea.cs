@@ -275,7 +275,7 @@ namespace JalviVan.Controls
                 this.ActiveTool.OnMouseDown(this, this.GetScaledMouseEvent(e));
             }
             else if (e.Button == MouseButtons.Right)
-                this.OnContextMenu(e);
+                this.OnContextMenu(this.GetScaledMouseEvent(e));
 
         }
 

@@ -11,6 +11,7 @@ namespace JalviVan.Data
     /// <summary>
     /// Summary description for Column.
     /// </summary>
+    [Serializable]
     [System.Runtime.InteropServices.ComVisible(true)]
     public class Column
     {

@@ -1,0 +1,211 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalviVan.Controls;
+using JalviVan.Core;
+using JalviVan.Data;
+using JalviVan.IO;
+using JalviVan.Objects;
+using JalviVan.Tools;
+using Xunit;
+
+namespace Tests
+{
+    // A page in a DocumentArea on a shown form, as DocumentSpace holds it; mouse and key
+    // events go to the canvas's own handlers.
+    public class DrawingTests : IDisposable
+    {
+        readonly Form form = new Form { ClientSize = new Size(700, 600) };
+        readonly DocumentArea editor = new DocumentArea();
+        DrawArea Area => editor.drawArea1;
+        Document Doc => editor.Document;
+
+        public DrawingTests()
+        {
+            editor.Document = new Document();
+            editor.Size = form.ClientSize;
+            editor.Parent = form;
+            form.Show();
+        }
+
+        public void Dispose() => form.Dispose();
+
+        void Send(string handler, EventArgs e) =>
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Area, new object[] { e });
+
+        void Mouse(string what, int x, int y, MouseButtons button = MouseButtons.Left) =>
+            Send("OnMouse" + what, new MouseEventArgs(button, 1, x, y, 0));
+
+        void Drag(int x1, int y1, int x2, int y2)
+        {
+            Mouse("Down", x1, y1);
+            Mouse("Move", x2, y2);
+            Mouse("Up", x2, y2);
+        }
+
+        void Click(int x, int y) => Drag(x, y, x, y);
+
+        void Key(Keys keys) => Send("OnKeyDown", new KeyEventArgs(keys));
+
+        DrawRectangle Add(int x, int y, int w, int h)
+        {
+            var r = new DrawRectangle(x, y, w, h);
+            Doc.Items.Add(r);
+            return r;
+        }
+
+        Rectangle[] Rects() => Doc.Items.Select(o => ((DrawRectangle)o).Rectangle).ToArray();
+
+        [Fact]
+        public void ToolRectangleDrawsANewSelectedRectangleInFront()
+        {
+            Area.ActiveTool = new ToolRectangle();
+            Drag(10, 20, 110, 70);
+            Drag(300, 300, 250, 260);
+            Assert.Equal(new[] { new Rectangle(250, 260, 50, 40), new Rectangle(10, 20, 100, 50) }, Rects());
+            Assert.True(Doc.Items[0].Selected);
+            Assert.False(Doc.Items[1].Selected);
+        }
+
+        [Fact]
+        public void PointerSelectsMovesResizesAndNetSelects()
+        {
+            var r = Add(10, 10, 100, 50);
+            var s = Add(200, 200, 40, 40);
+            Drag(50, 30, 60, 45);
+            Assert.Equal(new Rectangle(20, 25, 100, 50), r.Rectangle);
+            Assert.True(r.Selected);
+            Assert.False(s.Selected);
+            Drag(120, 75, 140, 95);
+            Assert.Equal(new Rectangle(20, 25, 120, 70), r.Rectangle);
+            Drag(0, 0, 300, 300);
+            Assert.Equal(2, Doc.Items.SelectionCount);
+            Click(400, 400);
+            Assert.Equal(0, Doc.Items.SelectionCount);
+        }
+
+        [Fact]
+        public void KeysSelectAllUnselectAndDelete()
+        {
+            var r = Add(10, 10, 50, 50);
+            var s = Add(100, 10, 50, 50);
+            Key(Keys.Control | Keys.A);
+            Assert.Equal(2, Doc.Items.SelectionCount);
+            Key(Keys.Escape);
+            Assert.Equal(0, Doc.Items.SelectionCount);
+            Click(120, 20);
+            Key(Keys.Delete);
+            Assert.Same(r, Doc.Items.Single());
+        }
+
+        [Fact]
+        public void CopyAndCutPasteOffsetCopiesAndRemoveTheCutOriginal()
+        {
+            var r = Add(10, 10, 50, 50);
+            r.CodeCMD = "1A";
+            Click(20, 20);
+            Doc.CopySelection();
+            Doc.Paste();
+            var copy = (DrawRectangle)Doc.Items[0];
+            Assert.Equal(new[] { new Rectangle(30, 30, 50, 50), r.Rectangle }, Rects());
+            Assert.Equal("1A", copy.CodeCMD);
+            Assert.True(copy.Selected && !r.Selected);
+            Doc.CutSelection();
+            Doc.Paste();
+            Assert.Equal(new[] { new Rectangle(50, 50, 50, 50), r.Rectangle }, Rects());
+        }
+
+        [Fact]
+        public void BringToFrontAndSendToBack()
+        {
+            var a = Add(10, 10, 20, 20);
+            var b = Add(50, 10, 20, 20);
+            var c = Add(90, 10, 20, 20);
+            Click(15, 15);
+            Doc.MoveSelectionToFront();
+            Assert.Equal(new DrawObject[] { a, c, b }, Doc.Items);
+            Doc.MoveSelectionToBack();
+            Assert.Equal(new DrawObject[] { c, b, a }, Doc.Items);
+        }
+
+        [Fact]
+        public void AlignAndSizeFollowTheFirstSelectedObject()
+        {
+            Add(100, 40, 30, 60);
+            Add(200, 100, 20, 20);
+            var first = Add(10, 10, 50, 20);
+            Click(20, 15);
+            Key(Keys.Control | Keys.A);
+            Assert.Same(first, Doc.FristSelection);
+            Doc.LeftA();
+            Assert.All(Rects(), r => Assert.Equal(10, r.Left));
+            Doc.RightA();
+            Assert.All(Rects(), r => Assert.Equal(60, r.Right));
+            Doc.TopA();
+            Assert.All(Rects(), r => Assert.Equal(10, r.Top));
+            Doc.BottomA();
+            Assert.All(Rects(), r => Assert.Equal(30, r.Bottom));
+            Doc.XCenterA();
+            Assert.All(Rects(), r => Assert.Equal(35, r.X + r.Width / 2));
+            Doc.YCenterA();
+            Assert.All(Rects(), r => Assert.Equal(20, r.Y + r.Height / 2));
+            Doc.WidthA();
+            Doc.HeightA();
+            Assert.All(Rects(), r => Assert.Equal(new Size(50, 20), r.Size));
+        }
+
+        [Fact]
+        public void RightClickSelectsOnlyTheObjectUnderTheCursor()
+        {
+            var r = Add(10, 10, 50, 50);
+            var s = Add(100, 10, 50, 50);
+            Mouse("Down", 120, 20, MouseButtons.Right);
+            Mouse("Down", 20, 20, MouseButtons.Right);
+            Assert.True(r.Selected && !s.Selected);
+            Mouse("Down", 400, 400, MouseButtons.Right);
+            Assert.Equal(0, Doc.Items.SelectionCount);
+        }
+
+        [Fact]
+        public void ZoomScalesTheCanvasAndTheMouse()
+        {
+            var r = Add(10, 10, 50, 50);
+            editor.Zoom = 2;
+            Assert.Equal(new Size(1200, 960), Area.Size);
+            Drag(40, 40, 60, 80);
+            Assert.Equal(new Rectangle(20, 30, 50, 50), r.Rectangle);
+            Mouse("Down", 500, 500, MouseButtons.Right);
+            Mouse("Down", 100, 120, MouseButtons.Right);
+            Assert.True(r.Selected);
+        }
+
+        [Fact]
+        public void DocumentManagerSavesAndLoadsThePage()
+        {
+            var r = Add(10, 20, 30, 40);
+            r.Toimage = "3";
+            r.ConfigObject = new Column("cfg");
+            Doc.Items.Add(new DrawText { Text = "abc", Location = new PointF(5, 6) });
+            Doc.Items.Add(new DrawLine { StartPoint = new Point(1, 2), EndPoint = new Point(3, 4) });
+            Doc.Width = 800;
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tft");
+            DocumentManager.Save(Doc, path);
+            Document loaded = DocumentManager.Load(path);
+            File.Delete(path);
+
+            Assert.Equal(800, loaded.Width);
+            Assert.Equal(new[] { typeof(DrawLine), typeof(DrawText), typeof(DrawRectangle) }, loaded.Items.Select(o => o.GetType()));
+            Assert.Equal(new Point(3, 4), loaded.Items[0].EndPoint);
+            var text = (DrawText)loaded.Items[1];
+            Assert.Equal("abc", text.Text);
+            Assert.Equal(new PointF(5, 6), text.Location);
+            var rect = (DrawRectangle)loaded.Items[2];
+            Assert.Equal(new Rectangle(10, 20, 30, 40), rect.Rectangle);
+            Assert.Equal("3", rect.Toimage);
+            Assert.Equal("cfg", ((Column)rect.configObject).Name);
+        }
+    }
+}
