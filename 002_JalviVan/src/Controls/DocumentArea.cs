@@ -28,7 +28,7 @@ namespace JalviVan.Controls
             {
                 drawArea1.Document = value;
                 CenterDrawingArea();
-                drawArea1.Refresh();
+                drawArea1.Invalidate();
             }
         }
 
@@ -39,7 +39,7 @@ namespace JalviVan.Controls
             {
                 drawArea1.Zoom = value;
                 CenterDrawingArea();
-                drawArea1.Refresh();
+                drawArea1.Invalidate();
             }
         }
 
