@@ -1,0 +1,16 @@
+namespace BuildICO
+{
+    using System;
+    using System.Windows.Forms;
+
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frm_BuildDWICO());
+        }
+    }
+}
