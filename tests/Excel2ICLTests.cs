@@ -72,6 +72,7 @@ namespace Tests
             using (var form = new Excel2ICL.Form1())
             {
                 form.Show();
+                Assert.Equal("多语言第2版", form.Text);
                 Assert.Contains("generate ICL OK", Generate(form, workbook));
             }
 
@@ -110,12 +111,22 @@ namespace Tests
         {
             string dir = NewFolder();
             string workbook = Workbook(dir, "40;100*50");
-            using (var form = new Excel2ICL.Form1())
+            // Lang.ini in the working folder picks the English texts.
+            Directory.CreateDirectory(Path.Combine(dir, "Language"));
+            File.WriteAllText(Path.Combine(dir, "Language", "Lang.ini"), "[Language]\nLanguage=English\n");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
             {
-                form.Show();
-                Assert.Equal(new[] { "A1格式不对,例子：40;3;100*50, 英文符号" }, Generate(form, workbook));
-                Assert.Equal(new[] { "excel no exist" }, Generate(form, workbook + ".gone"));
+                using (var form = new Excel2ICL.Form1())
+                {
+                    form.Show();
+                    Assert.Equal("Multitle Language", form.Text);
+                    Assert.Equal(new[] { "A1 format error, example: 40;3;100*50, english char" }, Generate(form, workbook));
+                    Assert.Equal(new[] { "excel no exist" }, Generate(form, workbook + ".gone"));
+                }
             }
+            finally { Environment.CurrentDirectory = cwd; }
             Assert.False(Directory.Exists(Path.Combine(dir, "images")));
         }
 

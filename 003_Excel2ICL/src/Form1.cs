@@ -404,7 +404,7 @@ namespace Excel2ICL
          // Form1
          // 
          AutoScaleDimensions = new SizeF(9F, 20F);
-         AutoScaleMode = AutoScaleMode.Font;
+         AutoScaleMode = AutoScaleMode.None;
          ClientSize = new Size(800, 450);
          Controls.Add(progressBar);
          Controls.Add(lblExcel);
