@@ -87,6 +87,7 @@ namespace JalviVan.ConfigShow
             info.AddValue("IsPageChange",IsPageChange);
             info.AddValue("PageStartId",PageStartId);
             info.AddValue("ControlVP2",ControlVP2);
+            info.AddValue("StartId", StartId);
         }
 
         /// <summary>
@@ -142,9 +143,10 @@ namespace JalviVan.ConfigShow
                 VP_min2=info.GetInt32("VP_min2");
                 IsPageChange=info.GetBoolean("IsPageChange");
                 PageStartId= info.GetInt32("PageStartId");
-                // ControlVP2 is read last, so an item saved without it still loads everything
-                // else.
+                // ControlVP2 and StartId are read last, so an item saved without them still loads
+                // everything else.
                 ControlVP2 = info.GetString("ControlVP2");
+                StartId = info.GetInt32("StartId");
                
             }
             catch

@@ -259,7 +259,6 @@ namespace JalviVan.Controls
             this.num_pageStartId.Name = "num_pageStartId";
             this.num_pageStartId.Size = new System.Drawing.Size(100, 21);
             this.num_pageStartId.TabIndex = 26;
-            this.num_pageStartId.ValueChanged += new System.EventHandler(this.num_NegativePageId_ValueChanged);
             // 
             // num_VP_min2
             // 
@@ -1053,7 +1052,7 @@ namespace JalviVan.Controls
         #endregion
         #endregion
 
-		internal TDocumentSpace FDocSpace = null;
+		internal DocumentSpace FDocSpace = null;
 		internal JalviVan.Objects.DrawRectangle o = null;
 		private ClassLanguage classlanguage = new ClassLanguage(); //多语言转化类
 
@@ -1286,11 +1285,10 @@ namespace JalviVan.Controls
 
 		private void frm_RotaryKnob_Load(object sender, EventArgs e)
 		{
-			// Bindings are added before Set_Text, which clears and refills every combo box item
-			// list. Any combo box index bound to a value from 0 to 6 therefore survives only if
-			// the refill keeps the same item count and order.
-			UIBindingData();
+			// Set_Text clears and refills every combo box item list, so it runs before the
+			// bindings set the selected indices.
 			Set_Text();
+			UIBindingData();
 			
 			JalviVan.ConfigShow.RotaryKnob config = (JalviVan.ConfigShow.RotaryKnob)o.ConfigObject;
 			rbtn_VP.Checked = config.IsVariableIcon;
@@ -1304,9 +1302,7 @@ namespace JalviVan.Controls
 			cb_function2.SelectedIndex = config.Function2;
 			cb_RespondMode.SelectedIndex = config.RespondMode;
 			num_PositivePageId.Value = config.PositivePageId;
-			// num_NegativePageId is assigned after num_PositivePageId, and num_pageStartId shares
-			// the same ValueChanged handler, so each assignment writes back into ReversalPageId on
-			// the config through that handler.
+			// Each assignment writes back into the config through its ValueChanged handler.
 			num_NegativePageId.Value = config.ReversalPageId;
 		}
 

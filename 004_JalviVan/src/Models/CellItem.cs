@@ -50,7 +50,7 @@ namespace JalviVan.Models
             this.value = xlsCell.StringCellValue;
             this.bold = font.IsBold;
             this.fontName = font.FontName;
-            size = font.FontHeightInPoints;
+            size = (int)font.FontHeightInPoints;
             this.color = Color.FromArgb(255, rgb[0], rgb[1], rgb[2]);
             var hriAlign = xlsCell.CellStyle.Alignment;
             var verticalAlign2 = xlsCell.CellStyle.VerticalAlignment;

@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using JalviVan.Controls;
+using Xunit;
+
+namespace Tests
+{
+    // Frm_VP_Edit on a project folder with DWIN_SET/vp.csv.
+    public class FrmVPEditTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "vp" + Guid.NewGuid().ToString("N"));
+        readonly string csv;
+        Frm_VP_Edit form;
+        DataGridView grid;
+
+        public FrmVPEditTests()
+        {
+            Directory.CreateDirectory(dir + "/DWIN_SET");
+            csv = dir + "/DWIN_SET/vp.csv";
+            File.WriteAllLines(csv, new[] { "a,1000,2,first", "b,1002,4," });
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        void Open(bool isEdit)
+        {
+            form = new Frm_VP_Edit { filePath = dir, isEdit = isEdit };
+            form.Show();
+            grid = (DataGridView)form.Controls.Find("dataGridView1", true)[0];
+        }
+
+        void Raise(string handler, EventArgs e) =>
+            typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(grid, new object[] { e });
+
+        // A typed cell as the grid reports it: validating, the value committed, validated. (Mono
+        // raises CellValidated before it commits the value; .NET, which the form was made for, after.)
+        void Type(int column, int row, string text)
+        {
+            Raise("OnCellValidating", (EventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new object[] { column, row, text }, null));
+            grid.Rows[row].Cells[column].Value = text;
+            Raise("OnCellValidated", new DataGridViewCellEventArgs(column, row));
+        }
+
+        [Fact]
+        public void EditModeChecksFillsTheNextAddressAndSavesTheCsv()
+        {
+            Open(true);
+            grid.Rows.Add();
+            grid.Rows.Add();
+            Type(0, 2, "c");
+            Assert.Equal(new object[] { 1006, 4 }, new[] { grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells[2].Value });
+            Assert.Equal(new[] { "名称重复" }, Dialogs.Answer(() => Type(0, 3, "a")));
+            Type(2, 0, "8");
+            Assert.Equal(new object[] { 1008, 1012 }, new[] { grid.Rows[1].Cells[1].Value, grid.Rows[2].Cells[1].Value });
+            Type(1, 2, "999");
+            Assert.Equal(new object[] { null, null }, new[] { grid.Rows[3].Cells[0].Value, grid.Rows[2].Cells[1].Value });
+            ((Button)form.Controls.Find("btnSave", true)[0]).PerformClick();
+            Assert.Equal(new[] { "a,1000,8,first", "b,1008,4,", "c,,4," }, File.ReadAllLines(csv));
+        }
+
+        [Fact]
+        public void SelectModeHandsTheChosenVariableToItsCaller()
+        {
+            Open(false);
+            MyEventArg chosen = null;
+            form.SendMsgEvent += (s, e) => chosen = (MyEventArg)e;
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            ((Button)form.Controls.Find("btnSelect", true)[0]).PerformClick();
+            Assert.Equal(new[] { "b", "1002" }, new[] { chosen.Name, chosen.Addr });
+            Assert.False(form.Visible);
+        }
+    }
+}
