@@ -42,6 +42,7 @@ namespace Tests
             var read = new MultiLanguage();
             read.CreatFromByte(ml.Data);
             Directory.Delete(dir, true);
+            Globel.PrjFilePath = "";
             Assert.Equal(new object[] { "1A00", "100,200", (ushort)0x2000, (ushort)13, (byte)1, (byte)49, (byte)100, "40_icons.icl" },
                 new object[] { read.VarStrPoint, read.VarDis_Positon, read.Desc_Point, read.Icon_Max, read.BackMode, read.ICONLight, read.BackLight, read.ICOFileName });
 
