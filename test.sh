@@ -5,7 +5,10 @@ cd "$(dirname "$0")"
 dotnet build JalviVan.sln -c Release -nologo -v q
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 export MONO_IOMAP=all
-xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+# A home of its own, so that no dialog state that Mono kept from an earlier run (~/.mono) is met;
+# a test that hangs on a window ends the run instead of holding it.
+home=$(mktemp -d)
+HOME=$home timeout 1200 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/bin/Release/net48/Tests.dll -noshadow -parallel none -xml tests/bin/results.xml "$@"
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

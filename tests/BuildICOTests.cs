@@ -62,7 +62,7 @@ namespace Tests
                 else if (top.AcceptButton != null)
                 {
                     top.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = library;
-                    top.AcceptButton.PerformClick();
+                    top.BeginInvoke((Action)top.AcceptButton.PerformClick);
                 }
             };
             timer.Start();
