@@ -92,16 +92,27 @@ namespace JalviVan.ConfigShow
         }
 
         /// <summary>
-        /// The text that names the control in lists.
+        /// The text that names the control in lists: its name, else its kind.
         /// </summary>
-        public abstract string Desc { get; }
+        public virtual string Desc
+        {
+            get { return string.IsNullOrEmpty(Var_Name) ? GetType().Name : Var_Name; }
+        }
 
         /// <summary>
         /// The row of the variable list: page, address, description pointer, name, type.
         /// </summary>
-        public abstract string[] GetPoint();
+        public virtual string[] GetPoint()
+        {
+            return new string[] { Pic_Id.ToString(), VarStrPoint, "0x" + Desc_Point.ToString("X4"), Var_Name ?? "", GetType().Name };
+        }
 
-        public abstract ShowBase Clone();
+        public virtual ShowBase Clone()
+        {
+            ShowBase copy = (ShowBase)MemberwiseClone();
+            copy.Data = (byte[])Data.Clone();
+            return copy;
+        }
 
         /// <summary>
         /// A new config of the same type, with its defaults.
