@@ -20,18 +20,15 @@ using System.Runtime.InteropServices;
 namespace JalviVan.Controls {
     [ComVisible(true)]
     public partial class DocumentSpace : UserControl {
-        [DllImport("kernel32")]
-        public static extern int GetPrivateProfileString(string segName, string keyName, string sDefault, StringBuilder buffer, int nSize, string fileName);
+        public static int GetPrivateProfileString(string segName, string keyName, string sDefault, StringBuilder buffer, int nSize, string fileName) => ClassINI.GetPrivateProfileString(segName, keyName, sDefault, buffer, nSize, fileName);
         [DllImport("kernel32")]
         public static extern int GetPrivateProfileSection(string segName, StringBuilder buffer, int nSize, string fileName);
         [DllImport("kernel32")]
         public static extern int WritePrivateProfileSection(string segName, string sValue, string fileName);
-        [DllImport("kernel32")]
-        public static extern int WritePrivateProfileString(string segName, string keyName, string sValue, string fileName);
+        public static int WritePrivateProfileString(string segName, string keyName, string sValue, string fileName) => ClassINI.WritePrivateProfileString(segName, keyName, sValue, fileName);
         [DllImport("kernel32")]
         public static extern int GetPrivateProfileSectionNamesA(Byte[] buffer, int iLen, string fileName);
-        [DllImport("kernel32")]
-        private static extern int GetPrivateProfileInt(string section, string key, int def, string filePath);
+        private static int GetPrivateProfileInt(string section, string key, int def, string filePath) => int.TryParse(ClassINI.ReadValue(section, key, "", filePath), out int value) ? value : def;
         private JalviVan.Objects.Editors.IniFiles RWini;
         private JalviVan.Objects.Editors.IniFiles RWTerminal;
         public Thread aBuildpic = null;
@@ -111,6 +108,10 @@ namespace JalviVan.Controls {
 			// changes the UI culture for the rest of this thread.
 			System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("de");
             this.tempeditor.drawArea1.ContextMenuStrip = contextMenuStrip2;
+            this.dgvPictureList.ContextMenuStrip = contextMenuStrip1;
+            // Mono's grid writes an editing cell's text back when the edit ends, changed or not:
+            // a value that code sets in that cell must reach the editor first.
+            this.dgvPictureList.CellValueChanged += (s, e) => { if (dgvPictureList.IsCurrentCellInEditMode && !dgvPictureList.IsCurrentCellDirty) dgvPictureList.RefreshEdit(); };
 
             toolTip1.AutoPopDelay = 10000; //how long the tooltip is shown
             toolTip1.InitialDelay = 500; //how much a user should hover over the control for the tooltip to appear
@@ -130,6 +131,7 @@ namespace JalviVan.Controls {
 
             this.Commands = new Dictionary<string, Command>();
             Type thisType = this.GetType();
+            foreach (string name in new[] { "SaveDocument", "CloseDocument", "Properties", "Paste" }) this.Commands.Add(name, new Command());
 
         }
        
@@ -254,7 +256,8 @@ namespace JalviVan.Controls {
         /// </summary>
         public void DoOpenDocument() {
             // The document takes the current resolution, replacing any size it had before.
-            this.tempeditor = new DocumentArea();          
+            this.editor = this.tempeditor = new DocumentArea();          
+            this.tempeditor.drawArea1.ContextMenuStrip = contextMenuStrip2;
             this.tempeditor.Document = this.currentDocument;
             currentDocument.Width = intWidth;
             currentDocument.Height = intHeight;
@@ -605,7 +608,7 @@ namespace JalviVan.Controls {
                 int interval = dgvPictureList.RowCount;
                 for (int j = 0; j < asd.FileNames.Length; j++)
                 {
-                    string[] strarrs = asd.FileNames[j].Split('\\');
+                    string[] strarrs = asd.FileNames[j].Split('\\', '/');
                     string picnames = strarrs[strarrs.Length - 1];
                     string[] picindex = picnames.Split('_');
                     filenam = Path.GetFileName(asd.FileNames[j]);
@@ -826,7 +829,7 @@ namespace JalviVan.Controls {
                 editor.drawArea1.Document.Items.UnselectAll();
                 Bitmap img = new Bitmap(editor.drawArea1.Width, editor.drawArea1.Height);
                 editor.drawArea1.DrawToBitmap(img, new Rectangle(new Point(0, 0), new Size(editor.drawArea1.Document.Width, editor.drawArea1.Document.Height)));
-                img.Save(filepath + "\\image\\" + pictname);
+                img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
                 tempDocument = new Document();
@@ -840,7 +843,7 @@ namespace JalviVan.Controls {
                 tempeditor.drawArea1.Document.Items.UnselectAll();
                 Bitmap img = new Bitmap(tempeditor.drawArea1.Width, tempeditor.drawArea1.Height);
                 tempeditor.drawArea1.DrawToBitmap(img, new Rectangle(new Point(0, 0), new Size(tempeditor.drawArea1.Width, tempeditor.drawArea1.Height)));
-                img.Save(filepath + "\\image\\" + pictname);
+                img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
             }
@@ -1592,11 +1595,11 @@ namespace JalviVan.Controls {
         private void picConv(string NewF, string fileName, string Savepath) {
             try {
                 Bitmap MyResizeImage = new Bitmap(currentDocument.Width, currentDocument.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                Bitmap bm = new Bitmap(KiResizeImage(Image.FromFile(filepath + "\\" + fileName), currentDocument.Width, currentDocument.Height));
+                Bitmap bm = new Bitmap(KiResizeImage(Image.FromFile(ClassINI.MapPath(filepath + "\\" + fileName)), currentDocument.Width, currentDocument.Height));
                 fileName = Path.ChangeExtension(fileName, ".bmp");
                 Graphics g = Graphics.FromImage(MyResizeImage);
                 g.DrawImage(bm, new Point(0, 0));
-                MyResizeImage.Save(Savepath + "\\" + NewF + fileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                MyResizeImage.Save(ClassINI.MapPath(Savepath + "\\" + NewF + fileName), System.Drawing.Imaging.ImageFormat.Bmp);
                 bm.Dispose();
                 MyResizeImage.Dispose();
             }

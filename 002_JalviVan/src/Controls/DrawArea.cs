@@ -157,7 +157,7 @@ namespace JalviVan.Controls
                 {
                     if (File.Exists(value))
                     {
-                        this.Picture = new Bitmap(value);
+                        this.Picture = new Bitmap(ClassINI.MapPath(value));
                     }
                     else
                         this.Picture = null;
