@@ -170,6 +170,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TheProjectIniThatSaveConfigtftWritesListsThePicturesAgain()
+        {
+            Load();
+            Grid.Rows[Array.IndexOf(Rows(), "logo.jpg")].Cells[0].Value = "7";
+            string[] names = Rows(), positions = Rows(0);
+            string prj = Path.Combine(folder, "MineTia.hmi");
+            File.WriteAllText(prj, "[IMG]\n99=stale.bmp\n[INIT]\nPICFIX=2\n");
+            space.SaveConfigtft(prj);
+            Call("删除所有ToolStripMenuItem_Click");
+            Call("ReadConfigtft", prj);
+            Assert.Equal(names, Rows());
+            Assert.Equal(positions, Rows(0));
+            Assert.Equal("600X480", ClassINI.ReadValue("INIT", "SCREENDSIZE", "", prj));
+        }
+
+        [Fact]
         public void TheResolutionListSetsThePageSizeAndIsRemembered()
         {
             var list = Get<ToolStripComboBox>("cboToolResolution");

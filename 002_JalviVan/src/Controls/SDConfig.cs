@@ -26,7 +26,7 @@ namespace JalviVan.Controls
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(260, 260);
-            var label = new Label { Text = "Screen resolutions (WIDTHXHEIGHT, one a line):", Bounds = new Rectangle(8, 8, 244, 20) };
+            var label = new Label { Text = "Screen resolutions, e.g. 800X480:", Bounds = new Rectangle(8, 8, 244, 20) };
             txtResolutions.Multiline = true;
             txtResolutions.ScrollBars = ScrollBars.Vertical;
             txtResolutions.SetBounds(8, 30, 244, 186);
