@@ -36,6 +36,18 @@ namespace JalviVan
         /// </summary>
         public static int Project_Custom;
         public static List<DrawObject> tmpclipBoard;
+        /// <summary>
+        /// The dot-matrix fonts loaded from the open project's folder, by file name.
+        /// </summary>
+        public static Dictionary<string, byte[]> Matfonts = new Dictionary<string, byte[]>();
+
+        /// <summary>
+        /// Forgets the fonts of the last project: a new or newly opened project starts with none.
+        /// </summary>
+        public static void InitMatfonts()
+        {
+            Matfonts.Clear();
+        }
 
         public static DialogResult MessageShow(string text)
         {

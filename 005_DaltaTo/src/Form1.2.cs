@@ -9,7 +9,7 @@ using JalviVan.ConfigInput;
 using System.IO;
 using JalviVan.ConfigShow;
 using JalviVan.Properties;
-using DwinTerminalDll;
+using Skins;
 
 namespace DaltaTo
 {

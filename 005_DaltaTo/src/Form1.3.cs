@@ -1,8 +1,7 @@
 using JalviVan;
-using JalviVan.Dgus.Enum;
+using Skins;
 using JalviVan.FentavioClient;
 using JalviVan.FentavioClient.Controls;
-using Fentavio;
 using System;
 using System.Windows.Forms;
 
