@@ -250,15 +250,16 @@ namespace Tests
         public void TheLanguageMenuSwitchesTheTextsAndRecordsTheChoice()
         {
             var open = Get<ToolStrip>("toolStrip3").Items["toolStripButton5"];
+            // The control starts in the language that Lang.ini records: Chinese by default.
+            Assert.Equal("打开图片目录", open.Text);
+            Get<ToolStripMenuItem>("enlishToolStripMenuItem").PerformClick();
             Assert.Equal("Open folder", open.Text);
+            Assert.Equal("0", ClassINI.ReadValue("init", "Lang", "", terminal));
             Get<ToolStripMenuItem>("chineseToolStripMenuItem").PerformClick();
             Assert.Equal("打开图片目录", open.Text);
             Assert.Equal("位置", Grid.Columns[0].HeaderText);
             Assert.Equal("迪文终端--SD卡配置及图片转换工具", form.Text);
             Assert.Equal("1", ClassINI.ReadValue("init", "Lang", "", terminal));
-            Get<ToolStripMenuItem>("enlishToolStripMenuItem").PerformClick();
-            Assert.Equal("Open folder", open.Text);
-            Assert.Equal("0", ClassINI.ReadValue("init", "Lang", "", terminal));
         }
 
         [Fact]

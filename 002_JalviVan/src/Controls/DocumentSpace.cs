@@ -91,7 +91,7 @@ namespace JalviVan.Controls {
         private bool SendNext = false;
         private int CurrBaudRate = 921600;
         internal List<byte> pn = new List<byte>(3200);
-        private bool IntiRun = true;
+        public bool IntiRun = true;
         private string[] ExtList = new string[] { "ICO", "JPG", "BMP", "GIF", "PNG" };
         private int oldRow = -1;
         private DataGridViewRow row = null;
@@ -155,7 +155,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Create a new document
         /// </summary>
-        private void NewDocument() {
+        public void NewDocument() {
                 try
                 {
                     this.currentDocument = new Document();
@@ -267,7 +267,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Open an exising file document
         /// </summary>
-        private void OpenDocument() {
+        public void OpenDocument() {
             // The open project is saved before the dialog appears. filepath becomes the folder of
             // the chosen .hmi, which also holds the image folder and the output files.
             if (this.currentDocument != null) this.SaveConfigtft(documentFileName);
@@ -300,7 +300,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Closes any existing document
         /// </summary>
-        private bool CloseDocument() {
+        public bool CloseDocument() {
             // Returns true on every path shown, including after an exception. The selection
             // handler is reattached on both paths.
             bool blnrun = false;
@@ -361,7 +361,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Save changes to the document file
         /// </summary>
-        private bool SaveDocument() {
+        public bool SaveDocument() {
             
                 if (this.documentFileName==null) {
                     //保存当前项目
@@ -404,7 +404,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// 冲剪已经选择的对象
         /// </summary>
-        private void CopySelection() {
+        public void CopySelection() {
             this.Copy_Selection(false);
             this.Commands["Paste"].Enable();
         }
@@ -421,7 +421,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Pastes cut or copied objects
         /// </summary>
-        private void PasteSelection() {
+        public void PasteSelection() {
             if ((this.tmpclipBoard != null) && (this.tmpclipBoard.Count > 0)) {
                 tempeditor.Document.ToClopBoard(tmpclipBoard);
                 tempeditor.Document.Paste();
@@ -432,7 +432,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Deletes selection
         /// </summary>
-        private void DeleteSelection() {
+        public void DeleteSelection() {
             tempeditor.Document.DeleteSelection();
             this.tempeditor.Refresh();
         }
@@ -440,7 +440,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Bring to font
         /// </summary>
-        private void BringSelectionToFront() {
+        public void BringSelectionToFront() {
             tempeditor.Document.MoveSelectionToFront();
             this.Refresh();
         }
@@ -448,7 +448,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Sends selection to back
         /// </summary>
-        private void SendSelectionToBack() {
+        public void SendSelectionToBack() {
             tempeditor.Document.MoveSelectionToBack();
             this.Refresh();
         }
@@ -469,7 +469,7 @@ namespace JalviVan.Controls {
         /// <summary>
         /// IntiRun is cleared first so the resize handler called at the end of Load can lay out the
         /// editor. terminal_init must run before NewDocument, which sizes the document from
-        /// intWidth and intHeight. Lang 0 starts the tool in English.
+        /// intWidth and intHeight. The tool starts in the language that Lang.ini records.
         /// </summary>
         private void FrmMain_Load(object sender, EventArgs e) {
             IntiRun = false;
@@ -477,7 +477,7 @@ namespace JalviVan.Controls {
             terminal_init();
 
             NewDocument();
-            this.button1_Click_2(null, null);
+            this.Set_Text();
 
             this.tabPage4_SizeChanged(null, null);
 
@@ -528,7 +528,7 @@ namespace JalviVan.Controls {
 
         }
 
-        private void tZoomIn_Click(object sender, EventArgs e) {
+        public void tZoomIn_Click(object sender, EventArgs e) {
             try {
                 // Each click doubles the zoom, and the combo shows it as a percentage: 1.5 appears
                 // as "150%".
@@ -541,7 +541,7 @@ namespace JalviVan.Controls {
             }
         }
 
-        private void tZoomOut_Click(object sender, EventArgs e) {
+        public void tZoomOut_Click(object sender, EventArgs e) {
             try {
                 this.tempeditor.Zoom /= 2F;
                 this.TmpZoom.Text = this.tempeditor.Zoom.ToString("0%");
@@ -552,7 +552,7 @@ namespace JalviVan.Controls {
             }
         }
 
-        private void tZoom_KeyDown(object sender, KeyEventArgs e) {
+        public void tZoom_KeyDown(object sender, KeyEventArgs e) {
             try {
                 if (tempeditor != null) {
                     if (e.KeyData == Keys.Return) {
@@ -566,7 +566,7 @@ namespace JalviVan.Controls {
             }
         }
 
-        private void tZoom_SelectedIndexChanged(object sender, EventArgs e) {
+        public void tZoom_SelectedIndexChanged(object sender, EventArgs e) {
             try {
                 if (tempeditor != null) {
                     tempeditor.Zoom = float.Parse((Convert.ToDouble(TmpZoom.Text.Replace("%", "")) / 100.0).ToString());
@@ -671,7 +671,7 @@ namespace JalviVan.Controls {
             this.dgvPictureList_SelectionChanged(null, null);
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        public void button1_Click(object sender, EventArgs e) {
         }
 
 
@@ -720,7 +720,7 @@ namespace JalviVan.Controls {
             catch { }
 		}
 
-		private void tUndo_Click(object sender, EventArgs e) {
+		public void tUndo_Click(object sender, EventArgs e) {
             tempeditor.Document.BottomA();
             this.Refresh();
         }
@@ -967,7 +967,7 @@ namespace JalviVan.Controls {
             }
         }
 
-        private void tRedo_Click() {
+        public void tRedo_Click() {
             tempeditor.Document.TopA();
             this.Refresh();
         }
@@ -1566,7 +1566,7 @@ namespace JalviVan.Controls {
             FAboutBox.ShowDialog();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e) {
+        public void toolStripButton1_Click(object sender, EventArgs e) {
             // Importing needs pictures in the list, because records are matched to rows by
             // position.
             if (dgvPictureList.RowCount <=0) { MessageBox.Show("请新建或打开一个工程，并根据要选择导入的配置文件添加图片并设置图片的存储位置"); }
@@ -1685,7 +1685,7 @@ namespace JalviVan.Controls {
             this.tabPage4_SizeChanged(null, null);
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        public void toolStripButton3_Click(object sender, EventArgs e)
         {
             fSDConfig = new SDConfig();
             fSDConfig.ShowDialog();

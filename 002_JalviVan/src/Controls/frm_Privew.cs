@@ -7,5 +7,6 @@ namespace JalviVan.Controls
     /// </summary>
     public class frm_Privew : Form
     {
+        public bool bPreview;
     }
 }

@@ -12,6 +12,9 @@ namespace JalviVan.Core
     [Serializable, ComVisible(true)]
     public class Document : System.Runtime.Serialization.ISerializable
     {
+        // Interim (issue "Main window, editing jobs" fills it in): the page's items before its last change.
+        [NonSerialized]
+        public ItemsHistory BackItems = new ItemsHistory();
         private int _Picpix = 0;
         private int _Tag = 0;
         private string _filename = "";
@@ -1099,5 +1102,10 @@ namespace JalviVan.Core
         #endregion readxml
 
         #endregion serialization
+    }
+
+    public class ItemsHistory
+    {
+        public object Display(int back) { return null; }
     }
 }
