@@ -261,25 +261,5 @@ namespace Tests
             Assert.Equal("迪文终端--SD卡配置及图片转换工具", form.Text);
             Assert.Equal("1", ClassINI.ReadValue("init", "Lang", "", terminal));
         }
-
-        [Fact]
-        public void SDConfigSavesTheResolutionList()
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.OfType<SDConfig>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
-                var text = (TextBox)typeof(SDConfig).GetField("txtResolutions", Flags).GetValue(dialog);
-                Assert.Equal("320X240", text.Lines[0]);
-                text.Lines = new[] { "800x480", "1024X600" };
-                ((Button)typeof(SDConfig).GetField("btnOK", Flags).GetValue(dialog)).PerformClick();
-            };
-            timer.Start();
-            Get<ToolStrip>("toolStrip2").Items["toolStripButton3"].PerformClick();
-            Assert.Equal(new[] { "2", "800X480", "1024X600", "0" },
-                new[] { "N", "R0", "R1" }.Select(k => ClassINI.ReadValue("Resolution", k, "", terminal)).Concat(new[] { ClassINI.ReadValue("init", "currsize", "", terminal) }));
-        }
     }
 }

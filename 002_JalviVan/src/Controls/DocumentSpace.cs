@@ -33,7 +33,7 @@ namespace JalviVan.Controls {
         private JalviVan.Objects.Editors.IniFiles RWTerminal;
         public Thread aBuildpic = null;
         public Thread pic = null;
-        private List<DrawObject> tmpclipBoard = null;
+        private List<DrawObject> tmpclipBoard { get { return Globel.tmpclipBoard; } set { Globel.tmpclipBoard = value; } }
         /// <summary>
         /// Stores clones, so later edits to the drawing do not change what is pasted. An empty
         /// selection leaves the previous clipboard as it was.
@@ -672,6 +672,7 @@ namespace JalviVan.Controls {
         }
 
         public void button1_Click(object sender, EventArgs e) {
+            ShowPreview();
         }
 
 
@@ -978,8 +979,8 @@ namespace JalviVan.Controls {
         }
 
         /// <summary>
-        /// Writes HMIConfig.bin in filepath as fixed 16-byte records, one for each DrawRectangle on
-        /// each listed page. Every field is a big-endian 16-bit value: page, x1, y1, x2, y2, target
+        /// Writes HMIConfig.bin in filepath as fixed 16-byte records, one for each touch area (a
+        /// DrawRectangle that is no display variable) on each listed page that holds a Document. Every field is a big-endian 16-bit value: page, x1, y1, x2, y2, target
         /// page, DHXG, command code. Two 0xFF bytes end the file. Readbinfile parses the same
         /// layout, so the two methods must change together. Only a ValidCheck failure returns
         /// false; an exception inside the loop closes the file and the method still returns true.
@@ -995,7 +996,8 @@ namespace JalviVan.Controls {
                 Document TDoc = null;
                 try {
                     for (int i = 0; i < dgvPictureList.Rows.Count; i++) {
-                        TDoc = (Document)dgvPictureList.Rows[i].Cells[2].Value;
+                        TDoc = dgvPictureList.Rows[i].Cells[2].Value as Document;
+                        if (TDoc == null) continue;
                         PageNum = Convert.ToInt16(dgvPictureList.Rows[i].Cells[0].Value.ToString());
                         if (!ValidCheck(TDoc, PageNum)) {
                             fileStrean.Close();
@@ -1008,7 +1010,7 @@ namespace JalviVan.Controls {
                         Temp[1] = (byte)PageNum;
                         for (int j = 0; j < TDoc.Items.Count; j++) {
                             TOBJ = TDoc.Items[j];
-                            if (TOBJ.GetClassName() == "JalviVan.Objects.DrawRectangle") {
+                            if (TOBJ.GetClassName() == "JalviVan.Objects.DrawRectangle" && !(TOBJ.configObject is JalviVan.ConfigShow.ShowBase)) {
                                 Temp[2] = (byte)(((DrawRectangle)TOBJ).Rectangle.X >> 8);
                                 Temp[3] = (byte)(((DrawRectangle)TOBJ).Rectangle.X);
                                 Temp[4] = (byte)(((DrawRectangle)TOBJ).Rectangle.Y >> 8);
@@ -1138,6 +1140,7 @@ namespace JalviVan.Controls {
                         }
                         ff = fileStrean.Read(Temp, 0, 16);
                     }
+                    fileStrean.Close();
                 }
                 catch { fileStrean.Close(); }
             }
@@ -1452,7 +1455,8 @@ namespace JalviVan.Controls {
             catch { }
         }
         /// <summary>
-        /// Every item on the page must be a DrawRectangle. Each pair is compared once. The first
+        /// Every item on the page must be a DrawRectangle; display variables (a ShowBase config)
+        /// are no touch areas and are left out. Each pair is compared once. The first
         /// crossing pair shows a message with the page number and stops the build. Pages with zero
         /// or one item pass.
         /// </summary>
@@ -1460,11 +1464,13 @@ namespace JalviVan.Controls {
             DrawRectangle DRect1, DRect2;
 
             for (int i = 0; i < TDoc.Items.Count - 1; i++) {
+                if (TDoc.Items[i].configObject is JalviVan.ConfigShow.ShowBase) continue;
                 DRect1 = (DrawRectangle)TDoc.Items[i];
                 for (int j = i + 1; j < TDoc.Items.Count; j++) {
+                    if (TDoc.Items[j].configObject is JalviVan.ConfigShow.ShowBase) continue;
                     DRect2 = (DrawRectangle)TDoc.Items[j];
                     if (CheckCross(DRect1.Rectangle, DRect2.Rectangle)) {
-                        MessageBox.Show(("图片页面[ " + PageNum + " ]按钮配置有交叉现象, 请检查"));
+                        MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value25 + PageNum + classlanguage.myTDocumentSpaceForm.Value26);
                         return false;
                     }
                 }
@@ -1687,7 +1693,7 @@ namespace JalviVan.Controls {
 
         public void toolStripButton3_Click(object sender, EventArgs e)
         {
-            fSDConfig = new SDConfig();
+            fSDConfig = new SDConfig(this);
             fSDConfig.ShowDialog();
         }
 
