@@ -980,7 +980,8 @@ namespace JalviVan.Controls {
 
         /// <summary>
         /// Writes HMIConfig.bin in filepath as fixed 16-byte records, one for each touch area (a
-        /// DrawRectangle that is no display variable) on each listed page that holds a Document. Every field is a big-endian 16-bit value: page, x1, y1, x2, y2, target
+        /// DrawRectangle that is no display variable) on each listed page that holds a Document.
+        /// Every field is a big-endian 16-bit value: page, x1, y1, x2, y2, target
         /// page, DHXG, command code. Two 0xFF bytes end the file. Readbinfile parses the same
         /// layout, so the two methods must change together. Only a ValidCheck failure returns
         /// false; an exception inside the loop closes the file and the method still returns true.

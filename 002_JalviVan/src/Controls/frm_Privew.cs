@@ -59,6 +59,7 @@ namespace JalviVan.Controls
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             timer.Dispose();
+            if (screen.Image != null) screen.Image.Dispose();
             base.OnFormClosed(e);
         }
     }
