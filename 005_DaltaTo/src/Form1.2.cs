@@ -687,7 +687,7 @@ namespace DaltaTo
                 tDocumentSpace1.tempeditor.drawArea1.Document.Items.Clear();
                 for (int i = 0; i < gl.Count; i++)
                 {
-                    tDocumentSpace1.tempeditor.drawArea1.Document.Items.Add((DrawObject)gl[i].Clone());
+                    tDocumentSpace1.tempeditor.drawArea1.Document.Items.Insert(i, (DrawObject)gl[i].Clone());
                 }
                 this.Refresh();
             }

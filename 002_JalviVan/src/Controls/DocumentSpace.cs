@@ -33,7 +33,7 @@ namespace JalviVan.Controls {
         private JalviVan.Objects.Editors.IniFiles RWTerminal;
         public Thread aBuildpic = null;
         public Thread pic = null;
-        private List<DrawObject> tmpclipBoard = null;
+        private List<DrawObject> tmpclipBoard { get => Globel.tmpclipBoard; set => Globel.tmpclipBoard = value; }
         /// <summary>
         /// Stores clones, so later edits to the drawing do not change what is pasted. An empty
         /// selection leaves the previous clipboard as it was.
@@ -533,7 +533,7 @@ namespace JalviVan.Controls {
                 // Each click doubles the zoom, and the combo shows it as a percentage: 1.5 appears
                 // as "150%".
                 this.tempeditor.Zoom *= 2F;
-                this.TmpZoom.Text = this.tempeditor.Zoom.ToString("0%");
+                this.TmpZoom.Text = Globel.TmpZoom = this.tempeditor.Zoom.ToString("0%");
                 tabPage4_SizeChanged(null, null);
             }
             catch (System.Exception ex) {
@@ -544,7 +544,7 @@ namespace JalviVan.Controls {
         public void tZoomOut_Click(object sender, EventArgs e) {
             try {
                 this.tempeditor.Zoom /= 2F;
-                this.TmpZoom.Text = this.tempeditor.Zoom.ToString("0%");
+                this.TmpZoom.Text = Globel.TmpZoom = this.tempeditor.Zoom.ToString("0%");
                 tabPage4_SizeChanged(null, null);
             }
             catch (System.Exception ex) {
@@ -557,7 +557,8 @@ namespace JalviVan.Controls {
                 if (tempeditor != null) {
                     if (e.KeyData == Keys.Return) {
                         // "75%" or "75" gives 0.75; text that is not a number is ignored.
-                        tempeditor.Zoom = float.Parse((Convert.ToDouble(TmpZoom.Text.Replace("%", "")) / 100.0).ToString());
+                        tempeditor.Zoom = float.Parse((Convert.ToDouble(ZoomText(sender).Replace("%", "")) / 100.0).ToString());
+                        TmpZoom.Text = Globel.TmpZoom = tempeditor.Zoom.ToString("0%");
                         tabPage4_SizeChanged(null, null);
                     }
                 }
@@ -569,7 +570,8 @@ namespace JalviVan.Controls {
         public void tZoom_SelectedIndexChanged(object sender, EventArgs e) {
             try {
                 if (tempeditor != null) {
-                    tempeditor.Zoom = float.Parse((Convert.ToDouble(TmpZoom.Text.Replace("%", "")) / 100.0).ToString());
+                    tempeditor.Zoom = float.Parse((Convert.ToDouble(ZoomText(sender).Replace("%", "")) / 100.0).ToString());
+                    TmpZoom.Text = Globel.TmpZoom = tempeditor.Zoom.ToString("0%");
                     tabPage4_SizeChanged(null, null);
                 }
             }
@@ -721,7 +723,7 @@ namespace JalviVan.Controls {
 		}
 
 		public void tUndo_Click(object sender, EventArgs e) {
-            tempeditor.Document.BottomA();
+            tempeditor.Document.LeftA();
             this.Refresh();
         }
         #region 单独线程修改控件值

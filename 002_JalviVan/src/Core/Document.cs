@@ -12,7 +12,7 @@ namespace JalviVan.Core
     [Serializable, ComVisible(true)]
     public class Document : System.Runtime.Serialization.ISerializable
     {
-        // Interim (issue "Main window, editing jobs" fills it in): the page's items before its last change.
+        // The page's items before each change that the editing jobs make.
         [NonSerialized]
         public ItemsHistory BackItems = new ItemsHistory();
         private int _Picpix = 0;
@@ -259,6 +259,7 @@ namespace JalviVan.Core
             List<DrawObject> objectList = GetSelectedObjects();
             if (objectList.Count == 0)
                 return;
+            BackItems.Record(Items);
             foreach (DrawObject o in objectList)
                 Items.Remove(o);
             OnSelectedObjectChanged(this, EventArgs.Empty);
@@ -311,6 +312,7 @@ namespace JalviVan.Core
                 return;
             else
             {
+                BackItems.Record(Items);
                 point = FristSelection.GetHandle(1);
                 Point tpoint;
                 DrawObject tObject;
@@ -332,6 +334,7 @@ namespace JalviVan.Core
                 return;
             else
             {
+                BackItems.Record(Items);
                 point = FristSelection.GetHandle(1);
                 Point tpoint;
                 DrawObject tObject;
@@ -352,6 +355,7 @@ namespace JalviVan.Core
                 return;
             else
             {
+                BackItems.Record(Items);
                 point = FristSelection.GetHandle(7);
                 Point tpoint;
                 DrawObject tObject;
@@ -372,6 +376,7 @@ namespace JalviVan.Core
                 return;
             else
             {
+                BackItems.Record(Items);
                 point = FristSelection.GetHandle(3);
                 Point tpoint;
                 DrawObject tObject;
@@ -392,6 +397,7 @@ namespace JalviVan.Core
                 return;
             else
             {
+                BackItems.Record(Items);
                 point = FristSelection.GetHandle(2);
                 Point tpoint;
                 DrawObject tObject;
@@ -412,6 +418,7 @@ namespace JalviVan.Core
                 return;
             else
             {
+                BackItems.Record(Items);
                 point = FristSelection.GetHandle(8);
                 Point tpoint;
                 DrawObject tObject;
@@ -437,6 +444,7 @@ namespace JalviVan.Core
                 // InvalidCastException partway, leaving earlier items already resized.
                 if (FristSelection.GetClassName() == "JalviVan.Objects.DrawRectangle")
                 {
+                    BackItems.Record(Items);
                     DrawObject tObject;
                     // Every selected object takes the reference width and keeps its own position
                     // and height.
@@ -461,6 +469,7 @@ namespace JalviVan.Core
             {
                 if (FristSelection.GetClassName() == "JalviVan.Objects.DrawRectangle")
                 {
+                    BackItems.Record(Items);
                     DrawObject tObject;
                     // Every selected object takes the reference height and keeps its own position
                     // and width.
@@ -488,6 +497,7 @@ namespace JalviVan.Core
         public void Paste()
         {
             if (clipBoard == null) return;
+            BackItems.Record(Items);
             Items.UnselectAll();
             DrawObject o;
             // Paste builds new objects from selected properties only, offset by 20,20 and
@@ -541,6 +551,7 @@ namespace JalviVan.Core
                     n.DisMode = ((JalviVan.Objects.DrawRectangle)o).DisMode;
                     n.Rectangle = ((JalviVan.Objects.DrawRectangle)o).Rectangle;
                     n.ScreenSize = ((JalviVan.Objects.DrawRectangle)o).ScreenSize;
+                    n.configObject = ((DrawObject)o.Clone()).configObject;
                     n.Move(20, 20);
                     n.SetSelectedState(true);
                     Items.Add(n);
@@ -571,6 +582,7 @@ namespace JalviVan.Core
         public bool MoveSelectionToFront()
         {
             int count, i;
+            if (Items.SelectionCount > 0) BackItems.Record(Items);
             List<DrawObject> tempArray = new List<DrawObject>();
             count = Items.Count;
             i = count - 1;
@@ -600,6 +612,7 @@ namespace JalviVan.Core
         public bool MoveSelectionToBack()
         {
             int count; int i;
+            if (Items.SelectionCount > 0) BackItems.Record(Items);
             List<DrawObject> tempArray = new List<DrawObject>();
             count = Items.Count;
             i = count - 1;
@@ -1104,8 +1117,51 @@ namespace JalviVan.Core
         #endregion serialization
     }
 
+    /// <summary>
+    /// Copies of a page's items taken before its changes, the latest last.
+    /// </summary>
     public class ItemsHistory
     {
-        public object Display(int back) { return null; }
+        private readonly List<GraphicsList> copies = new List<GraphicsList>();
+
+        /// <summary>
+        /// A copy of the items: each object cloned, in the same order.
+        /// </summary>
+        public static GraphicsList Copy(GraphicsList items)
+        {
+            GraphicsList copy = new GraphicsList();
+            foreach (DrawObject o in items)
+                copy.Insert(copy.Count, (DrawObject)o.Clone());
+            return copy;
+        }
+
+        public void Record(GraphicsList items)
+        {
+            Add(Copy(items));
+        }
+
+        public void Add(GraphicsList copy)
+        {
+            copies.Add(copy);
+        }
+
+        public int Count
+        {
+            get { return copies.Count; }
+        }
+
+        /// <summary>
+        /// The items as they were before the last change but back: that copy, which the page goes
+        /// back to, so it and the later ones leave the history. Null when there is none.
+        /// </summary>
+        public object Display(int back)
+        {
+            int i = copies.Count - 1 - back;
+            if (i < 0)
+                return null;
+            GraphicsList items = copies[i];
+            copies.RemoveRange(i, copies.Count - i);
+            return items;
+        }
     }
 }

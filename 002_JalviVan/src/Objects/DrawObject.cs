@@ -29,9 +29,15 @@ namespace JalviVan.Objects
         /// </summary>
         public object configObject;
 
+        /// <summary>
+        /// A copy with a copy of its display-variable config, so that the two change apart.
+        /// </summary>
         public object Clone()
         {
-            return MemberwiseClone();
+            DrawObject copy = (DrawObject)MemberwiseClone();
+            if (configObject is JalviVan.ConfigShow.ShowBase show)
+                copy.configObject = show.Clone();
+            return copy;
         }
 
         public bool Selected

@@ -22,6 +22,17 @@ namespace JalviVan.Objects
         [field: NonSerialized]
         public event EventHandler SelectedObjectChanged;
 
+        /// <summary>
+        /// The objects that the pages show, as the property window's display filter sets it; null
+        /// shows them all.
+        /// </summary>
+        public static Predicate<DrawObject> Shown;
+
+        public static bool IsShown(DrawObject o)
+        {
+            return Shown == null || Shown(o);
+        }
+
         public int Count
         {
             get { return graphicsList.Count; }
@@ -118,6 +129,8 @@ namespace JalviVan.Objects
         {
             for (int i = graphicsList.Count - 1; i >= 0; i--)
             {
+                if (!IsShown(graphicsList[i]))
+                    continue;
                 graphicsList[i].Draw(g);
                 if (graphicsList[i].Selected)
                     graphicsList[i].DrawTracker(g);

@@ -26,6 +26,7 @@ namespace JalviVan.Tools
         private int resizedObjectHandle;
         private Point startPoint;
         private Point lastPoint;
+        private GraphicsList before;
 
         public override void OnMouseDown(DrawArea drawArea, MouseEventArgs e)
         {
@@ -35,7 +36,7 @@ namespace JalviVan.Tools
             selectMode = SelectionMode.None;
             foreach (DrawObject o in items)
             {
-                int handle = o.Selected ? o.HitTest(point) : -1;
+                int handle = o.Selected && GraphicsList.IsShown(o) ? o.HitTest(point) : -1;
                 if (handle > 0)
                 {
                     selectMode = SelectionMode.Size;
@@ -50,7 +51,7 @@ namespace JalviVan.Tools
             {
                 foreach (DrawObject o in items)
                 {
-                    if (o.HitTest(point) == 0)
+                    if (GraphicsList.IsShown(o) && o.HitTest(point) == 0)
                     {
                         selectMode = SelectionMode.Move;
                         if (!o.Selected && !adding)
@@ -70,6 +71,7 @@ namespace JalviVan.Tools
             }
             startPoint = point;
             lastPoint = point;
+            before = selectMode == SelectionMode.NetSelection ? null : JalviVan.Core.ItemsHistory.Copy(items);
             drawArea.Capture = true;
             drawArea.Refresh();
         }
@@ -108,7 +110,7 @@ namespace JalviVan.Tools
             {
                 foreach (DrawObject o in drawArea.Document.Items)
                 {
-                    if (o.IntersectsWith(drawArea.NetRectangle))
+                    if (GraphicsList.IsShown(o) && o.IntersectsWith(drawArea.NetRectangle))
                         o.SetSelectedState(true);
                 }
                 drawArea.DrawNetRectangle = false;
@@ -116,6 +118,9 @@ namespace JalviVan.Tools
             DrawRectangle r = resizedObject as DrawRectangle;
             if (selectMode == SelectionMode.Size && r != null)
                 r.Rectangle = DrawRectangle.GetNormalizedRectangle(r.Rectangle);
+            if (before != null && lastPoint != startPoint)
+                drawArea.Document.BackItems.Add(before);
+            before = null;
             selectMode = SelectionMode.None;
             resizedObject = null;
             drawArea.Capture = false;
