@@ -124,6 +124,9 @@ namespace Tests
             var a = Insert("toolStripButton17");
             var b = Insert("toolStripButton17");
             var c = Insert("toolStripButton17");
+            Dialogs.Pump(() => false, 1);
+            int paints = 0;
+            space.tempeditor.drawArea1.Paint += (s, e) => paints++;
             void Check(string handler, Func<DrawRectangle, int> edge)
             {
                 Place(a, 100, 100, 60, 40); Place(b, 10, 200, 20, 80); Place(c, 300, 30, 100, 10);
@@ -133,6 +136,7 @@ namespace Tests
                 Assert.Equal(new Rectangle(100, 100, 60, 40), a.Rectangle);
             }
             Check("TmpLeft_Click", r => r.Rectangle.Left);
+            Assert.True(Dialogs.Pump(() => paints > 0, 5));                // the page shows it
             Check("TmpTop_Click", r => r.Rectangle.Top);
             Check("toolStripButton8_Click", r => r.Rectangle.Right);
             Check("toolStripButton12_Click", r => r.Rectangle.Bottom);
@@ -178,6 +182,12 @@ namespace Tests
             Click("TmpZoomIn_Click");
             Assert.Equal(2f, space.tempeditor.Zoom);
             Assert.Equal(new[] { "200%", "200%", "200%" }, new[] { zoom.Text, own.Text, Field<ComboBox>("comboBox2").Text });
+            var area = space.tempeditor.drawArea1;
+            using (var bitmap = new Bitmap(area.Width, area.Height))
+            {
+                area.DrawToBitmap(bitmap, new Rectangle(Point.Empty, area.Size));
+                Assert.Equal(Color.FromArgb(0, 0, 255), bitmap.GetPixel(area.Width - 5, area.Height - 5)); // the whole page
+            }
             Click("TmpZoomOut_Click");
             Assert.Equal("100%", zoom.Text);
 

@@ -131,6 +131,16 @@ namespace JalviVan.Controls {
         }
 
         /// <summary>
+        /// Mono invalidates only the direct children of an invalidated control (.NET all of them):
+        /// the page's canvas lies deeper, so it follows here, and a Refresh after an edit shows it.
+        /// </summary>
+        protected override void OnInvalidated(InvalidateEventArgs e) {
+            base.OnInvalidated(e);
+            if (tempeditor != null)
+                tempeditor.drawArea1.Invalidate();
+        }
+
+        /// <summary>
         /// The zoom text of the box that sent the event: the main window's or this control's own.
         /// </summary>
         private string ZoomText(object sender) {

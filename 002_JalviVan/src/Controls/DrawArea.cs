@@ -243,7 +243,7 @@ namespace JalviVan.Controls
 
             aRectangle = new Rectangle(0, 0, this.document.Width, this.document.Height);
             SolidBrush aSolidBrush = new SolidBrush(this.backColor);
-            e.Graphics.FillRectangle(aSolidBrush, aRectangle);
+            e.Graphics.FillRectangle(aSolidBrush, this.ClientRectangle);
             if (this.Picture != null)
             {
                 e.Graphics.DrawImage(this.Picture, this.ClientRectangle);

@@ -8,7 +8,9 @@ namespace JalviVan.Tools
     /// <summary>
     /// The canvas's default tool. A press on a selected object's handle resizes that object; a
     /// press on an object selects it (Ctrl or Shift adds it to the selection) and a drag moves
-    /// the selection; a press on empty space starts a net that selects what it touches.
+    /// the selection; a press on empty space starts a net that selects what it touches. Only the
+    /// objects that the pages show are hit. A drag that moves or sizes keeps the page's items from
+    /// before it in the document's history.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     public class ToolPointer : Tool
