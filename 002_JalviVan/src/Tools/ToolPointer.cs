@@ -8,7 +8,9 @@ namespace JalviVan.Tools
     /// <summary>
     /// The canvas's default tool. A press on a selected object's handle resizes that object; a
     /// press on an object selects it (Ctrl or Shift adds it to the selection) and a drag moves
-    /// the selection; a press on empty space starts a net that selects what it touches.
+    /// the selection; a press on empty space starts a net that selects what it touches. Only the
+    /// objects that the pages show are hit. A drag that moves or sizes keeps the page's items from
+    /// before it in the document's history.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(true)]
     public class ToolPointer : Tool
@@ -26,6 +28,7 @@ namespace JalviVan.Tools
         private int resizedObjectHandle;
         private Point startPoint;
         private Point lastPoint;
+        private GraphicsList before;
 
         public override void OnMouseDown(DrawArea drawArea, MouseEventArgs e)
         {
@@ -35,7 +38,7 @@ namespace JalviVan.Tools
             selectMode = SelectionMode.None;
             foreach (DrawObject o in items)
             {
-                int handle = o.Selected ? o.HitTest(point) : -1;
+                int handle = o.Selected && GraphicsList.IsShown(o) ? o.HitTest(point) : -1;
                 if (handle > 0)
                 {
                     selectMode = SelectionMode.Size;
@@ -50,7 +53,7 @@ namespace JalviVan.Tools
             {
                 foreach (DrawObject o in items)
                 {
-                    if (o.HitTest(point) == 0)
+                    if (GraphicsList.IsShown(o) && o.HitTest(point) == 0)
                     {
                         selectMode = SelectionMode.Move;
                         if (!o.Selected && !adding)
@@ -70,6 +73,7 @@ namespace JalviVan.Tools
             }
             startPoint = point;
             lastPoint = point;
+            before = selectMode == SelectionMode.NetSelection ? null : JalviVan.Core.ItemsHistory.Copy(items);
             drawArea.Capture = true;
             drawArea.Refresh();
         }
@@ -108,7 +112,7 @@ namespace JalviVan.Tools
             {
                 foreach (DrawObject o in drawArea.Document.Items)
                 {
-                    if (o.IntersectsWith(drawArea.NetRectangle))
+                    if (GraphicsList.IsShown(o) && o.IntersectsWith(drawArea.NetRectangle))
                         o.SetSelectedState(true);
                 }
                 drawArea.DrawNetRectangle = false;
@@ -116,6 +120,9 @@ namespace JalviVan.Tools
             DrawRectangle r = resizedObject as DrawRectangle;
             if (selectMode == SelectionMode.Size && r != null)
                 r.Rectangle = DrawRectangle.GetNormalizedRectangle(r.Rectangle);
+            if (before != null && lastPoint != startPoint)
+                drawArea.Document.BackItems.Add(before);
+            before = null;
             selectMode = SelectionMode.None;
             resizedObject = null;
             drawArea.Capture = false;
