@@ -36,7 +36,10 @@ namespace DaltaTo
                 else if (result == DialogResult.No)
                     ;
                 else if (result == DialogResult.Cancel)
+                {
                     e.Cancel = true;
+                    timer1.Start();
+                }
             }
         }
 
@@ -750,10 +753,11 @@ namespace DaltaTo
         }
         private void myButton59_Click(object sender, EventArgs e)
         {
-            // Only writes the setting to Language\Lang.ini under the application folder. Unlike
-            // comboBox3, this does not refresh the texts.
+            // Writes the setting to Language\Lang.ini under the application folder; comboBox3
+            // then shows the choice and relabels the texts.
             string Path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Language\\Lang.ini";
             ClassINI.WritePrivateProfileString("Language", "Language", "Chinese", Path);
+            comboBox3.SelectedIndex = 0;
 
         }
 
@@ -761,6 +765,7 @@ namespace DaltaTo
         {
             string Path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Language\\Lang.ini";
             ClassINI.WritePrivateProfileString("Language", "Language", "English", Path);
+            comboBox3.SelectedIndex = 1;
         }
 
         private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)

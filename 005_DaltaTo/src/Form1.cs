@@ -583,6 +583,7 @@ namespace DaltaTo
                 this.tDocumentSpace1.frm_pre.Close();
             this.tDocumentSpace1.NewDocument();
             JalviVan.Globel.InitMatfonts();
+            timer1.Start();
         }
 
         /// <summary> 
@@ -596,6 +597,7 @@ namespace DaltaTo
                 this.tDocumentSpace1.frm_pre.Close();
             this.tDocumentSpace1.OpenDocument();
             JalviVan.Globel.InitMatfonts();
+            timer1.Start();
         }
 
         /// <summary> 
@@ -647,7 +649,7 @@ namespace DaltaTo
         private void WaitSaveFinish()
         {
             // The one-minute auto-save timer is stopped before the wait, so no new save can start
-            // while the project is replaced or closed. Nothing in this file restarts it.
+            // while the project is replaced or closed. A new or opened project starts it again.
             timer1.Stop();//在打开新工程时，等待自动保存完成
             // When no document file name is set there is nothing being saved, so there is no need
             // to wait.

@@ -160,7 +160,9 @@ namespace JalviVan.Controls {
                 {
                     this.currentDocument = new Document();
                     this.currentDocument.filename = "";
-                    
+                    // A new project has no file yet: saving it asks where to put it.
+                    this.documentFileName = null;
+                    Globel.ProjectPath = "";
                     DoOpenDocument();
                     dgvPictureList.Rows.Clear();
                 }
@@ -255,7 +257,10 @@ namespace JalviVan.Controls {
         /// Creates the document editor for the current document.
         /// </summary>
         public void DoOpenDocument() {
-            // The document takes the current resolution, replacing any size it had before.
+            // The document takes the current resolution, replacing any size it had before. The
+            // editor of the last project goes, or it would cover the new one.
+            if (this.tempeditor != null) this.tempeditor.Dispose();
+            this.TmpZoom.Enabled = this.TmpZoomIn.Enabled = this.TmpZoomOut.Enabled = true;
             this.editor = this.tempeditor = new DocumentArea();          
             this.tempeditor.drawArea1.ContextMenuStrip = contextMenuStrip2;
             this.tempeditor.Document = this.currentDocument;
@@ -270,9 +275,9 @@ namespace JalviVan.Controls {
         public void OpenDocument() {
             // The open project is saved before the dialog appears. filepath becomes the folder of
             // the chosen .hmi, which also holds the image folder and the output files.
-            if (this.currentDocument != null) this.SaveConfigtft(documentFileName);
+            if (this.currentDocument != null) this.SaveDocument_NoMessage();
             OpenFileDialog fod = new OpenFileDialog();
-            fod.Filter = "Fichiers FENVIBEX (*.hmi)|*.hmi";
+            fod.Filter = classlanguage.myTDocumentSpaceForm.Value6;
             fod.InitialDirectory = filepath;
             fod.InitialDirectory = Application.StartupPath + "\\Documents";
             if (fod.ShowDialog() == DialogResult.OK) {
@@ -282,7 +287,7 @@ namespace JalviVan.Controls {
                     return;
                 filepath = System.IO.Path.GetDirectoryName(fod.FileName);
                 try {
-                    this.currentDocument = new Document();
+                    this.currentDocument = DocumentManager.Load(filepath + "\\MineTia.tft");
                 }
                 catch {
                     this.currentDocument = new Document();
@@ -292,6 +297,7 @@ namespace JalviVan.Controls {
                
                 this.DoOpenDocument();
                 this.ReadConfigtft(documentFileName);
+                Globel.ProjectPath = filepath;
                 dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
                 dgvPictureList_SelectionChanged(null, null);
             }
@@ -365,12 +371,11 @@ namespace JalviVan.Controls {
             
                 if (this.documentFileName==null) {
                     //保存当前项目
-                    SaveConfigtft(documentFileName);
-                    return true;
+                    return SaveDocumentAs();
                 }
                 else {
                     //保存当前项目
-                    SaveConfigtft(documentFileName);
+                    SaveConfigtft(documentFileName, true);
                     return true;
                 }
           
@@ -381,7 +386,19 @@ namespace JalviVan.Controls {
         /// Saves the document in a new file format
         /// </summary>
         private bool SaveDocumentAs() {
-            return false;
+            // The project goes into a folder that the user picks, as MineTia.hmi with MineTia.tft
+            // and its pictures: "Yes" copies the pictures as they are, "No" turns them by 90 degrees.
+            if (currentDocument == null) { MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value32); return false; }
+            DialogResult how = MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value34, classlanguage.myTDocumentSpaceForm.Value8, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (how == DialogResult.Cancel || folderBrowserDialog1.ShowDialog() != DialogResult.OK) return false;
+            string folder = folderBrowserDialog1.SelectedPath.Trim();
+            if (folder == "") { MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value19); return false; }
+            bSaveing = true;
+            CopyPictures(folder, how == DialogResult.No);
+            filepath = folder;
+            documentFileName = folder + "\\MineTia.hmi";
+            SaveConfigtft(documentFileName, true);
+            return true;
         }
 
         /// <summary>
