@@ -96,6 +96,10 @@ namespace Tests
             Assert.Equal(new Rectangle(20, 20, 100, 40), icon.Rectangle);
             Assert.Equal(new Rectangle(100, 100, 100, 40), qr.Rectangle);
             Assert.Equal(new[] { qr }, Items.Where(o => o.Selected));
+
+            // With the project closed, inserting asks for a project and adds nothing.
+            space.CloseDocument();
+            Assert.Equal(new[] { "请先打开或新建一个工程" }, Dialogs.Answer(() => Click("toolStripButton10_Click", Field<ToolStripItem>("toolStripButton17"))));
         }
 
         [Fact]

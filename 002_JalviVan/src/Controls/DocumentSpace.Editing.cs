@@ -73,9 +73,14 @@ namespace JalviVan.Controls {
         /// Adds to the page, in front and alone selected, a control of the kind that the sender's
         /// text names: a 100 by 40 DrawRectangle holding that config, or the plain touch area when
         /// no kind has that name. Each stands 20 pixels right of and below the one before, ten in
-        /// a run.
+        /// a run. With no project open it asks for one (FormMain.Value3), as the main window does.
         /// </summary>
         public void toolStripButton17_Click(object sender, EventArgs e) {
+            if (!IsOpenprj) {
+                classlanguage.change_language_formmain();
+                Globel.MessageShow(classlanguage.myFormMain.Value3);
+                return;
+            }
             Document doc = tempeditor.Document;
             string text = sender is ToolStripItem item ? item.Text : ((Control)sender).Text;
             int step = 20 * (doc.Items.Count % 10);
