@@ -22,8 +22,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The main window's output jobs, through Form1's handlers as Main joins them, on a project
-    /// whose pages are built directly: rows of the picture list, each with its picture and Document.
+    /// The main window's output jobs, through Form1's handlers as Main joins them, on pages that
+    /// the program makes: a picture folder opened into the project, controls inserted on a page.
     /// </summary>
     public class MainWindowOutputTests : IDisposable
     {
@@ -57,25 +57,56 @@ namespace Tests
 
         void Click(string handler) => typeof(Form1).GetMethod(handler, Flags).Invoke(form, new object[] { null, EventArgs.Empty });
 
-        Document Page(int position, Color color, params DrawObject[] items)
+        /// <summary>
+        /// Pictures 1_page.bmp, 2_page.bmp .. of the colours in the folder, opened into the project
+        /// with the document space's 打开图片目录.
+        /// </summary>
+        void Pages(params Color[] colors)
         {
-            string name = position + "_page.bmp";
-            using (var bitmap = new Bitmap(60, 40))
-            {
-                using (var g = Graphics.FromImage(bitmap)) g.Clear(color);
-                bitmap.Save(Path.Combine(folder, name), ImageFormat.Bmp);
-            }
-            var page = new Document();
-            foreach (DrawObject o in items) page.Items.Add(o);
-            space.dgvPictureList.Rows.Add(position.ToString(), name, page);
-            return page;
+            for (int i = 0; i < colors.Length; i++)
+                using (var bitmap = new Bitmap(60, 40))
+                {
+                    using (var g = Graphics.FromImage(bitmap)) g.Clear(colors[i]);
+                    bitmap.Save(Path.Combine(folder, (i + 1) + "_page.bmp"), ImageFormat.Bmp);
+                }
+            ((FolderBrowserDialog)typeof(DocumentSpace).GetField("folderBrowserDialog1", Flags).GetValue(space)).SelectedPath = folder;
+            Run(((ToolStrip)typeof(DocumentSpace).GetField("toolStrip3", Flags).GetValue(space)).Items["toolStripButton5"].PerformClick, f => f.DialogResult = DialogResult.OK);
         }
 
-        static DrawRectangle Touch(int x, int y, int w, int h, string to = "", string code = "") =>
-            new DrawRectangle(x, y, w, h) { Toimage = to, CodeCMD = code };
+        /// <summary>
+        /// Selects the row of the page at that position.
+        /// </summary>
+        void Select(int position) =>
+            space.dgvPictureList.CurrentCell = space.dgvPictureList.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == position + "_page.bmp").Cells[1];
 
-        static DrawRectangle Variable(int x, int y) =>
-            new DrawRectangle(x, y, 40, 20) { ConfigObject = new IconShow { Desc_Point = 0x1000, VarStrPoint = "5000", Var_Name = "speed" } };
+        /// <summary>
+        /// Inserts on the page at that position, through the insert button of that name, and
+        /// places the new control.
+        /// </summary>
+        DrawRectangle Insert(int position, string button, int x, int y, int w, int h)
+        {
+            Select(position);
+            typeof(Form1).GetMethod("toolStripButton10_Click", Flags).Invoke(form, new[] { typeof(Form1).GetField(button, Flags).GetValue(form), EventArgs.Empty });
+            var inserted = (DrawRectangle)space.tempeditor.Document.Items[0];
+            inserted.Rectangle = new Rectangle(x, y, w, h);
+            return inserted;
+        }
+
+        DrawRectangle Touch(int position, int x, int y, int w, int h, string to = "", string code = "")
+        {
+            DrawRectangle touch = Insert(position, "toolStripButton16", x, y, w, h);     // 基础触控
+            touch.Toimage = to;
+            touch.CodeCMD = code;
+            return touch;
+        }
+
+        void Variable(int position, int x, int y)
+        {
+            var icon = (IconShow)Insert(position, "toolStripButton17", x, y, 40, 20).ConfigObject; // 变量图标显示
+            icon.Desc_Point = 0x1000;
+            icon.VarStrPoint = "5000";
+            icon.Var_Name = "speed";
+        }
 
         /// <summary>
         /// Runs the action; message boxes that open are recorded and closed, any other modal window
@@ -120,8 +151,11 @@ namespace Tests
         [Fact]
         public void BuildWritesTheConfigFilesAndRefusesCrossingTouchAreas()
         {
-            Page(1, Color.Red, Touch(10, 20, 100, 50, "2", "1A"), Variable(50, 30));
-            Document second = Page(2, Color.Green, Touch(0, 0, 30, 30, "1"));
+            Pages(Color.Red, Color.Green);
+            Touch(1, 10, 20, 100, 50, "2", "1A");
+            Variable(1, 50, 30);
+            Touch(2, 0, 0, 30, 30, "1");
+            Assert.Single(space.tempeditor.Document.Items);
             Assert.Equal(new[] { T.Value12 + "\r\n" + T.Value21 }, Run(() => Click("toolStripButton2_Click"), Build));
             byte[] bin = File.ReadAllBytes(Path.Combine(folder, "HMIConfig.bin"));
             Assert.Equal(new byte[] { 0, 1, 0, 10, 0, 20, 0, 110, 0, 70, 0, 2, 0xFF, 0, 0, 0x1A }, bin.Take(16));
@@ -131,30 +165,33 @@ namespace Tests
             Assert.Equal(new byte[] { 0x5A, 0, 0x10, 0 }, show.Take(4));
             Assert.Equal(32, show.Length);
 
-            second.Items.Add(Touch(20, 20, 30, 30));
+            Touch(2, 20, 20, 30, 30);
             Assert.Equal(new[] { T.Value25 + "2" + T.Value26 }, Run(() => Click("toolStripButton2_Click"), Build));
         }
 
         [Fact]
         public void ImportPutsTheBuiltTouchAreasBackOnThePages()
         {
-            Page(1, Color.Red, Touch(10, 20, 100, 50, "2", "1A"));
-            Page(2, Color.Green, Touch(5, 6, 7, 8));
+            Pages(Color.Red, Color.Green);
+            Touch(1, 10, 20, 100, 50, "2", "1A");
+            Touch(2, 5, 6, 7, 8);
             Assert.True(space.Buildconfigbin());
-            space.dgvPictureList.Rows.Clear();
-            Document one = Page(1, Color.Red), two = Page(2, Color.Green);
+            Click("新建NToolStripButton_Click");
+            Pages(Color.Red, Color.Green);
             Run(() => Click("toolStripButton3_Click"), f => FileDialog(f, Path.Combine(folder, "HMIConfig.bin")));
-            var touch = (DrawRectangle)one.Items.Single();
+            Select(1);
+            var touch = (DrawRectangle)space.tempeditor.Document.Items.Single();
             Assert.Equal(new object[] { new Rectangle(10, 20, 100, 50), "2", "-1", "1A" }, new object[] { touch.Rectangle, touch.Toimage, touch.DHXG, touch.CodeCMD });
-            Assert.Equal(new Rectangle(5, 6, 7, 8), ((DrawRectangle)two.Items.Single()).Rectangle);
+            Select(2);
+            Assert.Equal(new Rectangle(5, 6, 7, 8), ((DrawRectangle)space.tempeditor.Document.Items.Single()).Rectangle);
         }
 
         [Fact]
         public void ObjectsCopiedInAnotherInstanceArriveAsAMessageAndPaste()
         {
             var copied = new Document();
-            copied.Items.Add(Touch(1, 2, 3, 4, "5"));
-            copied.Items.Add(Variable(30, 40));
+            copied.Items.Add(new DrawRectangle(1, 2, 3, 4) { Toimage = "5" });
+            copied.Items.Add(new DrawRectangle(30, 40, 40, 20) { ConfigObject = new IconShow { Desc_Point = 0x1000, VarStrPoint = "5000", Var_Name = "speed" } });
             var bytes = new MemoryStream();
             new BinaryFormatter().Serialize(bytes, copied);
             byte[] data = bytes.ToArray();
@@ -171,15 +208,19 @@ namespace Tests
             Assert.Equal(2, Globel.tmpclipBoard.Count);
             Assert.Equal(new object[] { new Rectangle(30, 40, 40, 20), (ushort)0x1000, "speed" }, new object[] { shown.Rectangle, ((IconShow)shown.ConfigObject).Desc_Point, ((IconShow)shown.ConfigObject).Var_Name });
             Assert.Equal(new object[] { new Rectangle(1, 2, 3, 4), "5", null }, new object[] { touch.Rectangle, touch.Toimage, touch.ConfigObject });
+            Pages(Color.Red, Color.Green);
+            Select(2);
             Click("TmpPaste_Click");
-            Assert.Equal(new[] { new Rectangle(21, 22, 3, 4), new Rectangle(50, 60, 40, 20) }, space.tempeditor.Document.Items.Cast<DrawRectangle>().Select(r => r.Rectangle));
+            Assert.Equal(new[] { new Rectangle(21, 22, 3, 4), new Rectangle(50, 60, 40, 20) }, space.PageDocument(1).Items.Cast<DrawRectangle>().Select(r => r.Rectangle));
+            Assert.Empty(space.PageDocument(0).Items);
         }
 
         [Fact]
         public void ExportWritesTheVariablesOfThePagesToAWorkbook()
         {
-            Page(1, Color.Red, Touch(0, 0, 5, 5));
-            Page(3, Color.Green, Variable(30, 40));
+            Pages(Color.Red, Color.Green, Color.Blue);
+            Touch(1, 0, 0, 5, 5);
+            Variable(3, 30, 40);
             string xls = Path.Combine(folder, "variables.xls");
             Assert.Equal(new[] { T.Value29 }, Run(() => Click("toolStripButton4_Click"), f => FileDialog(f, xls)));
             using (var file = File.OpenRead(xls))
@@ -205,9 +246,8 @@ namespace Tests
         public void PreviewShowsThePagesFromTheCurrentOrTheFirstUntilTheFrameIsDoubleClicked()
         {
             Assert.Equal(new[] { T.Value33 }, Run(() => Click("toolStripButton50_Click")));
-            Page(1, Color.Red);
-            Page(2, Color.Green);
-            space.dgvPictureList.CurrentCell = space.dgvPictureList.Rows[1].Cells[1];
+            Pages(Color.Red, Color.Green);
+            Select(2);
             Click("toolStripButton49_Click");
             frm_Privew preview = space.frm_pre;
             var screen = preview.Controls.OfType<PictureBox>().Single();

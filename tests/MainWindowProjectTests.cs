@@ -122,8 +122,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// A project on disk as the program writes it: the pictures, MineTia.hmi (800X480) and
-        /// MineTia.tft with one touch area.
+        /// A project on disk as the program writes it: the pictures, MineTia.hmi (800X480),
+        /// MineTia.tft and the first page's file with one touch area.
         /// </summary>
         string WriteProject()
         {
@@ -132,7 +132,8 @@ namespace Tests
             File.WriteAllText(hmi, "[INIT]\nPICFIX=0\nSCREENDSIZE=800X480\n[IMG]\n1=1_start.png\n2=2_wide.bmp\n");
             var page = new JalviVan.Core.Document();
             page.Items.Add(new DrawRectangle(10, 20, 30, 40));
-            DocumentManager.Save(page, Path.Combine(project, "MineTia.tft"));
+            DocumentManager.Save(page, Path.Combine(project, "1_start.png.tft"));
+            DocumentManager.Save(new JalviVan.Core.Document(), Path.Combine(project, "MineTia.tft"));
             return hmi;
         }
 
@@ -146,7 +147,9 @@ namespace Tests
             Assert.True(Field<System.Windows.Forms.Timer>("timer1").Enabled);
             Folders.SelectedPath = pictures;
             Dialogs.Answer(() => ((ToolStrip)typeof(DocumentSpace).GetField("toolStrip3", Flags).GetValue(Space)).Items["toolStripButton5"].PerformClick());
-            Space.currentDocument.Items.Add(new DrawRectangle(10, 20, 30, 40));
+            Space.dgvPictureList.CurrentCell = Space.dgvPictureList.Rows[1].Cells[1];
+            Field<ToolStripItem>("toolStripButton16").PerformClick();          // 基础触控
+            Assert.Single(Space.tempeditor.Document.Items);
             Folders.SelectedPath = project;
             var seen = Answer(() => Handler("保存SToolStripButton_Click"), DialogResult.Yes, DialogResult.OK, DialogResult.OK);
             Assert.Equal(Space.classlanguage.myTDocumentSpaceForm.Value34, seen[0]);
@@ -157,7 +160,9 @@ namespace Tests
             Assert.Equal("1_start.png", ClassINI.ReadValue("IMG", "1", "", hmi));
             Assert.Equal("2_wide.bmp", ClassINI.ReadValue("IMG", "2", "", hmi));
             Assert.Equal(File.ReadAllBytes(Path.Combine(pictures, "2_wide.bmp")), File.ReadAllBytes(Path.Combine(project, "2_wide.bmp")));
-            Assert.Single(DocumentManager.Load(Path.Combine(project, "MineTia.tft")).Items);
+            Assert.Empty(DocumentManager.Load(Path.Combine(project, "MineTia.tft")).Items);
+            Assert.Empty(DocumentManager.Load(Path.Combine(project, "1_start.png.tft")).Items);
+            Assert.Single(DocumentManager.Load(Path.Combine(project, "2_wide.bmp.tft")).Items);
         }
 
         [Fact]
@@ -166,9 +171,11 @@ namespace Tests
             string hmi = WriteProject();
             Open(hmi);
             Assert.Equal(new[] { "1=1_start.png", "2=2_wide.bmp" }, Rows);
-            Assert.Equal(new Rectangle(10, 20, 30, 40), ((DrawRectangle)Space.currentDocument.Items[0]).Rectangle);
+            Assert.Equal(new Rectangle(10, 20, 30, 40), ((DrawRectangle)Space.tempeditor.Document.Items.Single()).Rectangle);
             Assert.Equal(800, Space.intWidth);
             Assert.Equal(project + "\\1_start.png", Space.tempeditor.drawArea1.PicturePath);
+            Space.dgvPictureList.CurrentCell = Space.dgvPictureList.Rows[1].Cells[1];
+            Assert.Empty(Space.tempeditor.Document.Items);
             Handler("timer2_Tick");
             Assert.Equal("DWIN Project Path:" + project, main.TopText);
             Handler("粘贴PToolStripButton_Click");
@@ -188,7 +195,7 @@ namespace Tests
             using (var bmp = new Bitmap(Path.Combine(turned, "2_wide.bmp")))
                 Assert.Equal(new Size(480, 640), bmp.Size);
             Assert.Equal("800X480", ClassINI.ReadValue("INIT", "SCREENDSIZE", "", Path.Combine(turned, "MineTia.hmi")));
-            Assert.Single(DocumentManager.Load(Path.Combine(turned, "MineTia.tft")).Items);
+            Assert.Single(DocumentManager.Load(Path.Combine(turned, "1_start.png.tft")).Items);
             Assert.Equal(turned, Globel.ProjectPath);
         }
 

@@ -35,6 +35,20 @@ namespace JalviVan.Controls {
         }
 
         /// <summary>
+        /// A new page's Document, of the project's screen size.
+        /// </summary>
+        private Document NewPage() {
+            return new Document { filename = "", FilePath = filepath, Width = intWidth, Height = intHeight };
+        }
+
+        /// <summary>
+        /// The file that keeps a row's page in the project folder: its picture's name with ".tft".
+        /// </summary>
+        private string PageFile(int row) {
+            return filepath + "\\" + dgvPictureList.Rows[row].Cells[1].Value + ".tft";
+        }
+
+        /// <summary>
         /// Builds the configuration of the listed pages: HMIConfig.bin in the project folder
         /// (Buildconfigbin), and in its DWIN_SET folder the touch config file (Globel.FileName_13:
         /// the same 16-byte touch records) and the display config file (Globel.FileName_14: the

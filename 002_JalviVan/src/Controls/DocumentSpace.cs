@@ -192,8 +192,10 @@ namespace JalviVan.Controls {
                 {
                     
                     WritePrivateProfileString("IMG", dgvPictureList.Rows[i].Cells[0].Value.ToString(), dgvPictureList.Rows[i].Cells[1].Value.ToString(), prjFileName);
+                    if (PageDocument(i) != null) DocumentManager.Save(PageDocument(i), PageFile(i));
                 }
-                // The document is saved as MineTia.tft under filepath, beside the project files.
+                // The document is saved as MineTia.tft under filepath, beside the project files;
+                // each page's Document beside it, named after its picture.
                 DocumentManager.Save(currentDocument, filepath + "\\MineTia.tft");
                 
             }
@@ -230,6 +232,7 @@ namespace JalviVan.Controls {
                 dgvPictureList.Rows.Add(1);
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = strKeys[i];
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = szReturns;
+                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = File.Exists(ClassINI.MapPath(PageFile(i))) ? DocumentManager.Load(PageFile(i)) : NewPage();
                 currentDocument.PicList.Add(strKeys[i] + " |" + szReturns);
             }
 
@@ -866,6 +869,7 @@ namespace JalviVan.Controls {
                 img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
+                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
             }
         }
 
@@ -1208,7 +1212,7 @@ namespace JalviVan.Controls {
         private void Loadpiclist(string fpath) {
             DirectoryInfo direc = new DirectoryInfo(fpath);
             System.IO.FileInfo[] Temfile = direc.GetFiles();
-            int inti = 0;
+            int inti = -1;
             int picey = 24;
             int picex = 24;
             listBox2.Items.Clear();
@@ -1249,9 +1253,7 @@ namespace JalviVan.Controls {
                                 dgvPictureList.Rows.Add();
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = picNameindex;
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = System.IO.Path.GetFileName(file.Name);
-                                // Rows loaded here hold a size text such as "24*24" in cell 2;
-                                // openPic_FileOk stores a Document in that cell instead.
-                                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = picex.ToString() + "*" + picey.ToString();
+                                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
                                 if (inti < Convert.ToInt16(picNameindex)) inti = Convert.ToInt16(picNameindex);
 
                             }
@@ -1270,14 +1272,14 @@ namespace JalviVan.Controls {
                 }
                 catch { }
             }
-            // Unnumbered files get positions counting up from the highest leading number found (0
+            // Unnumbered files get the positions after the highest leading number found (from 0
             // when none), in directory order.
             for (int i = 0; i < listBox2.Items.Count; i++)
             {
                 dgvPictureList.Rows.Add();
-                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = inti++;
+                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = ++inti;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = listBox2.Items[i].ToString();
-                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = listBox4.Items[i].ToString();
+                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
             }
             // Resetting oldRow makes the selection handler reload the preview even if row 0 was
             // already current.
@@ -1450,7 +1452,7 @@ namespace JalviVan.Controls {
                 dgvPictureList.SelectionChanged -= new EventHandler(dgvPictureList_SelectionChanged);
                 dgvPictureList.CurrentRow.Selected = true;
                 dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
-                tempeditor.Document = this.currentDocument;
+                tempeditor.Document = PageDocument(dgvPictureList.CurrentRow.Index);
                 // Leaves a 50-pixel margin around the drawing. When the panel is bigger, the
                 // editor grows to the panel size so it fills the view.
                 tempeditor.Size = new Size(intWidth + 50, intHeight + 50);//背景空白部分不允许滚动，控制滚动条显示范围
@@ -1596,7 +1598,7 @@ namespace JalviVan.Controls {
             // Importing needs pictures in the list, because records are matched to rows by
             // position.
             if (dgvPictureList.RowCount <=0) { MessageBox.Show("请新建或打开一个工程，并根据要选择导入的配置文件添加图片并设置图片的存储位置"); }
-            else Readbinfile();
+            else { Readbinfile(); Refresh(); }
         }
 
         /// <summary>
