@@ -222,7 +222,7 @@ namespace Tests
             Assert.Contains("Finished", ChooseFolder(kept, "转换时不重新命名ToolStripMenuItem_Click"));
             Assert.Contains("Finished", ChooseFolder(renamed, "转换时位置重新命名ToolStripMenuItem_Click"));
             Assert.Equal(new[] { "1_menu.bmp", "3_home.bmp", "logo.bmp" }, Directory.GetFiles(kept).Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(new[] { "1_1_menu.bmp", "3_3_home.bmp", "3_logo.bmp" }, Directory.GetFiles(renamed).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "1_1_menu.bmp", "3_3_home.bmp", "4_logo.bmp" }, Directory.GetFiles(renamed).Select(Path.GetFileName).OrderBy(n => n));
             using (var bmp = new Bitmap(Path.Combine(renamed, "3_3_home.bmp")))
             {
                 Assert.Equal(new Size(600, 480), bmp.Size);
