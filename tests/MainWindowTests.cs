@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using JalviVan;
@@ -49,9 +50,9 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("Chinese", "新建", "常用控件", "请新建或打开一个工程")]
-        [InlineData("English", "New", "Common controls", "Please create or open a project")]
-        public void MainOpensTheWindowWithItsTextsAndAPage(string language, string tNew, string tab, string status)
+        [InlineData("Chinese", "新建", "常用控件", "请新建或打开一个工程", "新建 保存 生成 导出")]
+        [InlineData("English", "New", "Common controls", "Please create or open a project", "New Save Build Export")]
+        public void MainOpensTheWindowWithItsTextsAndAPage(string language, string tNew, string tab, string status, string captions)
         {
             using (new Language(language))
             using (var form = new DaltaTo.Form1())
@@ -61,6 +62,7 @@ namespace Tests
                 Assert.Equal(tNew, Field<ToolStripButton>(form, "tNew").Text);
                 Assert.Equal(tab, Field<TabPage>(form, "tabPage13").Text);
                 Assert.Equal(status, Field<ToolStripStatusLabel>(form, "tStatuslab").Text);
+                Assert.Equal(captions, string.Join(" ", new[] { "myButton61", "myButton65", "myButton64", "myButton62" }.Select(b => Field<Label>(form, b).Text)));
                 var space = Field<DocumentSpace>(form, "tDocumentSpace1");
                 Assert.NotNull(space.tempeditor.Document);
                 Assert.Same(space.currentDocument, space.tempeditor.Document);

@@ -163,9 +163,9 @@ namespace DaltaTo
             toolStripButton8.ToolTipText = classlanguage.myFormMain.toolStripButton8_Tip;
             TmpTop.Text = classlanguage.myFormMain.TmpTop;
             TmpTop.ToolTipText = classlanguage.myFormMain.TmpTop_Tip;
-            toolStripButton34.ToolTipText = classlanguage.myFormMain.toolStripButton34;
-            toolStripButton12.ToolTipText = classlanguage.myFormMain.toolStripButton12;
-            toolStripButton14.ToolTipText = classlanguage.myFormMain.toolStripButton14;
+            toolStripButton34.Text = toolStripButton34.ToolTipText = classlanguage.myFormMain.toolStripButton34;
+            toolStripButton12.Text = toolStripButton12.ToolTipText = classlanguage.myFormMain.toolStripButton12;
+            toolStripButton14.Text = toolStripButton14.ToolTipText = classlanguage.myFormMain.toolStripButton14;
             TmpWidth.Text = classlanguage.myFormMain.TmpWidth;
             TmpWidth.ToolTipText = classlanguage.myFormMain.TmpWidth_Tip;
             TmpHeight.Text = classlanguage.myFormMain.TmpHeight;
@@ -331,8 +331,8 @@ namespace DaltaTo
             myButton58.Text = toolStripButton6.Text;
 
             myButton96.Text = toolStripButton40.ToolTipText;
-            myButton95.Text = toolStripButton49.ToolTipText;
-            myButton94.Text = toolStripButton50.ToolTipText;
+            myButton95.Text = toolStripButton49.Text;
+            myButton94.Text = toolStripButton50.Text;
 
             myButton98.Text = toolStripButton1.ToolTipText;
             myButton97.Text = toolStripButton6.Text;
@@ -340,6 +340,11 @@ namespace DaltaTo
 
             myButton108.Text = toolStripButton7.ToolTipText;
             myButton107.Text = toolStripButton28.Text;
+
+            myButton61.Text = tNew.Text;
+            myButton65.Text = tSave.Text;
+            myButton64.Text = toolStripButton2.Text;
+            myButton62.Text = toolStripButton4.Text;
 
 
             tabPage13.Text = classlanguage.myFormMain.Value9;
