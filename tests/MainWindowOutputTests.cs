@@ -262,7 +262,7 @@ namespace Tests
                 var text = f.Controls.OfType<TextBox>().Single();
                 first = text.Lines[0];
                 text.Lines = new[] { "800x480", "1024X600" };
-                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                f.Controls.OfType<Button>().First().PerformClick();       // OK
             });
             Assert.Equal("320X240", first);
             Assert.Equal(new[] { "2", "800X480", "1024X600", "0" },

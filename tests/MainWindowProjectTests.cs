@@ -229,15 +229,24 @@ namespace Tests
         public void TheLanguageIsRecordedAndBothPartsOfTheWindowRelabel()
         {
             var open = ((ToolStrip)typeof(DocumentSpace).GetField("toolStrip3", Flags).GetValue(Space)).Items["toolStripButton5"];
+            Handler("帮助LToolStripButton_Click");
+            var help = Application.OpenForms.OfType<frm_cmdhelp>().Single();
+            var property = Space.m_Btnproperty;
+            Application.DoEvents();                                       // the window loads as a user sees it
             Field<ComboBox>("comboBox3").SelectedIndex = 1;
             Assert.Contains("Language=English", File.ReadAllLines(langIni));
             Assert.Equal("New", Field<ToolStripButton>("tNew").Text);
             Assert.Equal("Open folder", open.Text);
+            // The windows already open follow the switch; the system config opens in it.
+            Assert.Equal(new[] { "Help", "Properties", "System settings" }, new[] { help.Text, property.Text }.Concat(Answer(() => Handler("toolStripButton5_Click"), DialogResult.Cancel)));
             Handler("myButton59_Click");
             Assert.Contains("Language=Chinese", File.ReadAllLines(langIni));
             Assert.Equal(0, Field<ComboBox>("comboBox3").SelectedIndex);
             Assert.Equal("新建", Field<ToolStripButton>("tNew").Text);
             Assert.Equal("打开图片目录", open.Text);
+            Assert.Equal(new[] { "帮助(H)", "属性", "系统设置" }, new[] { help.Text, property.Text }.Concat(Answer(() => Handler("toolStripButton5_Click"), DialogResult.Cancel)));
+            help.Close();
+            property.Dispose();
         }
 
         [Fact]

@@ -28,7 +28,8 @@ namespace JalviVan.Controls {
 
         /// <summary>
         /// Relabels the control in the language that Language\Lang.ini records (Chinese, else
-        /// English), and reads the texts of its messages from section "TDocumentSpaceForm".
+        /// English), and reads the texts of its messages from section "TDocumentSpaceForm"; the
+        /// property window and the help window, once made, follow.
         /// </summary>
         public void Set_Text() {
             classlanguage.change_language_TDocumentSpaceForm();
@@ -42,6 +43,8 @@ namespace JalviVan.Controls {
             dgvPictureList.Columns[1].HeaderText = Lang == 0 ? "FileName" : "文件名";
             // Mono repaints the column headers only when the grid is painted again.
             dgvPictureList.Invalidate();
+            if (btnProperty != null && !btnProperty.IsDisposed) btnProperty.Set_Text();
+            if (FCmdhelp != null && !FCmdhelp.IsDisposed) FCmdhelp.Set_Text();
         }
 
         /// <summary>

@@ -20,19 +20,22 @@ namespace JalviVan.Controls
 
         public SystemConfig()
         {
-            Text = "System Config";
+            ClassLanguage texts = new ClassLanguage();
+            texts.change_language_formmain();
+            texts.change_language_NewDocumentForm();
+            Text = texts.myFormMain.Value16;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new Size(260, 260);
-            var label = new Label { Text = "Screen resolutions, e.g. 800X480:", Bounds = new Rectangle(8, 8, 244, 20) };
+            var label = new Label { Text = texts.myFormMain.toolStripButton1 + " (800X480):", Bounds = new Rectangle(8, 8, 244, 20) };
             txtResolutions.Multiline = true;
             txtResolutions.ScrollBars = ScrollBars.Vertical;
             txtResolutions.SetBounds(8, 30, 244, 186);
-            btnOK.Text = "OK";
+            btnOK.Text = texts.myNewDocumentForm.btOk;
             btnOK.SetBounds(96, 226, 75, 26);
             btnOK.Click += new EventHandler(btnOK_Click);
-            btnCancel.Text = "Cancel";
+            btnCancel.Text = texts.myNewDocumentForm.btCancel;
             btnCancel.DialogResult = DialogResult.Cancel;
             btnCancel.SetBounds(177, 226, 75, 26);
             Controls.AddRange(new Control[] { label, txtResolutions, btnOK, btnCancel });
