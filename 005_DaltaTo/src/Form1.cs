@@ -331,8 +331,8 @@ namespace DaltaTo
             myButton58.Text = toolStripButton6.Text;
 
             myButton96.Text = toolStripButton40.ToolTipText;
-            myButton95.Text = toolStripButton49.Text;
-            myButton94.Text = toolStripButton50.Text;
+            myButton95.Text = toolStripButton49.ToolTipText;
+            myButton94.Text = toolStripButton50.ToolTipText;
 
             myButton98.Text = toolStripButton1.ToolTipText;
             myButton97.Text = toolStripButton6.Text;
