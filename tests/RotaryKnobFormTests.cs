@@ -55,9 +55,13 @@ namespace Tests
             Get<ComboBox>("cbox_ControlType").SelectedIndex = 2;
             Get<TextBox>("txt_color").Text = "F800";
             Assert.Equal(new object[] { 9, 2, 0xF800, true, false }, new object[] { knob.StartId, knob.ControlType, knob.color, Get<Panel>("panel8").Visible, Get<Panel>("panel7").Visible });
+            Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0), Get<Button>("btnColor").BackColor);
 
             Get<RadioButton>("rbtn_knob").Checked = true;
             Get<ComboBox>("cb_function2").SelectedIndex = 1;
+            Assert.False(Get<NumericUpDown>("num_pageStartId").Visible);
+            Get<CheckBox>("cbox_pageChange").Checked = true;
+            Assert.True(knob.IsPageChange && Get<NumericUpDown>("num_pageStartId").Visible);
             Get<NumericUpDown>("num_pageStartId").Value = 5;
             Assert.Equal(new object[] { false, true, 1, 5, 4 }, new object[] { knob.IsPress, knob.IsRotaryKnob, knob.Function2, knob.PageStartId, knob.ReversalPageId });
             Assert.True(Get<Panel>("panel5").Visible && Get<Panel>("panel11").Visible && !Get<Panel>("panel4").Visible);

@@ -1171,8 +1171,7 @@ namespace JalviVan.Controls
 
 				txt_color.DataBindings.Add("Text", o.ConfigObject, "TextColor", true, DataSourceUpdateMode.OnPropertyChanged);
 				// The button's BackColor is bound to Color, while the colour dialog writes only an
-				// RGB565 string into txt_color (TextColor). The two bindings are independent of
-				// each other.
+				// RGB565 string into txt_color (TextColor), whose setter computes Color.
 				btnColor.DataBindings.Add("BackColor", o.ConfigObject, "Color", true, DataSourceUpdateMode.OnPropertyChanged);
 
 				txt_ControlVP.DataBindings.Add("Text", o.ConfigObject, "ControlVP", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -1196,6 +1195,10 @@ namespace JalviVan.Controls
                 // field shows only while the page change box is checked.
                 num_pageStartId.DataBindings.Add("Visible", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.OnPropertyChanged);
                 label24.DataBindings.Add("Visible", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.OnPropertyChanged);
+                // Mono reads these bindings once: they read the config again when the box or the
+                // colour text has written it.
+                cbox_pageChange.CheckedChanged += (s, e) => { num_pageStartId.DataBindings["Visible"].ReadValue(); label24.DataBindings["Visible"].ReadValue(); };
+                txt_color.TextChanged += (s, e) => btnColor.DataBindings["BackColor"].ReadValue();
                 
 				cb_DataType2.DataBindings.Add("SelectedIndex", o.ConfigObject, "DataType2", true, DataSourceUpdateMode.OnPropertyChanged);
 				num_PositiveStepLength.DataBindings.Add("Value", o.ConfigObject, "PositiveStepLength", true, DataSourceUpdateMode.OnPropertyChanged);
