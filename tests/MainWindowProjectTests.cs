@@ -147,6 +147,9 @@ namespace Tests
             Folders.SelectedPath = pictures;
             Dialogs.Answer(() => ((ToolStrip)typeof(DocumentSpace).GetField("toolStrip3", Flags).GetValue(Space)).Items["toolStripButton5"].PerformClick());
             Space.currentDocument.Items.Add(new DrawRectangle(10, 20, 30, 40));
+            var leave = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            Answer(() => Handler("Form1_FormClosing", leave), DialogResult.Yes, DialogResult.Cancel);
+            Assert.True(leave.Cancel);                                    // the save-as was cancelled
             Folders.SelectedPath = project;
             var seen = Answer(() => Handler("保存SToolStripButton_Click"), DialogResult.Yes, DialogResult.OK, DialogResult.OK);
             Assert.Equal(Space.classlanguage.myTDocumentSpaceForm.Value34, seen[0]);

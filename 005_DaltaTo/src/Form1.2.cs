@@ -30,10 +30,10 @@ namespace DaltaTo
                 //退出程序时先询问是否保存已修改的数据
                 DialogResult result = Globel.MessageShow(classlanguage.myFormMain.Value1, classlanguage.myFormMain.Value2, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 // Yes saves to the current file name and lets the form close, No closes without
-                // saving, and Cancel keeps the form open.
-                if (result == DialogResult.Yes)
-                    tDocumentSpace1.SaveConfigtft(tDocumentSpace1.documentFileName, false);
-                else if (result == DialogResult.No)
+                // saving, and Cancel keeps the form open, as does a save-as that is cancelled.
+                if (result == DialogResult.Yes && !tDocumentSpace1.SaveConfigtft(tDocumentSpace1.documentFileName, false))
+                    result = DialogResult.Cancel;
+                if (result == DialogResult.No)
                     ;
                 else if (result == DialogResult.Cancel)
                 {

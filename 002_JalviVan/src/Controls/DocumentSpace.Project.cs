@@ -72,15 +72,17 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Saves the project into prjFileName, MineTia.tft beside it, with bSaveing true meanwhile;
         /// the project's folder becomes Globel.ProjectPath and, with message, TDocumentSpaceForm.Value11
-        /// tells that it is saved. A project that has no file yet asks where to put it.
+        /// tells that it is saved. A project that has no file yet asks where to put it; false when
+        /// that is cancelled.
         /// </summary>
-        public void SaveConfigtft(string prjFileName, bool message) {
-            if (prjFileName == null) { SaveDocumentAs(); return; }
+        public bool SaveConfigtft(string prjFileName, bool message) {
+            if (prjFileName == null) return SaveDocumentAs();
             bSaveing = true;
             try { SaveConfigtft(prjFileName); }
             finally { bSaveing = false; }
             Globel.ProjectPath = filepath;
             if (message) MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value11, classlanguage.myTDocumentSpaceForm.Value8);
+            return true;
         }
 
         /// <summary>
