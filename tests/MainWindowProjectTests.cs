@@ -179,6 +179,10 @@ namespace Tests
             Assert.Empty(Rows);
             Handler("timer2_Tick");
             Assert.Equal("", main.TopText);
+            Open(hmi);
+            Handler("Form1_KeyDown", new KeyEventArgs(Keys.Alt | Keys.C));
+            Handler("timer2_Tick");
+            Assert.Equal("", main.TopText);
         }
 
         [Fact]
