@@ -41,6 +41,9 @@ namespace DaltaTo
                     timer1.Start();
                 }
             }
+            // Disposed, the icon leaves the tray now; Mono's finalizer cannot once the program ends.
+            if (!e.Cancel)
+                notifyIcon1.Dispose();
         }
 
         #region 新建文档工具条
