@@ -221,13 +221,20 @@ namespace Tests
             Click("toolStripButton35_Click");
             var grid = space.m_Btnproperty.propertyGrid1;
             Assert.True(space.m_Btnproperty.Visible);
-            GridItem root = grid.SelectedGridItem;
-            while (root.Parent != null) root = root.Parent;
-            GridItem name = root.GridItems.Cast<GridItem>().SelectMany(g => g.GridItems.Cast<GridItem>()).Single(g => g.Label == "Var_Name");
-            var args = new object[] { "温度", null };
-            name.GetType().GetMethod("SetValue", Flags).Invoke(name, args);
+            void Set(string value)                                        // the Var_Name row that the grid shows
+            {
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                GridItem name = root.GridItems.Cast<GridItem>().SelectMany(g => g.GridItems.Cast<GridItem>()).Single(g => g.Label == "Var_Name");
+                name.GetType().GetMethod("SetValue", Flags).Invoke(name, new object[] { value, null });
+            }
+            string[] Names() => Items.Where(o => o.Selected).Select(r => ((DataTextShow)r.configObject).Var_Name).ToArray();
+            Set("温度");
             Assert.Equal(new[] { "温度", "温度" }, new[] { a, b }.Select(r => ((DataTextShow)r.configObject).Var_Name));
-            Assert.Equal("", ((DataTextShow)((GraphicsList)space.tempeditor.Document.BackItems.Display(0))[2].configObject).Var_Name);
+            Click("toolStripButton52_Click");                             // restore: the page as it was
+            Assert.Equal(new[] { "", "" }, Names());
+            Set("湿度");
+            Assert.Equal(new[] { "湿度", "湿度" }, Names());
         }
 
         [Fact]

@@ -695,6 +695,9 @@ namespace DaltaTo
                 {
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.Insert(i, (DrawObject)gl[i].Clone());
                 }
+                // An open property window goes on with the selected objects now on the page.
+                if (tDocumentSpace1.m_Btnproperty.Visible)
+                    tDocumentSpace1.m_Btnproperty.button5_Click(null, null);
                 this.Refresh();
             }
         }
