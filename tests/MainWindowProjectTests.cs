@@ -150,6 +150,9 @@ namespace Tests
             Space.dgvPictureList.CurrentCell = Space.dgvPictureList.Rows[1].Cells[1];
             Field<ToolStripItem>("toolStripButton16").PerformClick();          // 基础触控
             Assert.Single(Space.tempeditor.Document.Items);
+            var leave = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            Answer(() => Handler("Form1_FormClosing", leave), DialogResult.Yes, DialogResult.Cancel);
+            Assert.True(leave.Cancel);                                    // the save-as was cancelled
             Folders.SelectedPath = project;
             var seen = Answer(() => Handler("保存SToolStripButton_Click"), DialogResult.Yes, DialogResult.OK, DialogResult.OK);
             Assert.Equal(Space.classlanguage.myTDocumentSpaceForm.Value34, seen[0]);
@@ -181,6 +184,10 @@ namespace Tests
             Handler("粘贴PToolStripButton_Click");
             Assert.Null(Space.currentDocument);
             Assert.Empty(Rows);
+            Handler("timer2_Tick");
+            Assert.Equal("", main.TopText);
+            Open(hmi);
+            Handler("Form1_KeyDown", new KeyEventArgs(Keys.Alt | Keys.C));
             Handler("timer2_Tick");
             Assert.Equal("", main.TopText);
         }

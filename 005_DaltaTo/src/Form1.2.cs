@@ -30,10 +30,10 @@ namespace DaltaTo
                 //退出程序时先询问是否保存已修改的数据
                 DialogResult result = Globel.MessageShow(classlanguage.myFormMain.Value1, classlanguage.myFormMain.Value2, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 // Yes saves to the current file name and lets the form close, No closes without
-                // saving, and Cancel keeps the form open.
-                if (result == DialogResult.Yes)
-                    tDocumentSpace1.SaveConfigtft(tDocumentSpace1.documentFileName, false);
-                else if (result == DialogResult.No)
+                // saving, and Cancel keeps the form open, as does a save-as that is cancelled.
+                if (result == DialogResult.Yes && !tDocumentSpace1.SaveConfigtft(tDocumentSpace1.documentFileName, false))
+                    result = DialogResult.Cancel;
+                if (result == DialogResult.No)
                     ;
                 else if (result == DialogResult.Cancel)
                 {
@@ -41,6 +41,9 @@ namespace DaltaTo
                     timer1.Start();
                 }
             }
+            // Disposed, the icon leaves the tray now; Mono's finalizer cannot once the program ends.
+            if (!e.Cancel)
+                notifyIcon1.Dispose();
         }
 
         #region 新建文档工具条
@@ -203,7 +206,7 @@ namespace DaltaTo
             if (e.KeyCode == Keys.A && e.Alt)
                 tDocumentSpace1.toolStripButton39_Click(null, null);
             if (e.KeyCode == Keys.C && e.Alt)
-                tDocumentSpace1.CloseDocument();
+                粘贴PToolStripButton_Click(sender, null);
             if (e.KeyCode == Keys.V && e.Alt)
                 tDocumentSpace1.toolStripButton40_Click(null, null);
             if (e.KeyCode == Keys.R && e.Alt)
@@ -692,6 +695,9 @@ namespace DaltaTo
                 {
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.Insert(i, (DrawObject)gl[i].Clone());
                 }
+                // An open property window goes on with the selected objects now on the page.
+                if (tDocumentSpace1.m_Btnproperty.Visible)
+                    tDocumentSpace1.m_Btnproperty.button5_Click(null, null);
                 this.Refresh();
             }
         }
