@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using JalviVan.Controls;
 using Xunit;
@@ -35,25 +34,21 @@ namespace Tests
             grid = (DataGridView)form.Controls.Find("dataGridView1", true)[0];
         }
 
-        void Raise(string handler, EventArgs e) =>
-            typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(grid, new object[] { e });
-
-        // A typed cell as the grid reports it: validating, the value committed, validated. (Mono
-        // raises CellValidated before it commits the value; .NET, which the form was made for, after.)
+        // Types into a cell as a user does: the cell made current, edited, and left for the next one
+        // as Tab leaves it.
         void Type(int column, int row, string text)
         {
-            Raise("OnCellValidating", (EventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new object[] { column, row, text }, null));
-            grid.Rows[row].Cells[column].Value = text;
-            Raise("OnCellValidated", new DataGridViewCellEventArgs(column, row));
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.CurrentCell = grid.Rows[row].Cells[column + 1];
+            Application.DoEvents();
         }
 
         [Fact]
         public void EditModeChecksFillsTheNextAddressAndSavesTheCsv()
         {
             Open(true);
-            grid.Rows.Add();
-            grid.Rows.Add();
             Type(0, 2, "c");
             Assert.Equal(new object[] { 1006, 4 }, new[] { grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells[2].Value });
             Assert.Equal(new[] { "名称重复" }, Dialogs.Answer(() => Type(0, 3, "a")));

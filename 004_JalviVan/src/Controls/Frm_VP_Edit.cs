@@ -169,7 +169,9 @@ namespace JalviVan.Controls
 		}
 		void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			
+			// Mono raises CellValidated before it commits the typed value, and reads a new row's cells
+			// as empty until EndEdit has added the next row: the checks run once the edit is over.
+			BeginInvoke(new DataGridViewCellEventHandler(dataGridView1_CellValidated), sender, e);
 		}
 		void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
