@@ -236,7 +236,16 @@ namespace Tests
         {
             Run(() => Click("toolStripButton40_Click_1"), f =>
             {
-                ((DataGridView)f.Controls.Find("dataGridView1", true)[0]).Rows.Add("speed", "5000", "1", "note");
+                var grid = (DataGridView)f.Controls.Find("dataGridView1", true)[0];
+                string[] typed = { "speed", "5000", "1", "note" };
+                for (int c = 0; c < 4; c++)                               // typed as a user does, Tab after each
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[c];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = typed[c];
+                    grid.CurrentCell = grid.Rows[0].Cells[(c + 1) % 4];
+                    Application.DoEvents();
+                }
                 ((Button)f.Controls.Find("btnSave", true)[0]).PerformClick();
             });
             Assert.Equal(new[] { "speed,5000,1,note" }, File.ReadAllLines(Path.Combine(folder, "DWIN_SET", "vp.csv")));
