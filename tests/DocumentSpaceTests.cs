@@ -98,10 +98,24 @@ namespace Tests
         [Fact]
         public void SelectingARowShowsItsPictureAsThePage()
         {
+            // A 24-bit BMP of the page size, as users save them, is drawn at 1:1.
+            using (var bitmap = new Bitmap(600, 480, PixelFormat.Format24bppRgb))
+            {
+                using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.Yellow);
+                bitmap.Save(Path.Combine(folder, "2_page.bmp"), ImageFormat.Bmp);
+            }
             Load();
-            Grid.CurrentCell = Grid.Rows[2].Cells[1];
-            Assert.Equal(folder + "\\" + Rows()[2], space.tempeditor.drawArea1.PicturePath);
-            Assert.Equal(new Size(600, 480), space.tempeditor.drawArea1.Size);
+            int row = Array.IndexOf(Rows(), "2_page.bmp");
+            Grid.CurrentCell = Grid.Rows[row].Cells[1];
+            var area = space.tempeditor.drawArea1;
+            Assert.Equal(folder + "\\2_page.bmp", area.PicturePath);
+            Assert.Equal(new Size(600, 480), area.Size);
+            // Read from the screen: the paint that is lost is the double-buffered one.
+            using (var drawn = new Bitmap(1, 1))
+            {
+                using (var g = Graphics.FromImage(drawn)) g.CopyFromScreen(area.PointToScreen(new Point(300, 240)), Point.Empty, drawn.Size);
+                Assert.Equal(Color.Yellow.ToArgb(), drawn.GetPixel(0, 0).ToArgb());
+            }
         }
 
         [Fact]

@@ -157,7 +157,9 @@ namespace JalviVan.Controls
                 {
                     if (File.Exists(value))
                     {
-                        this.Picture = new Bitmap(ClassINI.MapPath(value));
+                        // A 32-bit copy: libgdiplus loses the double-buffered paint of a 24-bit
+                        // picture drawn at 1:1. The file is freed.
+                        using (Bitmap file = new Bitmap(ClassINI.MapPath(value))) this.Picture = new Bitmap(file);
                     }
                     else
                         this.Picture = null;
