@@ -122,7 +122,6 @@ namespace Tests
         public void AddPicturesFromTheListsMenuCopiesThemInAndTakesTheirPosition()
         {
             Load();
-            Directory.CreateDirectory(Path.Combine(folder, "image"));
             string other = Path.Combine(Path.GetTempPath(), "docspace_" + Path.GetRandomFileName());
             Directory.CreateDirectory(other);
             string added = Path.Combine(other, "5_next.png");
@@ -130,7 +129,8 @@ namespace Tests
             Assert.Contains(Grid.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Name == "toolStripMenuItem1");
             Call("openPic_FileOk", new OpenFileDialog { FileName = added }, new CancelEventArgs());
             Assert.Equal(new[] { "5", "5_next.png" }, new[] { Rows(0)[3], Rows()[3] });
-            Assert.True(File.Exists(Path.Combine(folder, "image", "5_next.png")));
+            // Into the project folder, where the canvas, the preview and save as read them.
+            Assert.True(File.Exists(Path.Combine(folder, "5_next.png")));
         }
 
         [Fact]
@@ -250,13 +250,13 @@ namespace Tests
         public void SaveThePageAsAPictureFromTheCanvasMenu()
         {
             Load();
-            Directory.CreateDirectory(Path.Combine(folder, "image"));
             var menu = space.tempeditor.drawArea1.ContextMenuStrip;
             menu.Items.Cast<ToolStripItem>().Single(i => i.Name == "保存界面为图片ToolStripMenuItem").PerformClick();
             string name = Rows().Last();
             Assert.StartsWith("TFT_", name);
             Assert.Equal("0", Rows(0).Last());
-            using (var bmp = new Bitmap(Path.Combine(folder, "image", name)))
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(folder, name)), 0, 2));
+            using (var bmp = new Bitmap(Path.Combine(folder, name)))
                 Assert.Equal(new Size(600, 480), bmp.Size);
         }
 

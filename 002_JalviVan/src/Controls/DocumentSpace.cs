@@ -610,7 +610,7 @@ namespace JalviVan.Controls {
         private void fileCopyto(string OrignFile, string filename) {
             string NewFile;
             string leaveMsg = OrignFile;
-            NewFile = filepath + "\\image\\" + filename;
+            NewFile = filepath + "\\" + filename;
             File.Copy(OrignFile, NewFile, true);
         }
 
@@ -632,10 +632,10 @@ namespace JalviVan.Controls {
                     string[] picindex = picnames.Split('_');
                     filenam = Path.GetFileName(asd.FileNames[j]);
                     dgvPictureList.Rows.Add(1);
-                    // Files outside filepath\image are copied in, overwriting any file of the same
-                    // name; the folder comparison ignores case. A failed copy is ignored and the
-                    // row is still added.
-                    if ((filepath + "\\image").ToUpper() == Path.GetDirectoryName(asd.FileNames[j]).ToUpper()) { }
+                    // Files outside the project folder are copied in, overwriting any file of the
+                    // same name; the folder comparison ignores case. A failed copy is ignored and
+                    // the row is still added.
+                    if (filepath.ToUpper() == Path.GetDirectoryName(asd.FileNames[j]).ToUpper()) { }
                     else { try { fileCopyto(asd.FileNames[j], strarrs[strarrs.Length - 1]); } catch { } }
                     
                     Regex regex = new Regex(@"^[0-9]+$");
@@ -849,7 +849,7 @@ namespace JalviVan.Controls {
                 editor.drawArea1.Document.Items.UnselectAll();
                 Bitmap img = new Bitmap(editor.drawArea1.Width, editor.drawArea1.Height);
                 editor.drawArea1.DrawToBitmap(img, new Rectangle(new Point(0, 0), new Size(editor.drawArea1.Document.Width, editor.drawArea1.Document.Height)));
-                img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
+                img.Save(ClassINI.MapPath(filepath + "\\" + pictname), ImageFormat.Bmp);
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
                 tempDocument = new Document();
@@ -863,7 +863,7 @@ namespace JalviVan.Controls {
                 tempeditor.drawArea1.Document.Items.UnselectAll();
                 Bitmap img = new Bitmap(tempeditor.drawArea1.Width, tempeditor.drawArea1.Height);
                 tempeditor.drawArea1.DrawToBitmap(img, new Rectangle(new Point(0, 0), new Size(tempeditor.drawArea1.Width, tempeditor.drawArea1.Height)));
-                img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
+                img.Save(ClassINI.MapPath(filepath + "\\" + pictname), ImageFormat.Bmp);
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
             }
