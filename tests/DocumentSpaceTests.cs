@@ -166,9 +166,10 @@ namespace Tests
         {
             Load();
             string[] names = Rows();
-            var mouse = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-            Call("dgvPictureList_CellMouseDown", Grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, mouse));
-            Call("dgvPictureList_CellMouseUp", Grid, new DataGridViewCellMouseEventArgs(-1, 2, 0, 0, mouse));
+            // The press and the release on the row headers, as the grid reports them.
+            Func<int, MouseEventArgs> header = r => new MouseEventArgs(MouseButtons.Left, 1, 5, Grid.GetRowDisplayRectangle(r, false).Y + 5, 0);
+            Call("dgvPictureList_MouseDown", Grid, header(0));
+            Call("dgvPictureList_MouseUp", Grid, header(2));
             Assert.Equal(new[] { names[1], names[0], names[2] }, Rows());
         }
 

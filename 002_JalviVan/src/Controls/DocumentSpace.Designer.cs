@@ -476,9 +476,9 @@ namespace JalviVan.Controls {
 			dataGridViewCellStyle6.BackColor = Color.Yellow;
 			this.dgvPictureList.RowsDefaultCellStyle = dataGridViewCellStyle6;
 			this.dgvPictureList.RowTemplate.Height = 23;
-			this.dgvPictureList.CellMouseUp += new DataGridViewCellMouseEventHandler(this.dgvPictureList_CellMouseUp);
+			this.dgvPictureList.MouseUp += new MouseEventHandler(this.dgvPictureList_MouseUp);
 			this.dgvPictureList.SortCompare += new DataGridViewSortCompareEventHandler(this.dgvPictureList_SortCompare);
-			this.dgvPictureList.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dgvPictureList_CellMouseDown);
+			this.dgvPictureList.MouseDown += new MouseEventHandler(this.dgvPictureList_MouseDown);
 			this.dgvPictureList.SelectionChanged += new EventHandler(this.dgvPictureList_SelectionChanged);
 			// 
 			// 位置

@@ -1566,24 +1566,27 @@ namespace JalviVan.Controls {
 
 
         /// <summary>
-        /// A drag starts only on a row header (column -1).
+        /// A drag starts only on a row header (column -1). The grid's own mouse events are used:
+        /// Mono raises no CellMouseDown or CellMouseUp on row headers.
         /// </summary>
-        private void dgvPictureList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
-            if (e.ColumnIndex == -1 && e.RowIndex != -1) {
-                row = ((DataGridView)sender).Rows[e.RowIndex];
+        private void dgvPictureList_MouseDown(object sender, MouseEventArgs e) {
+            DataGridView.HitTestInfo hit = ((DataGridView)sender).HitTest(e.X, e.Y);
+            if (hit.ColumnIndex == -1 && hit.RowIndex != -1) {
+                row = ((DataGridView)sender).Rows[hit.RowIndex];
             }
         }
 
-        private void dgvPictureList_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e) {
-            if (e.ColumnIndex == -1 && e.RowIndex != -1 && row != null && row.Index != e.RowIndex) {
+        private void dgvPictureList_MouseUp(object sender, MouseEventArgs e) {
+            DataGridView.HitTestInfo hit = ((DataGridView)sender).HitTest(e.X, e.Y);
+            if (hit.ColumnIndex == -1 && hit.RowIndex != -1 && row != null && row.Index != hit.RowIndex) {
                 // After Remove, the rows below the dragged one move up by one, so a drop further
                 // down is inserted one index earlier: dragging row 2 onto row 5 inserts at 4.
                 // Dropping on the row directly below inserts after it, which swaps the two rows.
-                bool fromDown = e.RowIndex > row.Index + 1;
+                bool fromDown = hit.RowIndex > row.Index + 1;
                 ((DataGridView)sender).Rows.Remove(row);
 
-                ((DataGridView)sender).Rows.Insert(fromDown ? e.RowIndex - 1 : e.RowIndex, row);
-                ((DataGridView)sender).CurrentCell = ((DataGridView)sender)[0, fromDown ? e.RowIndex - 1 : e.RowIndex];
+                ((DataGridView)sender).Rows.Insert(fromDown ? hit.RowIndex - 1 : hit.RowIndex, row);
+                ((DataGridView)sender).CurrentCell = ((DataGridView)sender)[0, fromDown ? hit.RowIndex - 1 : hit.RowIndex];
                 row = null;
             }
         }
