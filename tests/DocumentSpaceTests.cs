@@ -269,6 +269,8 @@ namespace Tests
             Assert.Equal("打开图片目录", open.Text);
             Get<ToolStripMenuItem>("enlishToolStripMenuItem").PerformClick();
             Assert.Equal("Open folder", open.Text);
+            // The strip is relaid to the longer texts: none goes into its overflow.
+            Assert.DoesNotContain(Get<ToolStrip>("toolStrip2").Items.Cast<ToolStripItem>(), i => i.IsOnOverflow);
             Assert.Equal("0", ClassINI.ReadValue("init", "Lang", "", terminal));
             Get<ToolStripMenuItem>("chineseToolStripMenuItem").PerformClick();
             Assert.Equal("打开图片目录", open.Text);

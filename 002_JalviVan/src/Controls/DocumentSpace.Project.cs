@@ -42,6 +42,8 @@ namespace JalviVan.Controls {
             dgvPictureList.Columns[1].HeaderText = Lang == 0 ? "FileName" : "文件名";
             // Mono repaints the column headers only when the grid is painted again.
             dgvPictureList.Invalidate();
+            // Mono keeps the strip's width when its texts change: relaid to the new texts.
+            toolStrip2.Size = toolStrip2.GetPreferredSize(Size.Empty);
         }
 
         /// <summary>

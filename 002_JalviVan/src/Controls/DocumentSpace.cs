@@ -1673,6 +1673,8 @@ namespace JalviVan.Controls {
             Invalidate(false);
             Repaint = true;
             splitContainer1.Visible = true;
+            // Mono keeps the strip's width when its texts change: relaid to the new texts.
+            toolStrip2.Size = toolStrip2.GetPreferredSize(Size.Empty);
         }
 
 
