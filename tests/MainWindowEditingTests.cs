@@ -199,11 +199,14 @@ namespace Tests
             typeof(DaltaTo.Form1).GetMethod("TmpZoom_KeyDown", Flags).Invoke(form, new object[] { zoom, new KeyEventArgs(Keys.Return) });
             typeof(DocumentSpace).GetMethod("tabPage4_SizeChanged", Flags).Invoke(space, new object[] { null, null }); // reads the zoom again
             Assert.Equal(0.75f, space.tempeditor.Zoom);
-            Assert.Equal("75%", own.Text);
-            Assert.Equal("75%", Globel.TmpZoom);
+            Assert.Equal(new[] { "75%", "75%", "75%", "75%" }, new[] { zoom.Text, own.Text, Field<ComboBox>("comboBox2").Text, Globel.TmpZoom });
 
             zoom.SelectedIndex = zoom.Items.IndexOf("150%");
             Assert.Equal(1.5f, space.tempeditor.Zoom);
+            var shown = Field<ComboBox>("comboBox2");                     // the 显示 tab's box
+            shown.SelectedIndex = shown.Items.IndexOf("200%");
+            Assert.Equal(2f, space.tempeditor.Zoom);
+            Assert.Equal(new[] { "200%", "200%", "200%" }, new[] { zoom.Text, own.Text, shown.Text });
         }
 
         [Fact]

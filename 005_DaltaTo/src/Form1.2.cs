@@ -120,13 +120,19 @@ namespace DaltaTo
             this.TmpZoom.Text = Globel.TmpZoom;
             comboBox2.Text = Globel.TmpZoom;
         }
+        // The typed or chosen zoom, from TmpZoom or comboBox2, is shown back in both.
         private void TmpZoom_KeyDown(object sender, KeyEventArgs e)
         {
             tDocumentSpace1.tZoom_KeyDown(sender, e);
+            if (e.KeyData != Keys.Return) return;
+            this.TmpZoom.Text = Globel.TmpZoom;
+            comboBox2.Text = Globel.TmpZoom;
         }
         private void TmpZoom_SelectedIndexChanged(object sender, EventArgs e)
         {
             tDocumentSpace1.tZoom_SelectedIndexChanged(sender, e);
+            this.TmpZoom.Text = Globel.TmpZoom;
+            comboBox2.Text = Globel.TmpZoom;
         }
         //------------------------------------------------------------------
         //属性面板

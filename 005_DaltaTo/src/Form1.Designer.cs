@@ -866,6 +866,8 @@ namespace DaltaTo
             this.comboBox4.SelectedIndexChanged += this.comboBox4_SelectedIndexChanged;
             this.tabPage6.Controls.Add(this.comboBox4);
             this.comboBox2.Text = "100%";
+            this.comboBox2.KeyDown += this.TmpZoom_KeyDown;
+            this.comboBox2.SelectedIndexChanged += this.TmpZoom_SelectedIndexChanged;
             this.myButton59.Text = "中文";
             this.myButton60.Text = "English";
             this.button1.Location = new Point(760, 8);
