@@ -98,17 +98,30 @@ namespace Tests
         [Fact]
         public void SelectingARowShowsItsPictureAsThePage()
         {
+            // A 24-bit BMP of the page size, as users save them, is drawn at 1:1.
+            using (var bitmap = new Bitmap(600, 480, PixelFormat.Format24bppRgb))
+            {
+                using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.Yellow);
+                bitmap.Save(Path.Combine(folder, "2_page.bmp"), ImageFormat.Bmp);
+            }
             Load();
-            Grid.CurrentCell = Grid.Rows[2].Cells[1];
-            Assert.Equal(folder + "\\" + Rows()[2], space.tempeditor.drawArea1.PicturePath);
-            Assert.Equal(new Size(600, 480), space.tempeditor.drawArea1.Size);
+            int row = Array.IndexOf(Rows(), "2_page.bmp");
+            Grid.CurrentCell = Grid.Rows[row].Cells[1];
+            var area = space.tempeditor.drawArea1;
+            Assert.Equal(folder + "\\2_page.bmp", area.PicturePath);
+            Assert.Equal(new Size(600, 480), area.Size);
+            // Read from the screen: the paint that is lost is the double-buffered one.
+            using (var drawn = new Bitmap(1, 1))
+            {
+                using (var g = Graphics.FromImage(drawn)) g.CopyFromScreen(area.PointToScreen(new Point(300, 240)), Point.Empty, drawn.Size);
+                Assert.Equal(Color.Yellow.ToArgb(), drawn.GetPixel(0, 0).ToArgb());
+            }
         }
 
         [Fact]
         public void AddPicturesFromTheListsMenuCopiesThemInAndTakesTheirPosition()
         {
             Load();
-            Directory.CreateDirectory(Path.Combine(folder, "image"));
             string other = Path.Combine(Path.GetTempPath(), "docspace_" + Path.GetRandomFileName());
             Directory.CreateDirectory(other);
             string added = Path.Combine(other, "5_next.png");
@@ -116,7 +129,8 @@ namespace Tests
             Assert.Contains(Grid.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Name == "toolStripMenuItem1");
             Call("openPic_FileOk", new OpenFileDialog { FileName = added }, new CancelEventArgs());
             Assert.Equal(new[] { "5", "5_next.png" }, new[] { Rows(0)[3], Rows()[3] });
-            Assert.True(File.Exists(Path.Combine(folder, "image", "5_next.png")));
+            // Into the project folder, where the canvas, the preview and save as read them.
+            Assert.True(File.Exists(Path.Combine(folder, "5_next.png")));
         }
 
         [Fact]
@@ -152,9 +166,10 @@ namespace Tests
         {
             Load();
             string[] names = Rows();
-            var mouse = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-            Call("dgvPictureList_CellMouseDown", Grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, mouse));
-            Call("dgvPictureList_CellMouseUp", Grid, new DataGridViewCellMouseEventArgs(-1, 2, 0, 0, mouse));
+            // The press and the release on the row headers, as the grid reports them.
+            Func<int, MouseEventArgs> header = r => new MouseEventArgs(MouseButtons.Left, 1, 5, Grid.GetRowDisplayRectangle(r, false).Y + 5, 0);
+            Call("dgvPictureList_MouseDown", Grid, header(0));
+            Call("dgvPictureList_MouseUp", Grid, header(2));
             Assert.Equal(new[] { names[1], names[0], names[2] }, Rows());
         }
 
@@ -236,13 +251,13 @@ namespace Tests
         public void SaveThePageAsAPictureFromTheCanvasMenu()
         {
             Load();
-            Directory.CreateDirectory(Path.Combine(folder, "image"));
             var menu = space.tempeditor.drawArea1.ContextMenuStrip;
             menu.Items.Cast<ToolStripItem>().Single(i => i.Name == "保存界面为图片ToolStripMenuItem").PerformClick();
             string name = Rows().Last();
             Assert.StartsWith("TFT_", name);
             Assert.Equal("0", Rows(0).Last());
-            using (var bmp = new Bitmap(Path.Combine(folder, "image", name)))
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(folder, name)), 0, 2));
+            using (var bmp = new Bitmap(Path.Combine(folder, name)))
                 Assert.Equal(new Size(600, 480), bmp.Size);
         }
 
@@ -254,6 +269,8 @@ namespace Tests
             Assert.Equal("打开图片目录", open.Text);
             Get<ToolStripMenuItem>("enlishToolStripMenuItem").PerformClick();
             Assert.Equal("Open folder", open.Text);
+            // The strip is relaid to the longer texts: none goes into its overflow.
+            Assert.DoesNotContain(Get<ToolStrip>("toolStrip2").Items.Cast<ToolStripItem>(), i => i.IsOnOverflow);
             Assert.Equal("0", ClassINI.ReadValue("init", "Lang", "", terminal));
             Get<ToolStripMenuItem>("chineseToolStripMenuItem").PerformClick();
             Assert.Equal("打开图片目录", open.Text);

@@ -45,6 +45,8 @@ namespace JalviVan.Controls {
             dgvPictureList.Invalidate();
             if (btnProperty != null && !btnProperty.IsDisposed) btnProperty.Set_Text();
             if (FCmdhelp != null && !FCmdhelp.IsDisposed) FCmdhelp.Set_Text();
+            // Mono keeps the strip's width when its texts change: relaid to the new texts.
+            toolStrip2.Size = toolStrip2.GetPreferredSize(Size.Empty);
         }
 
         /// <summary>

@@ -613,7 +613,7 @@ namespace JalviVan.Controls {
         private void fileCopyto(string OrignFile, string filename) {
             string NewFile;
             string leaveMsg = OrignFile;
-            NewFile = filepath + "\\image\\" + filename;
+            NewFile = filepath + "\\" + filename;
             File.Copy(OrignFile, NewFile, true);
         }
 
@@ -635,10 +635,10 @@ namespace JalviVan.Controls {
                     string[] picindex = picnames.Split('_');
                     filenam = Path.GetFileName(asd.FileNames[j]);
                     dgvPictureList.Rows.Add(1);
-                    // Files outside filepath\image are copied in, overwriting any file of the same
-                    // name; the folder comparison ignores case. A failed copy is ignored and the
-                    // row is still added.
-                    if ((filepath + "\\image").ToUpper() == Path.GetDirectoryName(asd.FileNames[j]).ToUpper()) { }
+                    // Files outside the project folder are copied in, overwriting any file of the
+                    // same name; the folder comparison ignores case. A failed copy is ignored and
+                    // the row is still added.
+                    if (filepath.ToUpper() == Path.GetDirectoryName(asd.FileNames[j]).ToUpper()) { }
                     else { try { fileCopyto(asd.FileNames[j], strarrs[strarrs.Length - 1]); } catch { } }
                     
                     Regex regex = new Regex(@"^[0-9]+$");
@@ -852,7 +852,7 @@ namespace JalviVan.Controls {
                 editor.drawArea1.Document.Items.UnselectAll();
                 Bitmap img = new Bitmap(editor.drawArea1.Width, editor.drawArea1.Height);
                 editor.drawArea1.DrawToBitmap(img, new Rectangle(new Point(0, 0), new Size(editor.drawArea1.Document.Width, editor.drawArea1.Document.Height)));
-                img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
+                img.Save(ClassINI.MapPath(filepath + "\\" + pictname), ImageFormat.Bmp);
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
                 tempDocument = new Document();
@@ -866,7 +866,7 @@ namespace JalviVan.Controls {
                 tempeditor.drawArea1.Document.Items.UnselectAll();
                 Bitmap img = new Bitmap(tempeditor.drawArea1.Width, tempeditor.drawArea1.Height);
                 tempeditor.drawArea1.DrawToBitmap(img, new Rectangle(new Point(0, 0), new Size(tempeditor.drawArea1.Width, tempeditor.drawArea1.Height)));
-                img.Save(ClassINI.MapPath(filepath + "\\image\\" + pictname));
+                img.Save(ClassINI.MapPath(filepath + "\\" + pictname), ImageFormat.Bmp);
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = 0;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = pictname;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
@@ -1568,24 +1568,27 @@ namespace JalviVan.Controls {
 
 
         /// <summary>
-        /// A drag starts only on a row header (column -1).
+        /// A drag starts only on a row header (column -1). The grid's own mouse events are used:
+        /// Mono raises no CellMouseDown or CellMouseUp on row headers.
         /// </summary>
-        private void dgvPictureList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
-            if (e.ColumnIndex == -1 && e.RowIndex != -1) {
-                row = ((DataGridView)sender).Rows[e.RowIndex];
+        private void dgvPictureList_MouseDown(object sender, MouseEventArgs e) {
+            DataGridView.HitTestInfo hit = ((DataGridView)sender).HitTest(e.X, e.Y);
+            if (hit.ColumnIndex == -1 && hit.RowIndex != -1) {
+                row = ((DataGridView)sender).Rows[hit.RowIndex];
             }
         }
 
-        private void dgvPictureList_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e) {
-            if (e.ColumnIndex == -1 && e.RowIndex != -1 && row != null && row.Index != e.RowIndex) {
+        private void dgvPictureList_MouseUp(object sender, MouseEventArgs e) {
+            DataGridView.HitTestInfo hit = ((DataGridView)sender).HitTest(e.X, e.Y);
+            if (hit.ColumnIndex == -1 && hit.RowIndex != -1 && row != null && row.Index != hit.RowIndex) {
                 // After Remove, the rows below the dragged one move up by one, so a drop further
                 // down is inserted one index earlier: dragging row 2 onto row 5 inserts at 4.
                 // Dropping on the row directly below inserts after it, which swaps the two rows.
-                bool fromDown = e.RowIndex > row.Index + 1;
+                bool fromDown = hit.RowIndex > row.Index + 1;
                 ((DataGridView)sender).Rows.Remove(row);
 
-                ((DataGridView)sender).Rows.Insert(fromDown ? e.RowIndex - 1 : e.RowIndex, row);
-                ((DataGridView)sender).CurrentCell = ((DataGridView)sender)[0, fromDown ? e.RowIndex - 1 : e.RowIndex];
+                ((DataGridView)sender).Rows.Insert(fromDown ? hit.RowIndex - 1 : hit.RowIndex, row);
+                ((DataGridView)sender).CurrentCell = ((DataGridView)sender)[0, fromDown ? hit.RowIndex - 1 : hit.RowIndex];
                 row = null;
             }
         }
@@ -1672,6 +1675,8 @@ namespace JalviVan.Controls {
             Invalidate(false);
             Repaint = true;
             splitContainer1.Visible = true;
+            // Mono keeps the strip's width when its texts change: relaid to the new texts.
+            toolStrip2.Size = toolStrip2.GetPreferredSize(Size.Empty);
         }
 
 
