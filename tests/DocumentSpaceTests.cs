@@ -171,6 +171,9 @@ namespace Tests
             Call("dgvPictureList_MouseDown", Grid, header(0));
             Call("dgvPictureList_MouseUp", Grid, header(2));
             Assert.Equal(new[] { names[1], names[0], names[2] }, Rows());
+            Call("dgvPictureList_MouseDown", Grid, header(2));                // onto the current row
+            Call("dgvPictureList_MouseUp", Grid, header(1));
+            Assert.Same(space.PageDocument(1), space.tempeditor.Document);
         }
 
         [Fact]

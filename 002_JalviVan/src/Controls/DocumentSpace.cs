@@ -1588,6 +1588,7 @@ namespace JalviVan.Controls {
                 ((DataGridView)sender).Rows.Remove(row);
 
                 ((DataGridView)sender).Rows.Insert(fromDown ? hit.RowIndex - 1 : hit.RowIndex, row);
+                oldRow = -1;                                     // the canvas shows the dropped row's page
                 ((DataGridView)sender).CurrentCell = ((DataGridView)sender)[0, fromDown ? hit.RowIndex - 1 : hit.RowIndex];
                 row = null;
             }
