@@ -50,14 +50,15 @@ namespace Tests
         {
             Open(true);
             Type(0, 2, "c");
-            Assert.Equal(new object[] { 1006, 4 }, new[] { grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells[2].Value });
+            Assert.Equal(new object[] { "1006", "4" }, new[] { grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells[2].Value });
             Assert.Equal(new[] { "名称重复" }, Dialogs.Answer(() => Type(0, 3, "a")));
             Type(2, 0, "8");
-            Assert.Equal(new object[] { 1008, 1012 }, new[] { grid.Rows[1].Cells[1].Value, grid.Rows[2].Cells[1].Value });
+            Assert.Equal(new object[] { "1008", "1012" }, new[] { grid.Rows[1].Cells[1].Value, grid.Rows[2].Cells[1].Value });
             Type(1, 2, "999");
-            Assert.Equal(new object[] { null, null }, new[] { grid.Rows[3].Cells[0].Value, grid.Rows[2].Cells[1].Value });
+            Type(2, 2, "x");
+            Assert.Equal(new object[] { null, null, null }, new[] { grid.Rows[3].Cells[0].Value, grid.Rows[2].Cells[1].Value, grid.Rows[2].Cells[2].Value });
             ((Button)form.Controls.Find("btnSave", true)[0]).PerformClick();
-            Assert.Equal(new[] { "a,1000,8,first", "b,1008,4,", "c,,4," }, File.ReadAllLines(csv));
+            Assert.Equal(new[] { "a,1000,8,first", "b,1008,4,", "c,,," }, File.ReadAllLines(csv));
         }
 
         [Fact]

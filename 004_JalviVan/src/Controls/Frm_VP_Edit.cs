@@ -226,14 +226,16 @@ namespace JalviVan.Controls
 				if(e.ColumnIndex == 0){
 					if(dataGridView1.Rows[e.RowIndex].Cells["name"].Value == null)return;
 					if(dataGridView1.Rows[e.RowIndex].Cells["addr"].Value == null){
+						// Filled in as text, as typed values are: Mono parses what is typed over a
+						// cell by the type of its value.
 						if(e.RowIndex == 0){
-							dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = 1000;
-							dataGridView1.Rows[e.RowIndex].Cells["len"].Value = 4;
+							dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = "1000";
+							dataGridView1.Rows[e.RowIndex].Cells["len"].Value = "4";
 						}else{
 							int addr = int.Parse(dataGridView1.Rows[e.RowIndex-1].Cells["addr"].Value.ToString());
 							int len = int.Parse(dataGridView1.Rows[e.RowIndex-1].Cells["len"].Value.ToString());
-							dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = addr+len;
-							dataGridView1.Rows[e.RowIndex].Cells["len"].Value = 4;
+							dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = (addr+len).ToString();
+							dataGridView1.Rows[e.RowIndex].Cells["len"].Value = "4";
 						}
 					}
 				}
@@ -311,7 +313,7 @@ namespace JalviVan.Controls
 					i ++;
 					continue;
 				}
-				dataGridView1.Rows[i].Cells["addr"].Value = addr + len;
+				dataGridView1.Rows[i].Cells["addr"].Value = (addr + len).ToString();
 				addr += len;
 				len = int.Parse(dataGridView1.Rows[i].Cells["len"].Value.ToString());
 				i ++;
