@@ -41,7 +41,7 @@ namespace Tests
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
-            grid.CurrentCell = grid.Rows[row].Cells[column + 1];
+            grid.CurrentCell = grid.Rows[row].Cells[(column + 1) % 4];
             Application.DoEvents();
         }
 
@@ -62,6 +62,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AnExplanationWithACommaIsSavedAndReadBackWhole()
+        {
+            Open(true);
+            Type(3, 1, "one, \"two\"");
+            Type(3, 0, "\"x\"");
+            ((Button)form.Controls.Find("btnSave", true)[0]).PerformClick();
+            Assert.Equal(new[] { "a,1000,2,\"\"\"x\"\"\"", "b,1002,4,\"one, \"\"two\"\"\"" }, File.ReadAllLines(csv));
+            form.Dispose();
+            Open(true);
+            Assert.Equal(new object[] { "\"x\"", "b", "one, \"two\"", 3 }, new[] { grid.Rows[0].Cells[3].Value, grid.Rows[1].Cells[0].Value, grid.Rows[1].Cells[3].Value, grid.Rows.Count });
+        }
+
+        [Fact]
         public void SelectModeHandsTheChosenVariableToItsCaller()
         {
             Open(false);
@@ -71,6 +84,17 @@ namespace Tests
             ((Button)form.Controls.Find("btnSelect", true)[0]).PerformClick();
             Assert.Equal(new[] { "b", "1002" }, new[] { chosen.Name, chosen.Addr });
             Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void SelectModeWithNoVariableChosenStaysOpen()
+        {
+            File.WriteAllText(csv, "");
+            Open(false);
+            bool chosen = false;
+            form.SendMsgEvent += (s, e) => chosen = true;
+            ((Button)form.Controls.Find("btnSelect", true)[0]).PerformClick();
+            Assert.True(!chosen && form.Visible);
         }
     }
 }

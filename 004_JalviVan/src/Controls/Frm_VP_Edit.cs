@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace JalviVan.Controls
 {
@@ -103,23 +104,27 @@ namespace JalviVan.Controls
 			}
 		}
 		public void add2view(string str){
-			// Each CSV field fills the next column in order: name, address, length, explain.
-			string[] s = str.Split(',');
+			// Each CSV field fills the next column in order: name, address, length, explain. A field
+			// in quotes (btnSave_Click writes one so) may hold commas, and "" in it is one quote.
+			string[] s = Regex.Matches(str, "(?<=^|,)(?:\"((?:[^\"]|\"\")*)\"(?=,|$)|([^,]*))").Cast<Match>()
+				.Select(m => m.Groups[1].Success ? m.Groups[1].Value.Replace("\"\"", "\"") : m.Groups[2].Value).ToArray();
 			dataGridView1.Rows.Add(s);
 		}
 		void btnSave_Click(object sender, EventArgs e)
 		{
+			// A field with a comma or a leading quote is written in quotes, its quotes doubled, as
+			// add2view reads it; any other field is written as is.
+			Func<object, string> field = v => { string f = Convert.ToString(v); return f.Contains(",") || f.StartsWith("\"") ? "\"" + f.Replace("\"", "\"\"") + "\"" : f; };
 			using(StreamWriter wr = new StreamWriter(fileName, false, System.Text.Encoding.Default))
 			{
 				int i = 0;
 				while(i<dataGridView1.Rows.Count){
 					// Null cells join as empty text, so a blank row becomes ",,," and is not
-					// written. The explain text is written as is, so a comma inside it adds an
-					// extra field when the file is loaded again.
-					string str = dataGridView1.Rows[i].Cells["name"].Value
-													+ "," + dataGridView1.Rows[i].Cells["addr"].Value
-													+ "," + dataGridView1.Rows[i].Cells["len"].Value
-													+ "," + dataGridView1.Rows[i].Cells["explain"].Value;
+					// written.
+					string str = field(dataGridView1.Rows[i].Cells["name"].Value)
+													+ "," + field(dataGridView1.Rows[i].Cells["addr"].Value)
+													+ "," + field(dataGridView1.Rows[i].Cells["len"].Value)
+													+ "," + field(dataGridView1.Rows[i].Cells["explain"].Value);
 					if(str == ",,,"){
 					}else
 						wr.WriteLine(str);
@@ -150,7 +155,9 @@ namespace JalviVan.Controls
 		void btnSelect_Click(object sender, EventArgs e)
 		{
 			// The selected row's name and address are passed to SendMsgEvent subscribers, and then
-			// the form closes.
+			// the form closes. With no variable selected (an empty list, or the blank new row) it
+			// does nothing.
+			if(dataGridView1.SelectedRows.Count == 0 || dataGridView1.SelectedRows[0].IsNewRow)return;
 			string name = dataGridView1.SelectedRows[0].Cells["name"].Value.ToString();
 			string addr = dataGridView1.SelectedRows[0].Cells["addr"].Value.ToString();
 			MyEventArg arg = new MyEventArg();
@@ -232,8 +239,11 @@ namespace JalviVan.Controls
 							dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = "1000";
 							dataGridView1.Rows[e.RowIndex].Cells["len"].Value = "4";
 						}else{
-							int addr = int.Parse(dataGridView1.Rows[e.RowIndex-1].Cells["addr"].Value.ToString());
-							int len = int.Parse(dataGridView1.Rows[e.RowIndex-1].Cells["len"].Value.ToString());
+							// A previous row with no address or length (cleared, or never given)
+							// gives no next address.
+							int addr, len;
+							if(!int.TryParse(Convert.ToString(dataGridView1.Rows[e.RowIndex-1].Cells["addr"].Value), out addr)
+							   || !int.TryParse(Convert.ToString(dataGridView1.Rows[e.RowIndex-1].Cells["len"].Value), out len))return;
 							dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = (addr+len).ToString();
 							dataGridView1.Rows[e.RowIndex].Cells["len"].Value = "4";
 						}
@@ -304,9 +314,11 @@ namespace JalviVan.Controls
 			// Runs after an address or length edit: each later named row gets the previous named
 			// row's address plus that row's length. Example: row 0 at 1000 with length 4 and row 1
 			// of length 2 put row 1 at 1004 and row 2 at 1006. Rows with no name are skipped and
-			// keep their address.
-			int addr = int.Parse(dataGridView1.Rows[row].Cells["addr"].Value.ToString());
-			int len = int.Parse(dataGridView1.Rows[row].Cells["len"].Value.ToString());
+			// keep their address. A row with no address or length (cleared, or never given) ends the
+			// chain: the rows after it follow once both are typed.
+			int addr, len;
+			if(!int.TryParse(Convert.ToString(dataGridView1.Rows[row].Cells["addr"].Value), out addr)
+			   || !int.TryParse(Convert.ToString(dataGridView1.Rows[row].Cells["len"].Value), out len))return;
 			int i = row+1;
 			while(i<dataGridView1.Rows.Count){
 				if(dataGridView1.Rows[i].Cells["name"].Value == null){
@@ -315,7 +327,7 @@ namespace JalviVan.Controls
 				}
 				dataGridView1.Rows[i].Cells["addr"].Value = (addr + len).ToString();
 				addr += len;
-				len = int.Parse(dataGridView1.Rows[i].Cells["len"].Value.ToString());
+				if(!int.TryParse(Convert.ToString(dataGridView1.Rows[i].Cells["len"].Value), out len))break;
 				i ++;
 			}
 		}
