@@ -49,7 +49,7 @@ namespace Tests
             Assert.Equal(new object[] { "Art text", 1, "VP high byte", 2, true, false, 7m },
                 new object[] { Get<ComboBox>("cbox_ControlType").Text, knob.ControlType, Get<ComboBox>("cb_DataType").Text, knob.DataType,
                     Get<Panel>("panel7").Visible, Get<Panel>("panel3").Visible, Get<NumericUpDown>("num_startId").Value });
-            Assert.True(Get<Panel>("panel_effect").Visible && Get<Panel>("panel9").Visible && Get<Panel>("panel4").Visible);
+            Assert.True(Get<Panel>("panel_effect").Visible && !Get<Panel>("panel6").Visible && Get<Panel>("panel9").Visible && Get<Panel>("panel4").Visible);
 
             Get<NumericUpDown>("num_startId").Value = 9;
             Get<ComboBox>("cbox_ControlType").SelectedIndex = 2;
@@ -65,6 +65,19 @@ namespace Tests
             Get<NumericUpDown>("num_pageStartId").Value = 5;
             Assert.Equal(new object[] { false, true, 1, 5, 4 }, new object[] { knob.IsPress, knob.IsRotaryKnob, knob.Function2, knob.PageStartId, knob.ReversalPageId });
             Assert.True(Get<Panel>("panel5").Visible && Get<Panel>("panel11").Visible && !Get<Panel>("panel4").Visible);
+        }
+
+        [Fact]
+        public void OpensAStoredTurnKnobWithItsPanels()
+        {
+            var turn = new RotaryKnob { IsPress = false, IsRotaryKnob = true, Function2 = 1, IsPageChange = true };
+            using (var other = new frm_RotaryKnob { o = new DrawRectangle(0, 0, 40, 40) { ConfigObject = turn } })
+            {
+                other.Show();
+                Panel panel(string name) => (Panel)other.Controls.Find(name, true)[0];
+                Assert.True(panel("panel5").Visible && !panel("panel4").Visible && panel("panel6").Visible && !panel("panel_effect").Visible);
+                Assert.True(turn.IsPageChange && other.Controls.Find("num_pageStartId", true)[0].Visible);
+            }
         }
     }
 }

@@ -475,6 +475,7 @@ namespace JalviVan.Controls
             this.rbtn_knob.TabStop = true;
             this.rbtn_knob.Text = "旋转响应";
             this.rbtn_knob.UseVisualStyleBackColor = true;
+            this.rbtn_knob.CheckedChanged += new System.EventHandler(this.rbtn_press_CheckedChanged);
             // 
             // panel4
             // 
@@ -968,6 +969,7 @@ namespace JalviVan.Controls
             this.rbtn_SP.TabStop = true;
             this.rbtn_SP.Text = "控件属性";
             this.rbtn_SP.UseVisualStyleBackColor = true;
+            this.rbtn_SP.CheckedChanged += new System.EventHandler(this.rbtn_VP_CheckedChanged);
             // 
             // label25
             // 
@@ -1192,9 +1194,10 @@ namespace JalviVan.Controls
 				cbox_pageChange.DataBindings.Add("Checked", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.OnPropertyChanged);
                 num_pageStartId.DataBindings.Add("Value", o.ConfigObject, "PageStartId", true, DataSourceUpdateMode.OnPropertyChanged);
                 // Visible for the page start ID field and its label follows IsPageChange, so the
-                // field shows only while the page change box is checked.
-                num_pageStartId.DataBindings.Add("Visible", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.OnPropertyChanged);
-                label24.DataBindings.Add("Visible", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.OnPropertyChanged);
+                // field shows only while the page change box is checked. It is only read: a hidden
+                // panel makes them report not visible, which must not clear IsPageChange.
+                num_pageStartId.DataBindings.Add("Visible", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.Never);
+                label24.DataBindings.Add("Visible", o.ConfigObject, "IsPageChange", true, DataSourceUpdateMode.Never);
                 // Mono reads these bindings once: they read the config again when the box or the
                 // colour text has written it.
                 cbox_pageChange.CheckedChanged += (s, e) => { num_pageStartId.DataBindings["Visible"].ReadValue(); label24.DataBindings["Visible"].ReadValue(); };
@@ -1310,7 +1313,7 @@ namespace JalviVan.Controls
 		}
 
 		/// <summary>
-		/// This handler keeps the two effect radio buttons mutually exclusive, shows either the VP
+		/// The handler of both effect radio buttons keeps them mutually exclusive, shows either the VP
 		/// address panel (panel6) or the property panel (panel_effect), and mirrors the choice into
 		/// IsVariableIcon and IsSP. Setting Checked inside the handler re-raises CheckedChanged on
 		/// the other button. It stops once the values stop changing.
@@ -1338,17 +1341,17 @@ namespace JalviVan.Controls
 
 		/// <summary>
 		/// This filter is shared by every address and colour text box. It accepts only hexadecimal
-		/// digits and swallows everything else, including Backspace and Ctrl shortcuts. Combined
+		/// digits and Backspace, and swallows everything else, including Ctrl shortcuts. Combined
 		/// with MaxLength 4, each value is at most four hex digits, for example "1A2F".
 		/// </summary>
 		private void txt_EffectVP_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'A' && e.KeyChar <= 'F') || (e.KeyChar >= 'a' && e.KeyChar <= 'f')) e.Handled = false;
+			if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'A' && e.KeyChar <= 'F') || (e.KeyChar >= 'a' && e.KeyChar <= 'f') || e.KeyChar == '\b') e.Handled = false;
 			else e.Handled = true;
 		}
 
 		/// <summary>
-		/// This handler mirrors rbtn_VP_CheckedChanged for the control section: panel4 holds the
+		/// The handler of both control radio buttons mirrors rbtn_VP_CheckedChanged: panel4 holds the
 		/// press settings and panel5 the rotation settings. The result is written into IsPress and
 		/// IsRotaryKnob.
 		/// </summary>
@@ -1491,9 +1494,12 @@ namespace JalviVan.Controls
 
 		private void btnColor_Click(object sender, EventArgs e)
 		{
-			ColorDialog oDlg = new ColorDialog();
-			if (oDlg.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
-			Color color = oDlg.Color;
+			Color color;
+			using (ColorDialog oDlg = new ColorDialog())
+			{
+				if (oDlg.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
+				color = oDlg.Color;
+			}
 			// The chosen colour is stored as an RGB565 string in txt_color, which updates
 			// TextColor through its binding. Cancel leaves the value unchanged.
 			txt_color.Text = JalviVan.Utils.ColorUtil.ToRgb565String(color);
