@@ -46,10 +46,15 @@ namespace Tests
             Assert.Equal(new object[] { "1A00", "100,200", (ushort)0x2000, (ushort)13, (byte)1, (byte)49, (byte)100, "40_icons.icl" },
                 new object[] { read.VarStrPoint, read.VarDis_Positon, read.Desc_Point, read.Icon_Max, read.BackMode, read.ICONLight, read.BackLight, read.ICOFileName });
 
-            var clone = (MultiLanguage)ml.Clone("1B00");
-            Assert.Equal(new object[] { (ushort)0x1B00, (ushort)200, (ushort)13 }, new object[] { clone.Var_Point, clone.Var_Position.Y, clone.Icon_Max });
-
             ml.IsShowOnPopMenu = true;
+            ml.gearEnable = true;
+            ml.gear = 3;
+            var clone = (MultiLanguage)ml.Clone("1B00");
+            Assert.Equal(new object[] { (ushort)0x1B00, (ushort)200, (ushort)13, (ushort)0x5F00 }, new object[] { clone.Var_Point, clone.Var_Position.Y, clone.Icon_Max, clone.Id });
+            clone = (MultiLanguage)ml.Clone();
+            clone.setId(20);
+            Assert.Equal(new object[] { (ushort)0x5F00, (ushort)2, (ushort)22 }, new object[] { clone.Id, clone.V_Max, clone.Icon_Max });
+
             var loaded = SaveAndLoad(ml);
             Assert.Equal(new object[] { (ushort)0x1A00, (ushort)100, (ushort)0x2000, "hi", (ushort)0x5F00, "Multiple Language" },
                 new object[] { loaded.Var_Point, loaded.Var_Position.X, loaded.Desc_Point, loaded.text, loaded.Id, loaded.Desc });

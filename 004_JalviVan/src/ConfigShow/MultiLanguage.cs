@@ -12,7 +12,7 @@ namespace JalviVan.ConfigShow
     public class MultiLanguage : ShowBase
     {
         string _VarStrPoint;
-        string _VarDis_Positon;
+        string _VarDis_Positon = "0,0";
 
         private bool m_RunFlag = false;
 
@@ -216,8 +216,8 @@ namespace JalviVan.ConfigShow
         public ushort V_Max { get; set; }//最大值
         public ushort Icon_Min { get; set; }//要显示的最小值
         public ushort Icon_Max { get; set; }//要显示的最大值
-        public byte Icon_lib { get; set; }//Icon所属图元库    
-        public byte Mode { get; set; }//显示模式选择
+        public byte Icon_lib { get; set; } = 40;//Icon所属图元库    
+        public byte Mode { get; set; } = 1;//显示模式选择
 
         /// <summary>
         /// 背景显示模式
@@ -232,12 +232,12 @@ namespace JalviVan.ConfigShow
 
 
         public string text { get; set; }
-        public Guid guid { get; set; }
+        public Guid guid { get; set; } = Guid.NewGuid();
 
         public bool gearEnable { get; set; }
-        public ushort gear { get; set; }
+        public ushort gear { get; set; } = 1;
         public byte GroupId { get; set; }
-        public int GroupSpace { get; set; }
+        public int GroupSpace { get; set; } = 1;
 
         public override ushort Id
         {
@@ -371,6 +371,11 @@ namespace JalviVan.ConfigShow
             mlClone.BackLight = this.BackLight;
             mlClone.Filter_Set = this.Filter_Set;
             mlClone.text = this.text;
+            mlClone.IsShowOnPopMenu = this.IsShowOnPopMenu;
+            mlClone.GroupId = this.GroupId;
+            mlClone.GroupSpace = this.GroupSpace;
+            mlClone.gear = this.gear;
+            mlClone.gearEnable = this.gearEnable;
             return mlClone;
         }
 
@@ -405,6 +410,11 @@ namespace JalviVan.ConfigShow
             mlClone.BackLight = this.BackLight;
 
             mlClone.Filter_Set = this.Filter_Set;
+            mlClone.IsShowOnPopMenu = this.IsShowOnPopMenu;
+            mlClone.GroupId = this.GroupId;
+            mlClone.GroupSpace = this.GroupSpace;
+            mlClone.gear = this.gear;
+            mlClone.gearEnable = this.gearEnable;
             return mlClone;
         }
         /// <summary>
