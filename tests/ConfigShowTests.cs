@@ -50,7 +50,7 @@ namespace Tests
             ml.gearEnable = true;
             ml.gear = 3;
             var clone = (MultiLanguage)ml.Clone("1B00");
-            Assert.Equal(new object[] { (ushort)0x1B00, (ushort)200, (ushort)13, (ushort)0x5F00 }, new object[] { clone.Var_Point, clone.Var_Position.Y, clone.Icon_Max, clone.Id });
+            Assert.Equal(new object[] { (ushort)0x1B00, (ushort)200, (ushort)13, (ushort)0x5F00, "hi" }, new object[] { clone.Var_Point, clone.Var_Position.Y, clone.Icon_Max, clone.Id, clone.text });
             clone = (MultiLanguage)ml.Clone();
             clone.setId(20);
             Assert.Equal(new object[] { (ushort)0x5F00, (ushort)2, (ushort)22 }, new object[] { clone.Id, clone.V_Max, clone.Icon_Max });

@@ -410,6 +410,7 @@ namespace JalviVan.ConfigShow
             mlClone.BackLight = this.BackLight;
 
             mlClone.Filter_Set = this.Filter_Set;
+            mlClone.text = this.text;
             mlClone.IsShowOnPopMenu = this.IsShowOnPopMenu;
             mlClone.GroupId = this.GroupId;
             mlClone.GroupSpace = this.GroupSpace;
