@@ -183,6 +183,43 @@ namespace Tests
         }
 
         [Fact]
+        public void TheCanvasPaintsWithoutADocument()
+        {
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler paint = (s, e) => thrown = e.Exception;
+            Application.ThreadException += paint;
+            editor.Document = null;
+            Area.Refresh();
+            Application.ThreadException -= paint;
+            Assert.Null(thrown);
+        }
+
+        [Fact]
+        public void CurveFrameEndsWithTheLastSampleAndTheTail()
+        {
+            var curve = new DrawFillEllipse(10, 300, 150, 150) { PointNumber = 30 };
+            byte[] frame = curve.BuildDrawStr();
+            int last = (int)(10 * Math.Cos(29 / 5.0)) + 300;
+            Assert.Equal(9 + 2 * 30, frame.Length);
+            Assert.Equal(new byte[] { (byte)(last >> 8), (byte)last, 0xCC, 0x33, 0xC3, 0x3C }, frame.Skip(frame.Length - 6));
+        }
+
+        [Fact]
+        public void DocumentManagerKeepsTheEllipsesModesPointsAndColours()
+        {
+            Doc.Items.Add(new DrawEllipse(100, 100, 20, 20) { DisMode = DrawEllipse.TDismode.前景色显示实心圆 });
+            Doc.Items.Add(new DrawFillEllipse(10, 20, 200, 100) { PointNumber = 60, BColor = Color.Green, DisMode = DrawFillEllipse.TDismode.频谱仪演示 });
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tft");
+            DocumentManager.Save(Doc, path);
+            Document loaded = DocumentManager.Load(path);
+            File.Delete(path);
+
+            var curve = (DrawFillEllipse)loaded.Items[0];
+            Assert.Equal(new object[] { 60, Color.Green.ToArgb(), DrawFillEllipse.TDismode.频谱仪演示 }, new object[] { curve.PointNumber, curve.BColor.ToArgb(), curve.DisMode });
+            Assert.Equal(DrawEllipse.TDismode.前景色显示实心圆, ((DrawEllipse)loaded.Items[1]).DisMode);
+        }
+
+        [Fact]
         public void DocumentManagerSavesAndLoadsThePage()
         {
             var r = Add(10, 20, 30, 40);

@@ -153,6 +153,7 @@ namespace JalviVan.Controls
             set
             {
                 picturePath = value;
+                Bitmap old = this.Picture;
                 if (value != null && value != "")
                 {
                     if (File.Exists(value))
@@ -169,6 +170,7 @@ namespace JalviVan.Controls
                     if (this.Picture != null)
                         this.Picture = null;
                 }
+                if (old != null) old.Dispose();
                 this.Refresh();
             }
         }
@@ -243,7 +245,7 @@ namespace JalviVan.Controls
         {
             Rectangle aRectangle;
 
-            aRectangle = new Rectangle(0, 0, this.document.Width, this.document.Height);
+            aRectangle = this.document == null ? Rectangle.Empty : new Rectangle(0, 0, this.document.Width, this.document.Height);
             SolidBrush aSolidBrush = new SolidBrush(this.backColor);
             e.Graphics.FillRectangle(aSolidBrush, this.ClientRectangle);
             if (this.Picture != null)
@@ -252,8 +254,8 @@ namespace JalviVan.Controls
             }
             e.Graphics.ScaleTransform(this.Zoom, this.Zoom);
 
-            Pen dottedpen = new Pen(Color.Black);
-            e.Graphics.DrawRectangle(dottedpen, aRectangle);
+            using (Pen dottedpen = new Pen(Color.Black))
+                e.Graphics.DrawRectangle(dottedpen, aRectangle);
 
             //Draw all the objects in the document
             if (this.Document != null)

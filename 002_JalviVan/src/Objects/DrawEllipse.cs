@@ -25,7 +25,8 @@ namespace JalviVan.Objects
 
         public TDismode DisMode
         {
-            set { _DisMode = value; }
+            // Kept in the rectangle's display mode too, which the document file saves.
+            set { _DisMode = value; base.DisMode = (DrawRectangle.TDismode)value; }
             get { return _DisMode; }
         }
 
@@ -167,6 +168,7 @@ namespace JalviVan.Objects
         public DrawEllipse(System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context) : base(info, context)
         {
+            _DisMode = (TDismode)base.DisMode;
         }
 
         #endregion

@@ -127,7 +127,7 @@ namespace JalviVan.Objects
 
             for (i = 0; i < b1.Length; i++)
             {
-                t = (this.Rectangle.Width) / b1.Length * i + this.Rectangle.Left;
+                t = (this.Rectangle.Width) / (float)b1.Length * i + this.Rectangle.Left;
                 t1 = b1[i] + this.Rectangle.Top;
                 apoint[i] = new PointF(t, t1);
                 if (_DisMode == TDismode.动态曲线演示)
@@ -143,6 +143,7 @@ namespace JalviVan.Objects
                 aPen.Color = Color.Blue;
                 objGraphics.DrawCurve(aPen, apoint2,Tension);
             }
+            aPen.Dispose();
             return apoint;
         }
         public void _drawLine(ref System.Drawing.Graphics g)
@@ -156,7 +157,7 @@ namespace JalviVan.Objects
         }
         public override byte[] BuildDrawStr()
         {
-            byte[] b = new byte[8+PointNumber*2];
+            byte[] b = new byte[9+PointNumber*2];
             // 命令码
             b[0] = 0xaa; b[1] = 0x76;
             // X坐标
@@ -202,6 +203,7 @@ namespace JalviVan.Objects
                     this.endPoint.Y = this.Rectangle.Bottom;
                     g.DrawLine(aPen, this.StartPoint, this.EndPoint);
                 }
+                aPen.Dispose();
             }
             else
             {
@@ -220,6 +222,8 @@ namespace JalviVan.Objects
             info.AddValue("PenWidth", this.PenWidth);
             info.AddValue("Color", this.Color);
             info.AddValue("Dismode", this.DisMode);
+            info.AddValue("PointNumber", this.PointNumber);
+            info.AddValue("BColor", this.BColor);
         }
         public DrawFillEllipse(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : this()
@@ -230,6 +234,10 @@ namespace JalviVan.Objects
             this.PenWidth = info.GetInt32("PenWidth");
             this.Color = (Color)info.GetValue("Color", typeof(System.Drawing.Color));
             this.DisMode = (TDismode)info.GetValue("Dismode", typeof(TDismode));
+            // Files saved before these two were kept load with the defaults.
+            foreach (SerializationEntry entry in info)
+                if (entry.Name == "PointNumber") this.PointNumber = (int)entry.Value;
+                else if (entry.Name == "BColor") this.BColor = (Color)entry.Value;
         }
         #endregion
 

@@ -116,6 +116,7 @@ namespace JalviVan.Objects
                 {
                     ftd.DrawSource = this;
                     ftd.ShowDialog();
+                    ftd.Dispose();
                 }
 
             }
@@ -341,7 +342,7 @@ namespace JalviVan.Objects
                     b1[3] = (byte)(((int)this.rectangleF.Left));
 
                     b1[4] = (byte)(((int)this.rectangleF.Top) >> 8);
-                    b1[5] = (byte)(this.rectangleF.Top);
+                    b1[5] = (byte)((int)this.rectangleF.Top);
 
                     array.CopyTo(b1, 6);
 
@@ -472,7 +473,7 @@ namespace JalviVan.Objects
 
             StringFormat stringformat = new StringFormat();
             if (this.Direction == TextDirection.Vertical)
-                stringformat = new StringFormat(StringFormatFlags.DirectionVertical);
+                stringformat.FormatFlags = StringFormatFlags.DirectionVertical;
             SizeF = g.MeasureString(Text, Font, Location, stringformat);
             rectangleF = new RectangleF(Location, SizeF);
 
@@ -499,7 +500,9 @@ namespace JalviVan.Objects
                     break;
             }
             #endregion
-            g.DrawString(Text, Font, new SolidBrush(Color), rectangleF, stringformat);
+            using (Brush brush = new SolidBrush(Color))
+                g.DrawString(Text, Font, brush, rectangleF, stringformat);
+            stringformat.Dispose();
 
 
         }
