@@ -93,6 +93,9 @@ namespace Tests
             Assert.Equal(new[] { "1_menu.bmp", "3_home.png", "logo.jpg" }, Rows().OrderBy(n => n));
             Assert.Equal("1", Grid.Rows[Array.IndexOf(Rows(), "1_menu.bmp")].Cells[0].Value.ToString());
             Assert.Equal(folder + "\\" + Rows()[0], space.tempeditor.drawArea1.PicturePath);
+            Picture("40000_big.bmp", 60, 40, Color.Red);
+            Load();
+            Assert.Equal("40001", Grid.Rows[Array.IndexOf(Rows(), "logo.jpg")].Cells[0].Value.ToString());
         }
 
         [Fact]

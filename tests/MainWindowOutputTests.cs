@@ -170,6 +170,18 @@ namespace Tests
         }
 
         [Fact]
+        public void BuildTakesPositionsAbove32767AndSaysWhenItFails()
+        {
+            using (var bitmap = new Bitmap(60, 40)) bitmap.Save(Path.Combine(folder, "40000_page.bmp"), ImageFormat.Bmp);
+            Pages(Color.Red);
+            Touch(40000, 0, 0, 30, 30, "1");
+            Assert.Equal(new[] { T.Value12 + "\r\n" + T.Value21 }, Run(() => Click("toolStripButton2_Click"), Build));
+            Assert.Equal(new byte[] { 0x9C, 0x40, 0, 0, 0, 0, 0, 30, 0, 30, 0, 1, 0xFF, 0, 0xFF, 0, 0xFF, 0xFF }, File.ReadAllBytes(Path.Combine(folder, "HMIConfig.bin")));
+            Touch(1, 0, 0, 30, 30, "home");                                 // a target page that is no number
+            Assert.Equal(new[] { T.Value24 }, Run(() => Click("toolStripButton2_Click"), Build));
+        }
+
+        [Fact]
         public void ImportPutsTheBuiltTouchAreasBackOnThePages()
         {
             Pages(Color.Red, Color.Green);
@@ -183,6 +195,21 @@ namespace Tests
             var touch = (DrawRectangle)space.tempeditor.Document.Items.Single();
             Assert.Equal(new object[] { new Rectangle(10, 20, 100, 50), "2", "-1", "1A" }, new object[] { touch.Rectangle, touch.Toimage, touch.DHXG, touch.CodeCMD });
             Select(2);
+            Assert.Equal(new Rectangle(5, 6, 7, 8), ((DrawRectangle)space.tempeditor.Document.Items.Single()).Rectangle);
+        }
+
+        [Fact]
+        public void ImportTakesPagesAbove32767AndPressedPagesNotListed()
+        {
+            using (var bitmap = new Bitmap(60, 40)) bitmap.Save(Path.Combine(folder, "40000_page.bmp"), ImageFormat.Bmp);
+            Pages(Color.Red);
+            string bin = Path.Combine(folder, "HMIConfig.bin");
+            File.WriteAllBytes(bin, new byte[] { 0, 1, 0, 10, 0, 20, 0, 110, 0, 70, 0xFF, 0, 0, 9, 0xFF, 0,          // pressed page 9
+                0x9C, 0x40, 0, 5, 0, 6, 0, 12, 0, 14, 0, 1, 0xFF, 0, 0xFF, 0, 0xFF, 0xFF });
+            Run(() => Click("toolStripButton3_Click"), f => FileDialog(f, bin));
+            Select(1);
+            Assert.Equal("9", ((DrawRectangle)space.tempeditor.Document.Items.Single()).DHXG);
+            Select(40000);
             Assert.Equal(new Rectangle(5, 6, 7, 8), ((DrawRectangle)space.tempeditor.Document.Items.Single()).Rectangle);
         }
 

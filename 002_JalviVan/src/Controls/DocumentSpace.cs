@@ -1006,8 +1006,8 @@ namespace JalviVan.Controls {
         /// DrawRectangle that is no display variable) on each listed page that holds a Document.
         /// Every field is a big-endian 16-bit value: page, x1, y1, x2, y2, target
         /// page, DHXG, command code. Two 0xFF bytes end the file. Readbinfile parses the same
-        /// layout, so the two methods must change together. Only a ValidCheck failure returns
-        /// false; an exception inside the loop closes the file and the method still returns true.
+        /// layout, so the two methods must change together. A ValidCheck failure returns false;
+        /// so does an exception inside the loop, which closes the file and says the build failed.
         /// </summary>
         public bool Buildconfigbin() {
             byte[] Temp = new byte[16];
@@ -1022,7 +1022,7 @@ namespace JalviVan.Controls {
                     for (int i = 0; i < dgvPictureList.Rows.Count; i++) {
                         TDoc = dgvPictureList.Rows[i].Cells[2].Value as Document;
                         if (TDoc == null) continue;
-                        PageNum = Convert.ToInt16(dgvPictureList.Rows[i].Cells[0].Value.ToString());
+                        PageNum = Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString());
                         if (!ValidCheck(TDoc, PageNum)) {
                             fileStrean.Close();
                             return false;
@@ -1059,8 +1059,8 @@ namespace JalviVan.Controls {
                                     Temp[11] = 0;
                                 }
                                 else {
-                                    Temp[10] = (byte)(Convert.ToInt16(strlx) >> 8);
-                                    Temp[11] = (byte)(Convert.ToInt16(strlx));
+                                    Temp[10] = (byte)(Convert.ToInt32(strlx) >> 8);
+                                    Temp[11] = (byte)(Convert.ToInt32(strlx));
                                 }
                                 strlx = ((DrawRectangle)TOBJ).DHXG.ToString();
                                 if (strlx == "" || strlx == "-1") {
@@ -1068,8 +1068,8 @@ namespace JalviVan.Controls {
                                     Temp[13] = 0;
                                 }
                                 else {
-                                    Temp[12] = (byte)(Convert.ToInt16(strlx) >> 8);
-                                    Temp[13] = (byte)(Convert.ToInt16(strlx));
+                                    Temp[12] = (byte)(Convert.ToInt32(strlx) >> 8);
+                                    Temp[13] = (byte)(Convert.ToInt32(strlx));
                                 }
                                 // CodeCMD is hex text without a prefix: "1A" is parsed as 0x1A and
                                 // written as 0x00 0x1A. Readbinfile turns it back into upper-case
@@ -1095,7 +1095,11 @@ namespace JalviVan.Controls {
                     fileStrean.Write(Temp1, 0, 2);
                     fileStrean.Close();
                 }
-                catch { fileStrean.Close(); }
+                catch {
+                    fileStrean.Close();
+                    MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value24);
+                    return false;
+                }
             }
             return true;
         }
@@ -1154,9 +1158,9 @@ namespace JalviVan.Controls {
                             if (lxs == 65280) { DRect.Toimage = "-1"; }
                             else { DRect.Toimage = lxs.ToString(); }//DRect.Toimage 存储的是引用的对应的pagenum
                             // The DHXG picture is found by its page number, and Cutfile points at
-                            // that picture inside filepath\image.
+                            // that picture inside filepath\image (none for a page not listed).
                             if (dhxg == 65280) { DRect.DHXG = "-1"; }
-                            else { int xx = GetPictureindex(dhxg); DRect.DHXG = dhxg.ToString(); DRect.Cutfile = filepath + "\\image\\" + dgvPictureList.Rows[xx].Cells[1].Value.ToString();  }
+                            else { int xx = GetPictureindex(dhxg); DRect.DHXG = dhxg.ToString(); if (xx >= 0) DRect.Cutfile = filepath + "\\image\\" + dgvPictureList.Rows[xx].Cells[1].Value.ToString();  }
                             if (codecmd == 65280) { DRect.CodeCMD = ""; }
                             else { DRect.CodeCMD = codecmd.ToString("X"); }
                             DRect.ScreenSize = new System.Drawing.Point(TDoc.Width, TDoc.Height);
@@ -1254,7 +1258,7 @@ namespace JalviVan.Controls {
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = picNameindex;
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = System.IO.Path.GetFileName(file.Name);
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
-                                if (inti < Convert.ToInt16(picNameindex)) inti = Convert.ToInt16(picNameindex);
+                                if (inti < Convert.ToInt32(picNameindex)) inti = Convert.ToInt32(picNameindex);
 
                             }
                             else
@@ -1399,7 +1403,7 @@ namespace JalviVan.Controls {
             string filepath1 = "";
             // Returns the file name of the first row with this position, or "" when none matches.
             for (int i = 0; i < dgvPictureList.RowCount; i++) {
-                  if (index == Convert.ToInt16(dgvPictureList.Rows[i].Cells[0].Value.ToString())) {                   
+                  if (index == Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString())) {                   
                         filepath1 = dgvPictureList.Rows[i].Cells[1].Value.ToString();
                         break;
                     }
@@ -1415,10 +1419,10 @@ namespace JalviVan.Controls {
         public int GetPictureindex(int index)
         {
             // Returns the first row whose position equals index, or -1. When positions repeat,
-            // later rows are never found. Position text outside the Int16 range throws here.
+            // later rows are never found.
             for (int i = 0; i < dgvPictureList.RowCount; i++)
             {
-                if (index == Convert.ToInt16(dgvPictureList.Rows[i].Cells[0].Value.ToString()))
+                if (index == Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString()))
                 {
                     return i;
                 }
