@@ -686,6 +686,8 @@ namespace DaltaTo
 
         private void toolStripButton52_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             GraphicsList gl;
             // A null result leaves the page unchanged. A non-null result of another type throws
             // InvalidCastException at this cast.
