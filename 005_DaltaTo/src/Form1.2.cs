@@ -816,11 +816,14 @@ namespace DaltaTo
         {
         }
 
+        private ToolTip tip;
+
         private void ShowToolTip(object sender, string str)
         {
             // Delays are in milliseconds: the tip appears 100 ms after entry and hides after 5 s.
-            // A new ToolTip is created on every call.
-            ToolTip tip = new ToolTip()
+            // A new ToolTip is created on every call, and the one before it is disposed.
+            tip?.Dispose();
+            tip = new ToolTip()
             {
                 AutoPopDelay = 5000,
 
