@@ -223,6 +223,7 @@ namespace DaltaTo
             {
                 SolidBrush brush = new System.Drawing.SolidBrush(backColorA);
                 e.Graphics.FillRectangle(brush, this.ClientRectangle);
+                brush.Dispose();
             }
 
             if (imageA != null)
@@ -249,6 +250,7 @@ namespace DaltaTo
                         // page area, and it covers the imageC drawn just before.
                         Rectangle aa = new Rectangle(GetTabRect(i).X, GetTabRect(i).Y, GetTabRect(i).Width, GetTabRect(i).Height + 40);
                         e.Graphics.FillRectangle(brush, aa);
+                        brush.Dispose();
                     }
                 }
                 int curTabImageHWidth = 2;
@@ -257,8 +259,9 @@ namespace DaltaTo
                 if (SelectedIndex == i) curFontColor = fontSelColor;
                 // Centres the caption with a 1 px nudge to the right; a tab at X 10 that is 80
                 // wide, with text 50 wide, draws at x 26.
-                e.Graphics.DrawString(TabPages[i].Text, this.Font, new SolidBrush(curFontColor), GetTabRect(i).X + (GetTabRect(i).Width - sizeF.Width) / 2 + 1,
-                  GetTabRect(i).Y + (GetTabRect(i).Height - sizeF.Height) / 2);
+                using (SolidBrush fontBrush = new SolidBrush(curFontColor))
+                    e.Graphics.DrawString(TabPages[i].Text, this.Font, fontBrush, GetTabRect(i).X + (GetTabRect(i).Width - sizeF.Width) / 2 + 1,
+                      GetTabRect(i).Y + (GetTabRect(i).Height - sizeF.Height) / 2);
             }
         }
 
