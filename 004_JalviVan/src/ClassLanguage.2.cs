@@ -287,7 +287,7 @@ namespace JalviVan
 
             myFormMain.wwToolStripMenuItem = ClassINI.GetIniKeyValue("FormMain", "wwToolStripMenuItem  ", "新建&N");
 
-            myFormMain.打开ToolStripMenuItem = ClassINI.GetIniKeyValue("FormMain", "打开ToolStripMenuItem  ", "打开&0");
+            myFormMain.打开ToolStripMenuItem = ClassINI.GetIniKeyValue("FormMain", "打开ToolStripMenuItem  ", "打开&O");
 
             myFormMain.保存ToolStripMenuItem = ClassINI.GetIniKeyValue("FormMain", "保存ToolStripMenuItem  ", "保存&S");
 
