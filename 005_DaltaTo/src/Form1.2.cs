@@ -686,6 +686,8 @@ namespace DaltaTo
 
         private void toolStripButton52_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             GraphicsList gl;
             // A null result leaves the page unchanged. A non-null result of another type throws
             // InvalidCastException at this cast.
@@ -814,11 +816,14 @@ namespace DaltaTo
         {
         }
 
+        private ToolTip tip;
+
         private void ShowToolTip(object sender, string str)
         {
             // Delays are in milliseconds: the tip appears 100 ms after entry and hides after 5 s.
-            // A new ToolTip is created on every call.
-            ToolTip tip = new ToolTip()
+            // A new ToolTip is created on every call, and the one before it is disposed.
+            tip?.Dispose();
+            tip = new ToolTip()
             {
                 AutoPopDelay = 5000,
 
