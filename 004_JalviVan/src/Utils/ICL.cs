@@ -94,8 +94,10 @@ namespace JalviVan.Utils
                 // Absolute address in panel memory: each library owns a 0x40000 window, so library
                 // 2 with offset 0x8000 starts at 0x88000.
                 ulong iclOffset = (ulong)(iclId * 0x40000) + offset;
-                FileInfo fileInfo = (iconDic[i].Fi as FileInfo);
-                ulong imgSize = (ulong)fileInfo.Length;
+                byte[] jpg = JpgUtils.getInstance().getImageBytesBySize(iconDic[i].Image, iconDic[i].Fi.Length);
+                // The packed picture is the re-encoded JPEG plus at most 24 bytes: the 10-byte
+                // prefix, up to 3 filler bytes, 8 trailing zeros and up to 3 bytes of alignment.
+                ulong imgSize = (ulong)jpg.Length + 24;
 
                 ulong endByte = iclOffset + imgSize - 1;
                 // If a picture would cross a 16 MB (bit 24) boundary, zeros are added so that it
@@ -123,7 +125,7 @@ namespace JalviVan.Utils
                 // Six placeholder bytes: two for the scan-data offset and four for the scan-data
                 // length, filled in below.
                 buffer.AddRange(getBytes(0, 6));
-                buffer.AddRange(JpgUtils.getInstance().getImageBytesBySize(iconDic[i].Image, iconDic[i].Fi.Length));
+                buffer.AddRange(jpg);
 
                 int p = findFileHead(buffer);
                 if (p != -1)
@@ -179,9 +181,8 @@ namespace JalviVan.Utils
 
             byte[] nextByte = new byte[] { 0x44, 0x47, 0x55, 0x53, 0x5F, 0x33, 0x00, 0x00 };
             headBuffer.AddRange(nextByte);
-            // Stored size is counted from byte 8; the 0x1000 base is used as it stands, not
-            // startIndex.
-            nextByte = getBytes(0x1000 + data.Count - 8, 4);
+            // Stored size is counted from byte 8: the header up to startIndex, then the data.
+            nextByte = getBytes(startIndex + data.Count - 8, 4);
             headBuffer.AddRange(nextByte);
             headBuffer.Add(0x04);
             headBuffer.AddRange(getBytes(maxId, 2));
@@ -243,12 +244,12 @@ namespace JalviVan.Utils
 
         int findFileEnd(List<byte> list)
         {
-            int index = -1;
+            int index = list.Count;
             while (true)
             {
-                // LastIndexOf always searches from the end, so if the last 0xFF is not followed by
-                // 0xD9 the loop repeats the same index.
-                index = list.LastIndexOf(0xff);
+                // Each pass searches before the 0xFF found last, so a 0xFF that is not followed by
+                // 0xD9 is passed over.
+                index = index > 0 ? list.LastIndexOf(0xff, index - 1) : -1;
                 if (index == -1)
                     break;
                 if (list[index + 1] == 0xd9)
