@@ -145,15 +145,35 @@ namespace Tests
                     img.Save(Path.Combine(dir, "images", i + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
             // Library 63 starts its window at 0xFC0000, 0x38000 below the 16 MB boundary.
-            ICL icl = ICL.getInstance();
-            icl.savePath = Path.Combine(dir, "63.icl");
-            icl.imgPath = Path.Combine(dir, "images");
-            icl.callbackFunc = null;
-            icl.run(null);
-            byte[] data = File.ReadAllBytes(icl.savePath);
+            byte[] data = Pack(dir, "63.icl");
             Assert.Equal(32768, Entry(data, 0));
             Assert.Equal(0x40000, Entry(data, 1));
             Assert.Equal(1, data[13] * 256 + data[14]);
+        }
+
+        [Fact]
+        public void APictureThatNoQualityMakesSmallerIsPackedAtTheLowest()
+        {
+            string dir = NewFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "images"));
+            using (var img = new Bitmap(8, 8))
+                img.Save(Path.Combine(dir, "images", "0.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            byte[] data = Pack(dir, "40.icl");
+            Assert.Equal(8, data[32768] * 256 + data[32769]);
+        }
+
+        /// <summary>
+        /// Packs the folder's images folder into the library of that name, as the generate job's
+        /// thread does, and reads it back.
+        /// </summary>
+        static byte[] Pack(string dir, string library)
+        {
+            ICL icl = ICL.getInstance();
+            icl.savePath = Path.Combine(dir, library);
+            icl.imgPath = Path.Combine(dir, "images");
+            icl.callbackFunc = null;
+            icl.run(null);
+            return File.ReadAllBytes(icl.savePath);
         }
     }
 }

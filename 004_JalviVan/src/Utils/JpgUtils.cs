@@ -41,8 +41,8 @@ namespace JalviVan.Utils
                 EncoderParameters ep = GetEncoderParameters(qual);
                 ImageCodecInfo info = GetEncoderInfo("image/jpeg");
                 ms = new MemoryStream();
-                Bitmap bmp = new Bitmap(img);
-                bmp.Save(ms, info, ep);
+                using (Bitmap bmp = new Bitmap(img))
+                    bmp.Save(ms, info, ep);
                 return ms.Length;
             }
             catch (System.Exception error) {
@@ -142,8 +142,8 @@ namespace JalviVan.Utils
                 EncoderParameters ep = GetEncoderParameters(qual);
                 ImageCodecInfo info = GetEncoderInfo("image/jpeg");
                 ms = new MemoryStream();
-                Bitmap bmp = new Bitmap(img);
-                bmp.Save(ms, info, ep);
+                using (Bitmap bmp = new Bitmap(img))
+                    bmp.Save(ms, info, ep);
                 return ms.ToArray();
             }
             catch (System.Exception error)
