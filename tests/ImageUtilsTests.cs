@@ -33,18 +33,35 @@ namespace Tests
                 new object[] { cell.value, cell.bold, cell.size, cell.color.ToArgb(), cell.align, cell.verticalAlign });
 
             var blank = new Bitmap(200, 100);
-            Bitmap drawn = ImageUtils.drawString(blank, cell);
-            int left = 200, right = 0, top = 100, bottom = 0;
-            for (int x = 0; x < 200; x++)
-                for (int y = 0; y < 100; y++)
+            Rectangle text = RedInk(ImageUtils.drawString(blank, cell));
+            Assert.True(text.Left > 100 && text.Right > 185, text.ToString());
+            Assert.True(Math.Abs(text.Top - (99 - text.Bottom)) < 15, text.ToString());
+            Assert.Equal(0, blank.GetPixel(190, 50).A);
+        }
+
+        [Fact]
+        public void DrawStringTakesACrLfAsOneLineBreak()
+        {
+            var cell = new CellItem { value = "1\n2", fontName = "Arial", size = 20, color = Color.Red, verticalAlign = VerticalAlign.Center };
+            Rectangle lf = RedInk(ImageUtils.drawString(new Bitmap(200, 150), cell));
+            cell.value = "1\r\n2";
+            Assert.Equal(lf, RedInk(ImageUtils.drawString(new Bitmap(200, 150), cell)));
+        }
+
+        /// <summary>
+        /// The box around the red pixels; Right and Bottom are the last column and row with one.
+        /// </summary>
+        static Rectangle RedInk(Bitmap drawn)
+        {
+            int left = drawn.Width, right = 0, top = drawn.Height, bottom = 0;
+            for (int x = 0; x < drawn.Width; x++)
+                for (int y = 0; y < drawn.Height; y++)
                     if (drawn.GetPixel(x, y).R > 128 && drawn.GetPixel(x, y).A > 128)
                     {
                         left = Math.Min(left, x); right = Math.Max(right, x);
                         top = Math.Min(top, y); bottom = Math.Max(bottom, y);
                     }
-            Assert.True(left > 100 && right > 185, left + ".." + right);
-            Assert.True(Math.Abs(top - (99 - bottom)) < 15, top + ".." + bottom);
-            Assert.Equal(0, blank.GetPixel(190, 50).A);
+            return Rectangle.FromLTRB(left, top, right, bottom);
         }
 
         [Fact]

@@ -47,9 +47,8 @@ namespace JalviVan.Utils
 
         public static Bitmap drawString(Bitmap map, CellItem cell)
         {
-            // Splitting on both CR and LF makes a CRLF pair yield an empty line between the two
-            // pieces, and that empty line still takes a row of height.
-            string[] strs = cell.value.Split('\r', '\n');
+            // A CRLF pair, a lone CR and a lone LF each end one line.
+            string[] strs = cell.value.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
             for (int i = 0; i < strs.Length; i++)
             {
                 strs[i] = strs[i].Trim();
@@ -62,10 +61,12 @@ namespace JalviVan.Utils
             Bitmap origMap = new Bitmap(map);//复制原图到新图 
 
             using (Graphics g = Graphics.FromImage(origMap))
+            using (Font font = cell.getFont())
+            using (SolidBrush brush = new SolidBrush(cell.color))
             {
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                SizeF x = g.MeasureString(strs[index], cell.getFont());
+                SizeF x = g.MeasureString(strs[index], font);
                 for (int i = 0; i < strs.Length; i++)
                 {                    
                     if (i == index)
@@ -92,11 +93,11 @@ namespace JalviVan.Utils
                             y_0 = (origMap.Height - x.Height * strs.Length);
                         }
                         float y = y_0 + i * x.Height;
-                        g.DrawString(strs[i], cell.getFont(), new SolidBrush(cell.color), x_0, y);
+                        g.DrawString(strs[i], font, brush, x_0, y);
                     }
                     else
                     {
-                        SizeF size_i = g.MeasureString(strs[i], cell.getFont());
+                        SizeF size_i = g.MeasureString(strs[i], font);
 
                         // Every other line is centred inside the widest line's box, which is then
                         // placed by the cell alignment; Left keeps the plain centring offset.
@@ -121,7 +122,7 @@ namespace JalviVan.Utils
                         }
                         float y_add = i * x.Height;
 
-                        g.DrawString(strs[i], cell.getFont(), new SolidBrush(cell.color), x_0, y_0 + y_add);
+                        g.DrawString(strs[i], font, brush, x_0, y_0 + y_add);
                     }
                 }
             }
@@ -150,12 +151,14 @@ namespace JalviVan.Utils
 
 
             using (Graphics g = Graphics.FromImage(origMap))
+            using (Font font = cell.getFont())
+            using (SolidBrush brush = new SolidBrush(cell.color))
             {
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 // Single-line version: the text is placed as one block without splitting on line
                 // breaks.
-                SizeF x = g.MeasureString(value, cell.getFont());
+                SizeF x = g.MeasureString(value, font);
 
                 float x_0 = 0;
                 if (cell.align == HriAlign.Center)
@@ -178,7 +181,7 @@ namespace JalviVan.Utils
                 }
                 float y = y_0;
 
-                g.DrawString(value, cell.getFont(), new SolidBrush(cell.color), x_0, y);
+                g.DrawString(value, font, brush, x_0, y);
             }
             return origMap;
         }
