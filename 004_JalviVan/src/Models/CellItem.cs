@@ -1,5 +1,4 @@
 using JalviVan.Enums;
-using NPOI.HSSF.Record;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
@@ -30,13 +29,12 @@ namespace JalviVan.Models
 
         public CellItem(String guid, HSSFCell xlsCell, IFont font, int rowid, int columnid)
         {
-            // The colour is resolved against a new default palette, not the workbook's own, so
-            // custom workbook colours map to the default entries.
+            // The colour is resolved against the workbook's own palette, so colours the workbook
+            // redefines keep their RGB.
             Console.WriteLine(string.Format("字体：{0}，大小：{1}，加粗：{2}，颜色：{3}", font.FontName, font.FontHeightInPoints, font.IsBold, font.Color));
             rowId = rowid;
             columnId = columnid;
-            PaletteRecord pr = new PaletteRecord();
-            HSSFPalette hp = new HSSFPalette(pr);
+            HSSFPalette hp = ((HSSFWorkbook)xlsCell.Sheet.Workbook).GetCustomPalette();
             HSSFColor hc = hp.GetColor(font.Color);
             // An unknown colour index falls back to black.
             byte[] rgb = hc == null ? new byte[3] : hc.RGB;
