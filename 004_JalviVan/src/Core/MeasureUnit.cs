@@ -84,7 +84,7 @@ namespace JalviVan.Core
 			
 			get
 			{
-				return new MeasureUnit("Inch", 660.000F);
+				return new MeasureUnit("Inch", 1.000F);
 			}
 
 		}
