@@ -53,7 +53,7 @@ namespace Tests
                         built = true;
                         top.BeginInvoke((Action)progress.button3.PerformClick);
                     }
-                    else if (messages.Contains("Finished") && !closed)
+                    else if (messages.Count > 0 && !closed)
                     {
                         closed = true;
                         top.BeginInvoke((Action)progress.button2.PerformClick);
@@ -143,7 +143,7 @@ namespace Tests
             using (var window = Window(folder, 0))
             {
                 window.dgvPictureList.Rows[1].Cells[0].Value = "x1";
-                Assert.Equal(new[] { "Build ICO Error", "Finished" }, Run(window, 0, library));
+                Assert.Equal(new[] { "Build ICO Error" }, Run(window, 0, library));
             }
             Assert.Equal(0x40000 + 2, new FileInfo(library).Length);
             Assert.False(File.Exists(Path.ChangeExtension(library, ".PrjICO")));

@@ -219,6 +219,7 @@ namespace BuildICO
                     this.dumpFile.Close();
                 }
                 MessageBox.Show("Build ICO Error");
+                return false;
             }
             MessageBox.Show("Finished");
             return true;
@@ -315,6 +316,7 @@ namespace BuildICO
                     this.dumpFile.Close();
                 }
                 MessageBox.Show("Build ICO Error");
+                return false;
             }
             MessageBox.Show("Finished");
             return true;
@@ -437,6 +439,8 @@ namespace BuildICO
             }
             catch
             {
+                // The build stops and reports the error, rather than move past pixels never written.
+                throw;
             }
         }
 
@@ -480,6 +484,8 @@ namespace BuildICO
             }
             catch
             {
+                // The build stops and reports the error, rather than move past pixels never written.
+                throw;
             }
         }
 
