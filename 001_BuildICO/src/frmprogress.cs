@@ -150,7 +150,10 @@ namespace BuildICO
                         int num5 = Convert.ToInt16(strArray[1]);
                         // Entry bytes 0 and 1 hold the low 8 bits of width and height. Byte 2
                         // holds width bits 9-8 in bits 7-6, height bits 9-8 in bits 5-4, and
-                        // address bits 27-24 in bits 3-0.
+                        // address bits 27-24 in bits 3-0. Each side is clamped to the 1023 its
+                        // 10 bits hold, as when adding.
+                        num4 = Math.Min(num4, 0x3ff);
+                        num5 = Math.Min(num5, 0x3ff);
                         buffer[0] = (byte)num4;
                         buffer[1] = (byte)num5;
                         byte num6 = (byte)(num4 >> 8);
