@@ -103,7 +103,7 @@ namespace BuildICO
             string directoryName = Path.GetDirectoryName(this.saveICOName);
             fileName = Path.Combine(directoryName, fileName + ".PrjICO");
             FileStream stream2 = new FileStream(fileName, FileMode.Append);
-            StreamWriter writer2 = new StreamWriter(stream2);
+            using StreamWriter writer2 = new StreamWriter(stream2);
             writer2.WriteLine(this.frmBI.comboBox2.SelectedIndex.ToString() + "@" + this.frmBI.LPath.Text);
             for (int i = 0; i < this.frmBI.dgvPictureList.RowCount; i++)
             {
