@@ -221,7 +221,8 @@ namespace Excel2ICL
 
                      // The size is rounded up so the text fits, for example 57.2x18.4 becomes
                      // 58x19.
-                     var size = CreateGraphics().MeasureString(cellItem.value, cellItem.font);
+                     using Graphics graphics = CreateGraphics();
+                     var size = graphics.MeasureString(cellItem.value, cellItem.font);
                      cellItem.width = (int)Math.Ceiling(size.Width);
                      cellItem.height = (int)Math.Ceiling(size.Height);
                   }
@@ -252,7 +253,7 @@ namespace Excel2ICL
          for (int i = 0; i < cellList.Count; i++)
          {
             // Both dimensions must be greater than zero, or the Bitmap constructor throws.
-            System.Drawing.Bitmap backImg = new System.Drawing.Bitmap(cellList[i].width, cellList[i].height);
+            using System.Drawing.Bitmap backImg = new System.Drawing.Bitmap(cellList[i].width, cellList[i].height);
 
             using (Graphics newGraphics = System.Drawing.Graphics.FromImage(backImg))//make backImg as newGraphics
             {
@@ -304,7 +305,8 @@ namespace Excel2ICL
                // JPEG has no transparency, so the background is filled before drawing.
                newGraphics.Clear(Utils.Utils.getColor(cellList[i].backgroundColor));
                String str = cellList[i].value;
-               newGraphics.DrawString(str, cellList[i].font, new SolidBrush(Utils.Utils.getFontColor(cellList[i].color)), x, y);
+               using (SolidBrush brush = new SolidBrush(Utils.Utils.getFontColor(cellList[i].color)))
+                  newGraphics.DrawString(str, cellList[i].font, brush, x, y);
                backImg.Save(Path.Combine(path, "images", i + ".jpg"), ImageFormat.Jpeg);
             }
          }
