@@ -14,11 +14,15 @@ internal class IconItem : IComparable<IconItem>
     {
         Fi = new FileInfo(name);
         Id = Utils.Utils.getId(Fi.Name);
-        // The stream is closed once the image is built from it.
+        // The file is closed once the image is built; the image keeps the copy of its bytes that
+        // it reads from.
         using (var fs = new FileStream(name, FileMode.Open, FileAccess.Read))
         {
+            var copy = new MemoryStream();
+            fs.CopyTo(copy);
+            copy.Position = 0;
             // 创建Image对象
-            Image = Image.FromStream(fs);
+            Image = Image.FromStream(copy);
         }
     }
 

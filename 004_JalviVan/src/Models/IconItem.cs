@@ -17,9 +17,14 @@ namespace JalviVan.Models
         {
             Fi = new FileInfo(name);
             Id = Utils.Utils.getId(Fi.Name);
+            // The file is closed once the image is built; the image keeps the copy of its bytes
+            // that it reads from.
             using (FileStream fs = new FileStream(name, FileMode.Open, FileAccess.Read))
             {
-                this.Image = System.Drawing.Image.FromStream(fs);
+                MemoryStream copy = new MemoryStream();
+                fs.CopyTo(copy);
+                copy.Position = 0;
+                this.Image = System.Drawing.Image.FromStream(copy);
             }
         }
 
