@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using JalviVan.Controls;
 using JalviVan.Core;
@@ -191,9 +192,21 @@ namespace Tests
             Doc.Items.Add(new DrawText { Text = "abc", Location = new PointF(5, 6) });
             Doc.Items.Add(new DrawLine { StartPoint = new Point(1, 2), EndPoint = new Point(3, 4) });
             Doc.Width = 800;
+            Doc.DataSource = new DataSource();
+            Doc.DataSource.Values["cfg"] = "1";
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tft");
             DocumentManager.Save(Doc, path);
             Document loaded = DocumentManager.Load(path);
+            int changes = 0;
+            loaded.SelectedObjectChanged += (s, e) => changes++;
+            loaded.Items[0].SetSelectedState(true);
+            Assert.Equal(1, changes);
+            Assert.Equal("1", loaded.DataSource.GetValue("cfg"));
+
+            // Only the document's own kinds are read: a config of another kind stops the load.
+            r.ConfigObject = new System.Text.StringBuilder("cfg");
+            DocumentManager.Save(Doc, path);
+            Assert.Throws<SerializationException>(() => DocumentManager.Load(path));
             File.Delete(path);
 
             Assert.Equal(800, loaded.Width);

@@ -208,7 +208,7 @@ namespace JalviVan.Controls {
         private void ReCreat(MemoryStream stream, int start, bool show) {
             Document copied;
             stream.Position = start;
-            try { copied = (Document)new BinaryFormatter().Deserialize(stream); }
+            try { copied = (Document)new BinaryFormatter { Binder = new IO.DocumentManager.DocumentBinder() }.Deserialize(stream); }
             catch (SerializationException) { return; }
             if (Globel.tmpclipBoard == null) Globel.tmpclipBoard = new List<DrawObject>();
             foreach (DrawObject o in copied.Items) {

@@ -650,8 +650,8 @@ namespace JalviVan.Core
 
         /// <summary>
         /// Only name, size, items and data source are restored. File path, picture list, selection
-        /// and clipboard start empty or default, and no handler is attached to the items' selection
-        /// event, so SelectedObjectChanged is not relayed after deserialising.
+        /// and clipboard start empty or default. The items' selection changes are relayed as
+        /// SelectedObjectChanged, as for a new document.
         /// </summary>
         public Document(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
@@ -662,6 +662,7 @@ namespace JalviVan.Core
             // The items need a back-reference to this document after they are deserialised, just
             // as Defaults sets it for new documents.
             _items.parentDocument = this;
+            _items.SelectedObjectChanged += new EventHandler(_items_SelectedObjectChanged);
             _dataSource = info.GetValue("DataSource", typeof(JalviVan.Data.DataSource)) as JalviVan.Data.DataSource;
         }
 
