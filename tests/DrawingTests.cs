@@ -120,6 +120,31 @@ namespace Tests
         }
 
         [Fact]
+        public void CutAndPasteMoveEveryKindWithItsLooks()
+        {
+            var polygon = new DrawPolygon();
+            polygon.PointArray.AddRange(new[] { new Point(1, 2), new Point(30, 2), new Point(1, 40) });
+            var text = new DrawText { Text = "abc", Font = new Font("Arial", 10, FontStyle.Bold), Location = new PointF(5, 6) };
+            var image = new DrawImage { PicturePath = "a.bmp", Rectangle = new Rectangle(50, 50, 20, 20) };
+            var fill = new DrawFillEllipse(100, 100, 40, 40) { PointNumber = 60 };
+            foreach (DrawObject o in new DrawObject[] { fill, image, text, polygon }) Doc.Items.Add(o);
+            Key(Keys.Control | Keys.A);
+            Doc.CutSelection();
+            Doc.Paste();
+
+            Assert.Equal(new[] { typeof(DrawFillEllipse), typeof(DrawImage), typeof(DrawText), typeof(DrawPolygon) }, Doc.Items.Select(o => o.GetType()));
+            Assert.Empty(Doc.Items.Intersect(new DrawObject[] { fill, image, text, polygon }));
+            Assert.Equal(new[] { new Point(21, 22), new Point(50, 22), new Point(21, 60) }, ((DrawPolygon)Doc.Items[3]).PointArray);
+            Assert.Equal(new Point(1, 2), polygon.PointArray[0]);
+            var pasted = (DrawText)Doc.Items[2];
+            Assert.Equal(new object[] { text.Font, new PointF(25, 26) }, new object[] { pasted.Font, pasted.Location });
+            Assert.Equal("a.bmp", ((DrawImage)Doc.Items[1]).PicturePath);
+            Assert.Equal(new Rectangle(70, 70, 20, 20), ((DrawImage)Doc.Items[1]).Rectangle);
+            Assert.Equal(60, ((DrawFillEllipse)Doc.Items[0]).PointNumber);
+            Assert.Equal(new Rectangle(new Point(120, 120), fill.Rectangle.Size), ((DrawFillEllipse)Doc.Items[0]).Rectangle);
+        }
+
+        [Fact]
         public void BringToFrontAndSendToBack()
         {
             var a = Add(10, 10, 20, 20);
@@ -156,6 +181,16 @@ namespace Tests
             Doc.WidthA();
             Doc.HeightA();
             Assert.All(Rects(), r => Assert.Equal(new Size(50, 20), r.Size));
+
+            // A line in the selection keeps its size; the rectangles after it still take the size.
+            var line = new DrawLine { EndPoint = new Point(40, 0) };
+            Doc.Items.Insert(1, line);
+            line.SetSelectedState(true);
+            first.Rectangle = new Rectangle(10, 10, 70, 90);
+            Doc.WidthA();
+            Doc.HeightA();
+            Assert.All(Doc.Items.OfType<DrawRectangle>(), r => Assert.Equal(new Size(70, 90), r.Rectangle.Size));
+            Assert.Equal(new Point(40, 0), line.EndPoint);
         }
 
         [Fact]

@@ -176,6 +176,15 @@ namespace Tests
             Assert.Equal(new DrawObject[] { icon, touch }, Items.ToArray());
             Click("TmpBringToFront_Click");                               // 置后: to the back
             Assert.Equal(new DrawObject[] { touch, icon }, Items.ToArray());
+
+            // Cut (no command of the main window calls it) and paste move the cut object alone.
+            Select(touch);
+            typeof(DocumentSpace).GetMethod("CutSelection", Flags).Invoke(space, null);
+            Click("TmpPaste_Click");
+            var moved = (DrawRectangle)Items[0];
+            Assert.Equal(new DrawObject[] { moved, icon }, Items.ToArray());
+            Assert.IsType<KeyCodeReturn>(moved.configObject);
+            Assert.Equal(new Rectangle(touch.Rectangle.X + 20, touch.Rectangle.Y + 20, 100, 40), moved.Rectangle);
         }
 
         [Fact]

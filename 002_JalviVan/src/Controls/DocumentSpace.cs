@@ -434,6 +434,7 @@ namespace JalviVan.Controls {
         /// 剪切选择的对象
         /// </summary>
         private void CutSelection() {
+            this.Copy_Selection(true);
             tempeditor.Document.CutSelection();
             this.Commands["Paste"].Enable();
         }

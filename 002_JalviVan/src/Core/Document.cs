@@ -439,9 +439,9 @@ namespace JalviVan.Core
                 return;
             else
             {
-                // Only a DrawRectangle reference resizes the others, and each selected object is
-                // cast to DrawRectangle. A selection containing any other kind throws
-                // InvalidCastException partway, leaving earlier items already resized.
+                // Only a DrawRectangle reference resizes the others, and only the selected objects
+                // that are rectangles (ellipses, images and fill ellipses among them) are resized;
+                // lines, polygons and texts keep their size.
                 if (FristSelection.GetClassName() == "JalviVan.Objects.DrawRectangle")
                 {
                     BackItems.Record(Items);
@@ -452,6 +452,7 @@ namespace JalviVan.Core
                     for (int i = 0; i < Items.SelectionCount; i++)
                     {
                         tObject = Items.GetSelectedObject(i);
+                        if (!(tObject is DrawRectangle)) continue;
                         Rectangle r2 = ((DrawRectangle)tObject).Rectangle;
                         ((DrawRectangle)tObject).Rectangle = new Rectangle(r2.X, r2.Y, r1.Width, r2.Height);
                     }
@@ -477,6 +478,7 @@ namespace JalviVan.Core
                     for (int i = 0; i < Items.SelectionCount; i++)
                     {
                         tObject = Items.GetSelectedObject(i);
+                        if (!(tObject is DrawRectangle)) continue;
                         Rectangle r2 = ((DrawRectangle)tObject).Rectangle;
                         ((DrawRectangle)tObject).Rectangle = new Rectangle(r2.X, r2.Y, r2.Width, r1.Height);
                     }
@@ -500,9 +502,9 @@ namespace JalviVan.Core
             BackItems.Record(Items);
             Items.UnselectAll();
             DrawObject o;
-            // Paste builds new objects from selected properties only, offset by 20,20 and
-            // selected. Clipboard entries of other kinds, including images and fill ellipses, are
-            // skipped. The clipboard keeps its contents, so pasting again gives more copies.
+            // Paste builds new objects from selected properties only (images and fill ellipses
+            // are copied whole), offset by 20,20 and selected. The clipboard keeps its contents,
+            // so pasting again gives more copies.
             foreach (DrawObject co in clipBoard)
             {
                 // make duplicates of the clipboard objects:
@@ -521,10 +523,20 @@ namespace JalviVan.Core
                 }
                 if (o.GetClassName() == "JalviVan.Objects.DrawPolygon")
                 {
-                    // A polygon on the clipboard ends the whole paste at once. Later clipboard
-                    // items are not pasted, and the cleanup loop that removes cut originals below
-                    // does not run.
-                    return;
+                    DrawPolygon n = new DrawPolygon();
+                    n.BColor = ((JalviVan.Objects.DrawPolygon)o).BColor;
+                    n.Color = ((JalviVan.Objects.DrawPolygon)o).Color;
+                    n.PointArray.AddRange(((JalviVan.Objects.DrawPolygon)o).PointArray);
+                    n.Move(20, 20);
+                    n.SetSelectedState(true);
+                    Items.Add(n);
+                }
+                if (o.GetClassName() == "JalviVan.Objects.DrawImage" || o.GetClassName() == "JalviVan.Objects.DrawFillEllipse")
+                {
+                    DrawObject n = (DrawObject)o.Clone();
+                    n.Move(20, 20);
+                    n.SetSelectedState(true);
+                    Items.Add(n);
                 }
                 if (o.GetClassName() == "JalviVan.Objects.DrawEllipse")
                 {
@@ -561,6 +573,8 @@ namespace JalviVan.Core
                     DrawText n = new DrawText();
                     n.DisMode = ((JalviVan.Objects.DrawText)o).DisMode;
                     n.Text = ((JalviVan.Objects.DrawText)o).Text;
+                    n.Font = ((JalviVan.Objects.DrawText)o).Font;
+                    n.Location = ((JalviVan.Objects.DrawText)o).Location;
                     n.Move(20, 20);
                     n.SetSelectedState(true);
                     Items.Add(n);
