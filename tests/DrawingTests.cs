@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using JalviVan.Controls;
 using JalviVan.Core;
@@ -254,6 +256,36 @@ namespace Tests
             Assert.Equal(new Rectangle(10, 20, 30, 40), rect.Rectangle);
             Assert.Equal("3", rect.Toimage);
             Assert.Equal("cfg", ((Column)rect.configObject).Name);
+        }
+
+        [Fact]
+        public void SaveDocAndReadDocKeepTheOrderAndTheTextsFontInADecimalCommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            try
+            {
+                Add(10, 20, 30, 40);
+                var text = new DrawText { Text = "abc", Font = new Font("Arial", 10.5f, FontStyle.Bold | FontStyle.Italic), Location = new PointF(5.5f, 6) };
+                Doc.Items.Add(text);
+                Doc.Items.Add(new DrawEllipse { Rectangle = new Rectangle(1, 2, 3, 4) });
+                Add(50, 60, 70, 80);
+                Doc.filename = path;
+                Assert.True(Doc.SaveDoc());
+                var loaded = new Document();
+                Assert.True(loaded.ReadDoc(path));
+
+                Assert.Equal(Doc.Items.Select(o => o.GetType()), loaded.Items.Select(o => o.GetType()));
+                Assert.Equal(new Rectangle(50, 60, 70, 80), ((DrawRectangle)loaded.Items[0]).Rectangle);
+                var read = (DrawText)loaded.Items[2];
+                Assert.Equal(new object[] { text.Font.Name, 10.5f, text.Font.Style, new PointF(5.5f, 6) }, new object[] { read.Font.Name, read.Font.Size, read.Font.Style, read.Location });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(path);
+            }
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using JalviVan.Data;
 using JalviVan.Objects;
@@ -19,6 +20,8 @@ namespace JalviVan.Core
         private int _Tag = 0;
         private string _filename = "";
         System.Xml.XmlDocument xmlDoc = null;
+        // The positions in the file of the elements that ReadDoc has read so far.
+        private List<int> readPositions;
 
         private JalviVan.Data.DataSource _dataSource;
         private bool _isDirty;
@@ -731,10 +734,10 @@ namespace JalviVan.Core
 
             try
             {
-                // Save always writes the same fixed path whatever filename or FilePath hold. Any
-                // exception here is swallowed, and the method returns false whether or not the
-                // write succeeded.
-                xmlDoc.Save("c:\\test.xml");
+                // Save writes the document's filename; it returns true once the file is written,
+                // and false when the write fails.
+                xmlDoc.Save(filename);
+                return true;
             }
             catch (Exception ex)   //异常处理 
             {
@@ -899,16 +902,15 @@ namespace JalviVan.Core
 
             DISMODE.InnerText = ((int)obj.DisMode).ToString();
             // Font is stored as name, style and size separated by commas, for example
-            // "Arial,Bold,12". ReadText splits on ',' and parses the style with Enum.Parse. A
-            // style with several flags would be written as "Bold, Italic", which splits into extra
-            // parts and shifts the size index.
-            SIZE.InnerText = obj.Font.Name.ToString() + "," + obj.Font.Style.ToString() + "," + obj.Font.Size.ToString();
+            // "Arial,Bold,12.5", the size in the invariant culture. A style with several flags is
+            // written as "Bold, Italic"; ReadText takes the parts between name and size as the style.
+            SIZE.InnerText = obj.Font.Name.ToString() + "," + obj.Font.Style.ToString() + "," + obj.Font.Size.ToString(CultureInfo.InvariantCulture);
 
             LIB_ID.InnerText = obj.LIB_ID.ToString();
             LIB_Encode.InnerText = obj.LIB_EnCode.ToString();
             FONTSIZE.InnerText = obj.FontSize.ToString();
             TEXT1.InnerText = obj.Text;
-            Location.InnerText = obj.Location.X.ToString() + "," + obj.Location.Y.ToString();
+            Location.InnerText = obj.Location.X.ToString(CultureInfo.InvariantCulture) + "," + obj.Location.Y.ToString(CultureInfo.InvariantCulture);
             // Colours are stored as signed ARGB integers from Color.ToArgb, so an opaque colour
             // gives a negative number, such as -16777216 for opaque black.
             BColor.InnerText = (obj.BColor.ToArgb()).ToString();
@@ -941,14 +943,14 @@ namespace JalviVan.Core
             // With XmlResolver set to null, external entities and DTDs are not fetched while the
             // file loads.
             xmlDoc.XmlResolver = null;
-            // The filename argument is ignored; the document always loads the same fixed path that
-            // SaveDoc writes. Items read here are appended to the existing list, so loading twice
-            // without clearing duplicates every shape.
-            xmlDoc.Load("c:\\test.xml");
-           
-            // Shapes are grouped by kind on load (ellipses, images, fill ellipses, text,
-            // rectangles, polygons, lines), so the z-order saved by SaveDoc is not restored when
-            // kinds were interleaved.
+            // Items read here are put in front of the existing list, so loading twice without
+            // clearing duplicates every shape.
+            xmlDoc.Load(filename);
+            readPositions = new List<int>();
+
+            // Shapes are read kind by kind (ellipses, images, fill ellipses, text, rectangles,
+            // polygons, lines); AddRead puts each in the order of its element in the file, so the
+            // z-order saved by SaveDoc is restored when kinds were interleaved.
             ReadEllipse();
             ReadImage();
             ReadFillEllipse();
@@ -956,7 +958,15 @@ namespace JalviVan.Core
             ReadRectangle();
             ReadPolygon();
             ReadLine();
-            return false;
+            return true;
+        }
+
+        private void AddRead(DrawObject obj, System.Xml.XmlNode node)
+        {
+            int position = 0;
+            for (System.Xml.XmlNode n = node.PreviousSibling; n != null; n = n.PreviousSibling) position++;
+            Items.Insert(readPositions.FindAll(p => p < position).Count, obj);
+            readPositions.Add(position);
         }
 
         private void ReadEllipse()
@@ -967,7 +977,7 @@ namespace JalviVan.Core
             {
                 DrawEllipse obj = new DrawEllipse();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 // Child nodes are read by position, not by name. The order of elements in each
                 // writeX method must stay in step with the index used in the matching ReadX.
                 Annex = nodelists[i].ChildNodes[0].InnerText;
@@ -991,7 +1001,7 @@ namespace JalviVan.Core
             {
                 DrawImage obj = new DrawImage();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 Annex = nodelists[i].ChildNodes[0].InnerText;
                 obj.PicturePath = Annex;
 
@@ -1011,7 +1021,7 @@ namespace JalviVan.Core
             {
                 DrawLine obj = new DrawLine();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 Annex = nodelists[i].ChildNodes[0].InnerText;
                 obj.DisMode = (DrawLine.TDismode)System.Convert.ToInt16(Annex);
 
@@ -1032,7 +1042,7 @@ namespace JalviVan.Core
             {
                 DrawPolygon obj = new DrawPolygon();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 Annex = nodelists[i].ChildNodes[0].InnerText;
 
                 string[] Str = Annex.Split(new Char[] { ',' });
@@ -1055,7 +1065,7 @@ namespace JalviVan.Core
             {
                 DrawFillEllipse obj = new DrawFillEllipse();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 Annex = nodelists[i].ChildNodes[0].InnerText;
                 obj.DisMode = (DrawFillEllipse.TDismode)System.Convert.ToInt16(Annex);
 
@@ -1072,7 +1082,7 @@ namespace JalviVan.Core
             {
                 DrawRectangle obj = new DrawRectangle();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 Annex = nodelists[i].ChildNodes[0].InnerText;
                 obj.DisMode = (DrawRectangle.TDismode)System.Convert.ToInt16(Annex);
 
@@ -1097,15 +1107,15 @@ namespace JalviVan.Core
             {
                 DrawText obj = new DrawText();
                 string Annex = "";
-                Items.Add(obj);
+                AddRead(obj, nodelists[i]);
                 Annex = nodelists[i].ChildNodes[0].InnerText;
                 obj.DisMode = (DrawText.TDismode)System.Convert.ToInt16(Annex);
 
                 Annex = nodelists[i].ChildNodes[1].InnerText;
                 string[] Str = Annex.Split(new Char[] { ',' });
-                // Str[2] must be the size and Str[1] the style, following the order writeText
-                // uses.
-                obj.Font = new Font(Str[0], System.Convert.ToSingle(Str[2]), (FontStyle)Enum.Parse(typeof(FontStyle), Str[1]));
+                // Str[0] is the name and the last part the size; the parts between are the style,
+                // following the order writeText uses.
+                obj.Font = new Font(Str[0], System.Convert.ToSingle(Str[Str.Length - 1], CultureInfo.InvariantCulture), (FontStyle)Enum.Parse(typeof(FontStyle), string.Join(",", Str, 1, Str.Length - 2)));
                 Annex = nodelists[i].ChildNodes[2].InnerText;
                 obj.LIB_ID = System.Convert.ToInt16(Annex);
                 Annex = nodelists[i].ChildNodes[3].InnerText;
@@ -1116,9 +1126,8 @@ namespace JalviVan.Core
                 obj.Text = Annex;
                 Annex = nodelists[i].ChildNodes[6].InnerText;
                 string[] Str1 = Annex.Split(new Char[] { ',' });
-                // Location is parsed with Convert.ToSingle under the current culture. A file saved
-                // under a culture whose decimal separator is a comma will split wrongly here.
-                obj.Location = new PointF(System.Convert.ToSingle(Str1[0]), System.Convert.ToSingle(Str1[1]));
+                // Location is parsed in the invariant culture that writeText uses.
+                obj.Location = new PointF(System.Convert.ToSingle(Str1[0], CultureInfo.InvariantCulture), System.Convert.ToSingle(Str1[1], CultureInfo.InvariantCulture));
                 Annex = nodelists[i].ChildNodes[7].InnerText;
                 // Children 7 and 8 (BColor, FColor) are read but never applied, so a loaded text
                 // item keeps the DrawText default colours rather than the saved ARGB values.
