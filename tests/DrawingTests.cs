@@ -1,8 +1,11 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using JalviVan.Controls;
 using JalviVan.Core;
@@ -119,6 +122,31 @@ namespace Tests
         }
 
         [Fact]
+        public void CutAndPasteMoveEveryKindWithItsLooks()
+        {
+            var polygon = new DrawPolygon();
+            polygon.PointArray.AddRange(new[] { new Point(1, 2), new Point(30, 2), new Point(1, 40) });
+            var text = new DrawText { Text = "abc", Font = new Font("Arial", 10, FontStyle.Bold), Location = new PointF(5, 6) };
+            var image = new DrawImage { PicturePath = "a.bmp", Rectangle = new Rectangle(50, 50, 20, 20) };
+            var fill = new DrawFillEllipse(100, 100, 40, 40) { PointNumber = 60 };
+            foreach (DrawObject o in new DrawObject[] { fill, image, text, polygon }) Doc.Items.Add(o);
+            Key(Keys.Control | Keys.A);
+            Doc.CutSelection();
+            Doc.Paste();
+
+            Assert.Equal(new[] { typeof(DrawFillEllipse), typeof(DrawImage), typeof(DrawText), typeof(DrawPolygon) }, Doc.Items.Select(o => o.GetType()));
+            Assert.Empty(Doc.Items.Intersect(new DrawObject[] { fill, image, text, polygon }));
+            Assert.Equal(new[] { new Point(21, 22), new Point(50, 22), new Point(21, 60) }, ((DrawPolygon)Doc.Items[3]).PointArray);
+            Assert.Equal(new Point(1, 2), polygon.PointArray[0]);
+            var pasted = (DrawText)Doc.Items[2];
+            Assert.Equal(new object[] { text.Font, new PointF(25, 26) }, new object[] { pasted.Font, pasted.Location });
+            Assert.Equal("a.bmp", ((DrawImage)Doc.Items[1]).PicturePath);
+            Assert.Equal(new Rectangle(70, 70, 20, 20), ((DrawImage)Doc.Items[1]).Rectangle);
+            Assert.Equal(60, ((DrawFillEllipse)Doc.Items[0]).PointNumber);
+            Assert.Equal(new Rectangle(new Point(120, 120), fill.Rectangle.Size), ((DrawFillEllipse)Doc.Items[0]).Rectangle);
+        }
+
+        [Fact]
         public void BringToFrontAndSendToBack()
         {
             var a = Add(10, 10, 20, 20);
@@ -155,6 +183,16 @@ namespace Tests
             Doc.WidthA();
             Doc.HeightA();
             Assert.All(Rects(), r => Assert.Equal(new Size(50, 20), r.Size));
+
+            // A line in the selection keeps its size; the rectangles after it still take the size.
+            var line = new DrawLine { EndPoint = new Point(40, 0) };
+            Doc.Items.Insert(1, line);
+            line.SetSelectedState(true);
+            first.Rectangle = new Rectangle(10, 10, 70, 90);
+            Doc.WidthA();
+            Doc.HeightA();
+            Assert.All(Doc.Items.OfType<DrawRectangle>(), r => Assert.Equal(new Size(70, 90), r.Rectangle.Size));
+            Assert.Equal(new Point(40, 0), line.EndPoint);
         }
 
         [Fact]
@@ -228,9 +266,21 @@ namespace Tests
             Doc.Items.Add(new DrawText { Text = "abc", Location = new PointF(5, 6) });
             Doc.Items.Add(new DrawLine { StartPoint = new Point(1, 2), EndPoint = new Point(3, 4) });
             Doc.Width = 800;
+            Doc.DataSource = new DataSource();
+            Doc.DataSource.Values["cfg"] = "1";
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tft");
             DocumentManager.Save(Doc, path);
             Document loaded = DocumentManager.Load(path);
+            int changes = 0;
+            loaded.SelectedObjectChanged += (s, e) => changes++;
+            loaded.Items[0].SetSelectedState(true);
+            Assert.Equal(1, changes);
+            Assert.Equal("1", loaded.DataSource.GetValue("cfg"));
+
+            // Only the document's own kinds are read: a config of another kind stops the load.
+            r.ConfigObject = new System.Text.StringBuilder("cfg");
+            DocumentManager.Save(Doc, path);
+            Assert.Throws<SerializationException>(() => DocumentManager.Load(path));
             File.Delete(path);
 
             Assert.Equal(800, loaded.Width);
@@ -243,6 +293,36 @@ namespace Tests
             Assert.Equal(new Rectangle(10, 20, 30, 40), rect.Rectangle);
             Assert.Equal("3", rect.Toimage);
             Assert.Equal("cfg", ((Column)rect.configObject).Name);
+        }
+
+        [Fact]
+        public void SaveDocAndReadDocKeepTheOrderAndTheTextsFontInADecimalCommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            try
+            {
+                Add(10, 20, 30, 40);
+                var text = new DrawText { Text = "abc", Font = new Font("Arial", 10.5f, FontStyle.Bold | FontStyle.Italic), Location = new PointF(5.5f, 6) };
+                Doc.Items.Add(text);
+                Doc.Items.Add(new DrawEllipse { Rectangle = new Rectangle(1, 2, 3, 4) });
+                Add(50, 60, 70, 80);
+                Doc.filename = path;
+                Assert.True(Doc.SaveDoc());
+                var loaded = new Document();
+                Assert.True(loaded.ReadDoc(path));
+
+                Assert.Equal(Doc.Items.Select(o => o.GetType()), loaded.Items.Select(o => o.GetType()));
+                Assert.Equal(new Rectangle(50, 60, 70, 80), ((DrawRectangle)loaded.Items[0]).Rectangle);
+                var read = (DrawText)loaded.Items[2];
+                Assert.Equal(new object[] { text.Font.Name, 10.5f, text.Font.Style, new PointF(5.5f, 6) }, new object[] { read.Font.Name, read.Font.Size, read.Font.Style, read.Location });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(path);
+            }
         }
     }
 }
