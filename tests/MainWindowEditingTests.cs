@@ -298,9 +298,9 @@ namespace Tests
             Click("toolStripButton52_Click");
             Assert.Equal(new[] { new Rectangle(100, 100, 50, 50), new Rectangle(10, 10, 50, 50) }, Items.Select(o => ((DrawRectangle)o).Rectangle));
 
-            // With the project closed, restoring asks for a project.
+            // With the project closed, restoring and copying ask for a project.
             space.CloseDocument();
-            Assert.Equal(new[] { "请先打开或新建一个工程" }, Dialogs.Answer(() => Click("toolStripButton52_Click")));
+            Assert.Equal(new[] { "请先打开或新建一个工程", "请先打开或新建一个工程" }, Dialogs.Answer(() => { Click("toolStripButton52_Click"); Click("TmpCopy_Click"); }));
         }
     }
 }

@@ -65,46 +65,64 @@ namespace DaltaTo
         //撤销
         private void TmpLeft_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tUndo_Click(sender, null);
         }
         //恢复
         private void TmpTop_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tRedo_Click();
         }
         //变宽
         private void TmpWidth_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.TmpWidth_Click(sender, null);
         }
         //变高
         private void TmpHeight_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.TmpHeight_Click(sender, null);
         }
         //复制
         private void TmpCopy_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.CopySelection();
         }
         //粘贴
         private void TmpPaste_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.PasteSelection();
         }
         //删除
         private void TmpDel_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.DeleteSelection();
         }
         //向前移动
         private void TmpBringToFront_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.SendSelectionToBack();
         }
         //向后移动
         private void TmpSendToBack_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.BringSelectionToFront();
         }
         //放大
@@ -234,7 +252,7 @@ namespace DaltaTo
                 if (tDocumentSpace1.m_Btnproperty != null) tDocumentSpace1.m_Btnproperty.comboBox1.SelectedIndex = 1; 
             if (e.KeyCode == Keys.F4) 
                 if (tDocumentSpace1.m_Btnproperty != null) tDocumentSpace1.m_Btnproperty.comboBox1.SelectedIndex = 2;
-            if (e.KeyCode == Keys.C && e.Control)
+            if (e.KeyCode == Keys.C && e.Control && tDocumentSpace1.tempeditor != null)
                 tDocumentSpace1.CopySelection();
             
         }
@@ -335,26 +353,36 @@ namespace DaltaTo
 
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tRigth_Click();
         }
 
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tBottom_Click();
         }
 
         private void toolStripButton14_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tEqual_Click();
         }
 
         private void toolStripButton32_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tXCenter_Click();
         }
 
         private void toolStripButton34_Click(object sender, EventArgs e)
         {
+            if (tDocumentSpace1.tempeditor == null)
+            { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             tDocumentSpace1.tYCenter_Click();
         }
 
