@@ -118,33 +118,33 @@ namespace JalviVan
             // The section is DataWindowForm, which is independent of the method and field names.
             // Renaming the method or field needs no change in the settings file, but renaming the
             // section string does.
-            myDateWindwoFrm.groupBox1 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox1 ", "显示模式");
-            myDateWindwoFrm.checkBox3 = ClassINI.GetIniKeyValue("DataWindowForm", "checkBox3 ", "数据越界后掉头");
-            myDateWindwoFrm.checkBox2 = ClassINI.GetIniKeyValue("DataWindowForm", "checkBox2 ", "显示正数+号");
-            myDateWindwoFrm.checkBox1 = ClassINI.GetIniKeyValue("DataWindowForm", "checkBox1 ", "显示无效0");
-            myDateWindwoFrm.label8 = ClassINI.GetIniKeyValue("DataWindowForm", "label8 ", "调节步长");
-            myDateWindwoFrm.label6 = ClassINI.GetIniKeyValue("DataWindowForm", "label6 ", "显示数据总个数");
-            myDateWindwoFrm.label4 = ClassINI.GetIniKeyValue("DataWindowForm", "label4 ", "整数位数");
-            myDateWindwoFrm.label5 = ClassINI.GetIniKeyValue("DataWindowForm", "label5 ", "小数位数");
-            myDateWindwoFrm.label1 = ClassINI.GetIniKeyValue("DataWindowForm", "label1 ", "数据上限");
-            myDateWindwoFrm.label11 = ClassINI.GetIniKeyValue("DataWindowForm", "label11 ", "数据下限");
-            myDateWindwoFrm.label16 = ClassINI.GetIniKeyValue("DataWindowForm", "label16 ", "名称定义");
-            myDateWindwoFrm.label7 = ClassINI.GetIniKeyValue("DataWindowForm", "label7 ", "描述指针(0x)");
-            myDateWindwoFrm.label2 = ClassINI.GetIniKeyValue("DataWindowForm", "label2 ", "变量地址(0x)");
+            myDateWindowFrm.groupBox1 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox1 ", "显示模式");
+            myDateWindowFrm.checkBox3 = ClassINI.GetIniKeyValue("DataWindowForm", "checkBox3 ", "数据越界后掉头");
+            myDateWindowFrm.checkBox2 = ClassINI.GetIniKeyValue("DataWindowForm", "checkBox2 ", "显示正数+号");
+            myDateWindowFrm.checkBox1 = ClassINI.GetIniKeyValue("DataWindowForm", "checkBox1 ", "显示无效0");
+            myDateWindowFrm.label8 = ClassINI.GetIniKeyValue("DataWindowForm", "label8 ", "调节步长");
+            myDateWindowFrm.label6 = ClassINI.GetIniKeyValue("DataWindowForm", "label6 ", "显示数据总个数");
+            myDateWindowFrm.label4 = ClassINI.GetIniKeyValue("DataWindowForm", "label4 ", "整数位数");
+            myDateWindowFrm.label5 = ClassINI.GetIniKeyValue("DataWindowForm", "label5 ", "小数位数");
+            myDateWindowFrm.label1 = ClassINI.GetIniKeyValue("DataWindowForm", "label1 ", "数据上限");
+            myDateWindowFrm.label11 = ClassINI.GetIniKeyValue("DataWindowForm", "label11 ", "数据下限");
+            myDateWindowFrm.label16 = ClassINI.GetIniKeyValue("DataWindowForm", "label16 ", "名称定义");
+            myDateWindowFrm.label7 = ClassINI.GetIniKeyValue("DataWindowForm", "label7 ", "描述指针(0x)");
+            myDateWindowFrm.label2 = ClassINI.GetIniKeyValue("DataWindowForm", "label2 ", "变量地址(0x)");
 
-            myDateWindwoFrm.groupBox2 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox2 ", "数据特征");
-            myDateWindwoFrm.groupBox4 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox4 ", "选中数据");
+            myDateWindowFrm.groupBox2 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox2 ", "数据特征");
+            myDateWindowFrm.groupBox4 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox4 ", "选中数据");
             // label12 and label10 below, like label14 and label3, have the same fallback but sit
             // in different group boxes under separate keys. Each can therefore be translated on
             // its own.
-            myDateWindwoFrm.label12 = ClassINI.GetIniKeyValue("DataWindowForm", "label12 ", "Y方向点大小");
-            myDateWindwoFrm.label13 = ClassINI.GetIniKeyValue("DataWindowForm", "label13 ", "X方向点大小");
-            myDateWindwoFrm.label14 = ClassINI.GetIniKeyValue("DataWindowForm", "label14 ", "显示颜色(0x)");
-            myDateWindwoFrm.groupBox3 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox3 ", "未选中数据");
-            myDateWindwoFrm.label10 = ClassINI.GetIniKeyValue("DataWindowForm", "label10 ", "Y方向点大小");
-            myDateWindwoFrm.label9 = ClassINI.GetIniKeyValue("DataWindowForm", "label9 ", "X方向点大小");
-            myDateWindwoFrm.label3 = ClassINI.GetIniKeyValue("DataWindowForm", "label3 ", "显示颜色(0x)");
-            myDateWindwoFrm.Text = ClassINI.GetIniKeyValue("DataWindowForm", "Text ", "数据窗口指示");
+            myDateWindowFrm.label12 = ClassINI.GetIniKeyValue("DataWindowForm", "label12 ", "Y方向点大小");
+            myDateWindowFrm.label13 = ClassINI.GetIniKeyValue("DataWindowForm", "label13 ", "X方向点大小");
+            myDateWindowFrm.label14 = ClassINI.GetIniKeyValue("DataWindowForm", "label14 ", "显示颜色(0x)");
+            myDateWindowFrm.groupBox3 = ClassINI.GetIniKeyValue("DataWindowForm", "groupBox3 ", "未选中数据");
+            myDateWindowFrm.label10 = ClassINI.GetIniKeyValue("DataWindowForm", "label10 ", "Y方向点大小");
+            myDateWindowFrm.label9 = ClassINI.GetIniKeyValue("DataWindowForm", "label9 ", "X方向点大小");
+            myDateWindowFrm.label3 = ClassINI.GetIniKeyValue("DataWindowForm", "label3 ", "显示颜色(0x)");
+            myDateWindowFrm.Text = ClassINI.GetIniKeyValue("DataWindowForm", "Text ", "数据窗口指示");
         }
 
         public void change_language_PreviewForm()
@@ -192,20 +192,20 @@ namespace JalviVan
         public void change_language_ZonescrollingForm()
         {
 
-            myZongFrom.label1 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label1 ", "描述指针(SP)");
-            myZongFrom.label5 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label5 ", "移动方式");
-            myZongFrom.groupBox1 = ClassINI.GetIniKeyValue("ZonescrollingForm", "groupBox1 ", "滚动速度");
-            myZongFrom.label8 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label8 ", "单周期平移距离（像素）");
-            myZongFrom.label2 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label2 ", "变量数据(0x)");
-            myZongFrom.label4 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label4 ", "描述指针(0x)");
-            myZongFrom.label16 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label16 ", "名称定义");
-            myZongFrom.TabText = ClassINI.GetIniKeyValue("ZonescrollingForm", "TabText ", "区域滚屏显示");
-            myZongFrom.comboBox2String_1 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_1", "左移");
-            myZongFrom.comboBox2String_2 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_2", "右移");
+            myZonescrollingFrm.label1 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label1 ", "描述指针(SP)");
+            myZonescrollingFrm.label5 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label5 ", "移动方式");
+            myZonescrollingFrm.groupBox1 = ClassINI.GetIniKeyValue("ZonescrollingForm", "groupBox1 ", "滚动速度");
+            myZonescrollingFrm.label8 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label8 ", "单周期平移距离（像素）");
+            myZonescrollingFrm.label2 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label2 ", "变量数据(0x)");
+            myZonescrollingFrm.label4 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label4 ", "描述指针(0x)");
+            myZonescrollingFrm.label16 = ClassINI.GetIniKeyValue("ZonescrollingForm", "label16 ", "名称定义");
+            myZonescrollingFrm.TabText = ClassINI.GetIniKeyValue("ZonescrollingForm", "TabText ", "区域滚屏显示");
+            myZonescrollingFrm.comboBox2String_1 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_1", "左移");
+            myZonescrollingFrm.comboBox2String_2 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_2", "右移");
             // Each of the four keys is looked up with its own exact spelling, which for this one
             // includes a trailing space.
-            myZongFrom.comboBox2String_3 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_3 ", "上移");
-            myZongFrom.comboBox2String_4 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_4", "下移");
+            myZonescrollingFrm.comboBox2String_3 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_3 ", "上移");
+            myZonescrollingFrm.comboBox2String_4 = ClassINI.GetIniKeyValue("ZonescrollingForm", "comboBox2String_4", "下移");
         }
         public void change_language_ActBitSetForm()
         {

@@ -18,11 +18,11 @@ namespace JalviVan
         public DrawAreaForm mycfg_DrawAreaForm;
         public Btn_PropertyFrom mybtnForm;
         public Anim_DisICOForm myDisIcoFrm;
-        public DateWindowForm myDateWindwoFrm;
+        public DateWindowForm myDateWindowFrm;
         public PreviewForm myPreviewFrm;
         public SwipeAdjustForm mySwipeAdjustFrm;
         public SwipePageForm mySwipePageFrm;
-        public ZonescrollingForm myZongFrom;
+        public ZonescrollingForm myZonescrollingFrm;
         public ActBitSetForm myActBitSetForm;
         public ArtTextSetForm myArtTextSetForm;
         public frm_BaseApplyForm myfrm_BaseApplyForm;
