@@ -74,7 +74,7 @@ namespace BuildICO
                     // The name compare above uses the name as chosen, before the extension is
                     // forced to .ICO.
                     this.saveICOName = System.IO.Path.ChangeExtension(this.saveICOName, ".ICO");
-                    this.Buildconfigbin();
+                    this.BuildNewICO();
                 }
                 return;
             }
@@ -88,7 +88,7 @@ namespace BuildICO
                         this.frmBI.FICO.Close();
                     }
                 }
-                this.ADDconfigbin();
+                this.AddToICO();
             }
         }
 
@@ -122,7 +122,7 @@ namespace BuildICO
         /// Rebuilds the library from scratch. FileMode.Create truncates, so only the listed
         /// pictures end up in it, and an empty list leaves an empty file.
         /// </summary>
-        public bool Buildconfigbin()
+        public bool BuildNewICO()
         {
             byte[] buffer = new byte[4 * this.pix];
             int num = 0;
@@ -233,7 +233,7 @@ namespace BuildICO
         /// bytes are kept, new pixels go after the current end of the file, and only the listed
         /// entry numbers are rewritten.
         /// </summary>
-        public bool ADDconfigbin()
+        public bool AddToICO()
         {
             byte[] buffer = new byte[4 * this.pix];
             int num = 0;
