@@ -51,7 +51,7 @@ namespace BuildICO
         }
 
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmprogress_Load(object sender, EventArgs e)
         {
         }
 
@@ -634,7 +634,7 @@ namespace BuildICO
             base.Name = "frmprogress";
             base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "生成ICO";
-            base.Load += new System.EventHandler(this.Form1_Load);
+            base.Load += new System.EventHandler(this.frmprogress_Load);
             this.groupBox1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
