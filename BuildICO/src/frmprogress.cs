@@ -102,19 +102,19 @@ namespace BuildICO
             string fileName = Path.GetFileNameWithoutExtension(this.saveICOName);
             string directoryName = Path.GetDirectoryName(this.saveICOName);
             fileName = Path.Combine(directoryName, fileName + ".PrjICO");
-            FileStream stream2 = new FileStream(fileName, FileMode.Append);
-            using StreamWriter writer2 = new StreamWriter(stream2);
-            writer2.WriteLine(this.frmBI.comboBox2.SelectedIndex.ToString() + "@" + this.frmBI.LPath.Text);
+            FileStream stream = new FileStream(fileName, FileMode.Append);
+            using StreamWriter writer = new StreamWriter(stream);
+            writer.WriteLine(this.frmBI.comboBox2.SelectedIndex.ToString() + "@" + this.frmBI.LPath.Text);
             for (int i = 0; i < this.frmBI.dgvPictureList.RowCount; i++)
             {
-                writer2.Write(this.frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
-                writer2.Write("@");
-                writer2.Write(this.frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString());
-                writer2.Write("@");
-                writer2.WriteLine(this.frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString());
+                writer.Write(this.frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
+                writer.Write("@");
+                writer.Write(this.frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString());
+                writer.Write("@");
+                writer.WriteLine(this.frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString());
             }
-            writer2.WriteLine("-------NEXT-------");
-            writer2.Close();
+            writer.WriteLine("-------NEXT-------");
+            writer.Close();
             return true;
         }
 
