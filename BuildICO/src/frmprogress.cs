@@ -125,50 +125,49 @@ namespace BuildICO
         public bool BuildNewICO()
         {
             byte[] buffer = new byte[4 * this.pix];
-            int num = 0;
+            int number = 0;
             // Byte offset of the next picture's pixels. The first picture starts right after the
             // index area: 0x40000 for 16-bit, 0x60000 for 24-bit.
-            long num2 = 0x20000L * this.pix;
+            long position = 0x20000L * this.pix;
             try
             {
                 using (MemoryStream stream = new MemoryStream())
                 {
                     this.Dowmprogress.Maximum = this.frmBI.dgvPictureList.Rows.Count;
                     this.Dowmprogress.Value = 0;
-                    string path = this.saveICOName;
-                    this.dumpFile = new FileStream(path, System.IO.FileMode.Create, FileAccess.ReadWrite);
+                    this.dumpFile = new FileStream(this.saveICOName, System.IO.FileMode.Create, FileAccess.ReadWrite);
                     for (int i = 0; i < this.frmBI.dgvPictureList.Rows.Count; i++)
                     {
                         // Entry number. The Int16 parse caps it at 32767, the last of the 32768
                         // slots the index area holds. A non-numeric cell throws; the catch reports
                         // the error, and entries already written stay in the file.
-                        num = Convert.ToInt16(this.frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
+                        number = Convert.ToInt16(this.frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
                         // The size cell reads "width*height", e.g. "320*240".
-                        string[] strArray = this.frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split(new char[] { '*' });
+                        string[] size = this.frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split(new char[] { '*' });
                         string picfile = this.frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString();
-                        int num4 = Convert.ToInt16(strArray[0]);
-                        int num5 = Convert.ToInt16(strArray[1]);
+                        int width = Convert.ToInt16(size[0]);
+                        int height = Convert.ToInt16(size[1]);
                         // Entry bytes 0 and 1 hold the low 8 bits of width and height. Byte 2
                         // holds width bits 9-8 in bits 7-6, height bits 9-8 in bits 5-4, and
                         // address bits 27-24 in bits 3-0. Each side is clamped to the 1023 its
                         // 10 bits hold, as when adding.
-                        num4 = Math.Min(num4, 0x3ff);
-                        num5 = Math.Min(num5, 0x3ff);
-                        buffer[0] = (byte)num4;
-                        buffer[1] = (byte)num5;
-                        byte num6 = (byte)(num4 >> 8);
-                        byte num7 = (byte)(num5 >> 8);
+                        width = Math.Min(width, 0x3ff);
+                        height = Math.Min(height, 0x3ff);
+                        buffer[0] = (byte)width;
+                        buffer[1] = (byte)height;
+                        byte widthHigh = (byte)(width >> 8);
+                        byte heightHigh = (byte)(height >> 8);
                         // The address is stored in pixel units: the byte offset divided by pix.
                         // This is exact because every offset is a multiple of pix. Example: a
                         // first picture of 320*240 at 16-bit gives entry bytes 0x40 0xF0 0x40 0x02
                         // 0x00 0x00.
-                        byte num8 = (byte)((num2 / ((int)this.pix)) >> 0x18);
-                        buffer[2] = (byte)((((byte)(num8 & 15)) + ((byte)(num7 << 4))) + ((byte)(num6 << 6)));
-                        buffer[3] = (byte)((num2 / ((int)this.pix)) >> 0x10);
-                        buffer[4] = (byte)((num2 / ((int)this.pix)) >> 8);
-                        buffer[5] = (byte)(num2 / ((int)this.pix));
-                        this.W = num4;
-                        this.H = num5;
+                        byte addressHigh = (byte)((position / this.pix) >> 0x18);
+                        buffer[2] = (byte)((addressHigh & 15) + (heightHigh << 4) + (widthHigh << 6));
+                        buffer[3] = (byte)((position / this.pix) >> 0x10);
+                        buffer[4] = (byte)((position / this.pix) >> 8);
+                        buffer[5] = (byte)(position / this.pix);
+                        this.W = width;
+                        this.H = height;
                         // A size of 0 stays 0 in the entry. The picture itself is scaled, stored
                         // and spaced as 255 on that side.
                         if (this.W == 0)
@@ -195,21 +194,21 @@ namespace BuildICO
                             // Keeps the top 5, 6 and 5 bits of red, green and blue. Example:
                             // R=0xFF, G=0x80, B=0x40 gives 0xFC then 0x08. The byte cast drops the
                             // green bits already placed in the first byte.
-                            byte num9 = (byte)(pixel.R & 0xf8);
-                            byte num10 = (byte)(pixel.G & 0xfc);
-                            byte num11 = (byte)(pixel.B & 0xf8);
-                            buffer[6] = (byte)(num9 + (num10 >> 5));
-                            buffer[7] = (byte)((num10 << 3) + (num11 >> 3));
+                            byte red = (byte)(pixel.R & 0xf8);
+                            byte green = (byte)(pixel.G & 0xfc);
+                            byte blue = (byte)(pixel.B & 0xf8);
+                            buffer[6] = (byte)(red + (green >> 5));
+                            buffer[7] = (byte)((green << 3) + (blue >> 3));
                         }
                         // The entry for number n sits at n*4*pix, e.g. number 5 at byte 40 in
                         // 16-bit. Entries may come in any order. A repeated number overwrites the
                         // earlier entry, but both pictures' pixels stay in the file.
-                        this.dumpFile.Position = num * 4 * this.pix;
+                        this.dumpFile.Position = number * 4 * this.pix;
                         this.dumpFile.Write(buffer, 0, 4 * this.pix);
                         // The pixels go to the offset just recorded in the entry, and the offset
                         // then moves past them.
-                        this.buildPic(picfile, num2);
-                        num2 += (this.W * this.H) * this.pix;
+                        this.buildPic(picfile, position);
+                        position += (this.W * this.H) * this.pix;
                         this.Dowmprogress.Value++;
                     }
                     this.dumpFile.Close();
