@@ -235,15 +235,14 @@ namespace BuildICO
         public bool AddToICO()
         {
             byte[] buffer = new byte[4 * this.pix];
-            int num = 0;
+            int number = 0;
             try
             {
                 using (MemoryStream stream = new MemoryStream())
                 {
                     this.Dowmprogress.Maximum = this.frmBI.dgvPictureList.Rows.Count;
                     this.Dowmprogress.Value = 0;
-                    string path = this.saveICOName;
-                    this.dumpFile = new FileStream(path, System.IO.FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    this.dumpFile = new FileStream(this.saveICOName, System.IO.FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     // A file shorter than the index area, including a new empty one, gets its
                     // first picture right after the index, as a fresh build would.
                     long position = this.dumpFile.Length;
@@ -253,31 +252,31 @@ namespace BuildICO
                     }
                     for (int i = 0; i < this.frmBI.dgvPictureList.Rows.Count; i++)
                     {
-                        num = Convert.ToInt16(this.frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
-                        string[] strArray = this.frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split(new char[] { '*' });
+                        number = Convert.ToInt16(this.frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
+                        string[] size = this.frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split(new char[] { '*' });
                         string picfile = this.frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString();
-                        int num3 = Convert.ToInt16(strArray[0]);
-                        int num4 = Convert.ToInt16(strArray[1]);
+                        int width = Convert.ToInt16(size[0]);
+                        int height = Convert.ToInt16(size[1]);
                         // Clamp to 1023 so each side fits the 10 bits the entry gives it.
-                        if (num3 > 0x3ff)
+                        if (width > 0x3ff)
                         {
-                            num3 = 0x3ff;
+                            width = 0x3ff;
                         }
-                        if (num4 > 0x3ff)
+                        if (height > 0x3ff)
                         {
-                            num4 = 0x3ff;
+                            height = 0x3ff;
                         }
-                        buffer[0] = (byte)num3;
-                        buffer[1] = (byte)num4;
-                        byte num5 = (byte)(num3 >> 8);
-                        byte num6 = (byte)(num4 >> 8);
-                        byte num7 = (byte)((position / ((int)this.pix)) >> 0x18);
-                        buffer[2] = (byte)((((byte)(num7 & 15)) + ((byte)(num6 << 4))) + ((byte)(num5 << 6)));
-                        buffer[3] = (byte)((position / ((int)this.pix)) >> 0x10);
-                        buffer[4] = (byte)((position / ((int)this.pix)) >> 8);
-                        buffer[5] = (byte)(position / ((int)this.pix));
-                        this.W = num3;
-                        this.H = num4;
+                        buffer[0] = (byte)width;
+                        buffer[1] = (byte)height;
+                        byte widthHigh = (byte)(width >> 8);
+                        byte heightHigh = (byte)(height >> 8);
+                        byte addressHigh = (byte)((position / this.pix) >> 0x18);
+                        buffer[2] = (byte)((addressHigh & 15) + (heightHigh << 4) + (widthHigh << 6));
+                        buffer[3] = (byte)((position / this.pix) >> 0x10);
+                        buffer[4] = (byte)((position / this.pix) >> 8);
+                        buffer[5] = (byte)(position / this.pix);
+                        this.W = width;
+                        this.H = height;
                         if (this.W == 0)
                         {
                             this.W = 0xff;
@@ -296,13 +295,13 @@ namespace BuildICO
                         }
                         else if (this.pix == 2)
                         {
-                            byte num8 = (byte)(pixel.R & 0xf8);
-                            byte num9 = (byte)(pixel.G & 0xfc);
-                            byte num10 = (byte)(pixel.B & 0xf8);
-                            buffer[6] = (byte)(num8 + (num9 >> 5));
-                            buffer[7] = (byte)((num9 << 3) + (num10 >> 3));
+                            byte red = (byte)(pixel.R & 0xf8);
+                            byte green = (byte)(pixel.G & 0xfc);
+                            byte blue = (byte)(pixel.B & 0xf8);
+                            buffer[6] = (byte)(red + (green >> 5));
+                            buffer[7] = (byte)((green << 3) + (blue >> 3));
                         }
-                        this.dumpFile.Position = num * 4 * this.pix;
+                        this.dumpFile.Position = number * 4 * this.pix;
                         this.dumpFile.Write(buffer, 0, 4 * this.pix);
                         this.buildPic(picfile, position);
                         position += (this.W * this.H) * this.pix;
