@@ -455,7 +455,7 @@ namespace BuildICO
         private void buildPic(string picfile, long FADR)
         {
             byte[] buffer = new byte[this.W * this.H * this.pix];
-            int num = 0;
+            int index = 0;
             Bitmap bitmap = (Bitmap)this.frmBI.fimg;
             try
             {
@@ -466,17 +466,17 @@ namespace BuildICO
                         Color pixel = bitmap.GetPixel(j, i);
                         if (this.pix == 3)
                         {
-                            buffer[num++] = pixel.R;
-                            buffer[num++] = pixel.G;
-                            buffer[num++] = pixel.B;
+                            buffer[index++] = pixel.R;
+                            buffer[index++] = pixel.G;
+                            buffer[index++] = pixel.B;
                         }
                         else if (this.pix == 2)
                         {
-                            byte num6 = (byte)(pixel.R & 0xf8);
-                            byte num7 = (byte)(pixel.G & 0xfc);
-                            byte num8 = (byte)(pixel.B & 0xf8);
-                            buffer[num++] = (byte)(num6 + (num7 >> 5));
-                            buffer[num++] = (byte)((num7 << 3) + (num8 >> 3));
+                            byte red = (byte)(pixel.R & 0xf8);
+                            byte green = (byte)(pixel.G & 0xfc);
+                            byte blue = (byte)(pixel.B & 0xf8);
+                            buffer[index++] = (byte)(red + (green >> 5));
+                            buffer[index++] = (byte)((green << 3) + (blue >> 3));
                         }
                     }
                 }
