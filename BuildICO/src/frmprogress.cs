@@ -497,24 +497,24 @@ namespace BuildICO
             FileStream stream = new FileStream(ICOFileName, System.IO.FileMode.Open, FileAccess.Read);
             stream.Position = 0L;
             int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int x = 0;
+            int y = 0;
             byte[] buffer = new byte[2];
             Bitmap bitmap = new Bitmap(iWidth, iHeight, PixelFormat.Format16bppRgb565);
-            num3 = 0;
-            while (num3 < iHeight)
+            y = 0;
+            while (y < iHeight)
             {
-                num2 = 0;
-                while (num2 < iWidth)
+                x = 0;
+                while (x < iWidth)
                 {
                     num = stream.Read(buffer, 0, 2);
-                    byte num4 = (byte)(buffer[0] & 0xf8);
-                    byte num5 = (byte)(((buffer[0] & 7) << 5) + ((buffer[1] & 0xe0) >> 5));
-                    byte num6 = (byte)(buffer[1] << 3);
-                    bitmap.SetPixel(num2, num3, Color.FromArgb(num4,num5,num6 ));
-                    num2++;
+                    byte red = (byte)(buffer[0] & 0xf8);
+                    byte green = (byte)(((buffer[0] & 7) << 5) + ((buffer[1] & 0xe0) >> 5));
+                    byte blue = (byte)(buffer[1] << 3);
+                    bitmap.SetPixel(x, y, Color.FromArgb(red,green,blue ));
+                    x++;
                 }
-                num3++;
+                y++;
             }
             stream.Close();
         }
