@@ -112,37 +112,37 @@ namespace Excel2ICL
          {
             ExcelWorksheet worksheet = package.Workbook.Worksheets[1];
 
-            int height = 1;
-            int num = 0;
-            bool mode = false;
+            int columnCount = 1;
+            int nextId = 0;
+            bool hasSize = false;
             // Reads at most rows 1 to 99 and stops at the first row whose first column is empty.
             for (int row = 1; row < 100; row++)
             {
                if (worksheet.Cells[row, 1].Value == null) break;
                Trace.WriteLine($"\tCell({row},{1}).Value={worksheet.Cells[row, 1].Value}");
                int width = 0;
-               int unitHigth = 0;
+               int unitHeight = 0;
                if (row == 1)
                {
                   // Row 1, column 1 holds "id;count;size" (a full-width semicolon is also
                   // accepted). For example, "ui;3;200*40" gives the file ui.icl, columns 2 to 4,
                   // and 200x40 images.
-                  string[] articleWordCount = worksheet.Cells[row, 1].Value.ToString().Replace('；', ';').Split(';');
-                  if (articleWordCount.Length == 3)
+                  string[] header = worksheet.Cells[row, 1].Value.ToString().Replace('；', ';').Split(';');
+                  if (header.Length == 3)
                   {
-                     iclid = articleWordCount[0];
+                     iclid = header[0];
                      // count must be an integer, or parsing throws.
-                     height = int.Parse(articleWordCount[1]);
-                     if (articleWordCount[2] == "0")
+                     columnCount = int.Parse(header[1]);
+                     if (header[2] == "0")
                      {
-                        mode = false;
+                        hasSize = false;
                      }
                      else
                      {
-                        var temp = articleWordCount[2].Split('*');
-                        width = Convert.ToInt32(temp[0]);
-                        unitHigth = Convert.ToInt32(temp[1]);
-                        mode = true;
+                        var dimensions = header[2].Split('*');
+                        width = Convert.ToInt32(dimensions[0]);
+                        unitHeight = Convert.ToInt32(dimensions[1]);
+                        hasSize = true;
                      }
 
                   }
@@ -155,17 +155,17 @@ namespace Excel2ICL
                }
                else if (worksheet.Cells[row, 1].Value.ToString() == "0")
                {
-                  mode = false;
+                  hasSize = false;
                }
                else
                {
-                  mode = true;
-                  var temp = (worksheet.Cells[row, 1].Value).ToString().Split('*');
-                  width = Convert.ToInt32(temp[0]);
-                  unitHigth = Convert.ToInt32(temp[1]);
+                  hasSize = true;
+                  var dimensions = (worksheet.Cells[row, 1].Value).ToString().Split('*');
+                  width = Convert.ToInt32(dimensions[0]);
+                  unitHeight = Convert.ToInt32(dimensions[1]);
                }
                // Stops at the first empty cell, so a gap ends the row.
-               for (int column = 2; column <= height + 1; column++)
+               for (int column = 2; column <= columnCount + 1; column++)
                {
                   if (worksheet.Cells[row, column].Value == null) break;
                   Font font = new Font(worksheet.Cells[row, column].Style.Font.Name, worksheet.Cells[row, column].Style.Font.Size);
@@ -173,8 +173,8 @@ namespace Excel2ICL
                   CellItem cellItem = new CellItem();
                   // The ID runs across all rows and equals the item's index in cellList, which is
                   // also its image file name.
-                  cellItem.iclId = num++;
-                  cellItem.hasSize = mode;
+                  cellItem.iclId = nextId++;
+                  cellItem.hasSize = hasSize;
                   cellItem.value = worksheet.Cells[row, column].Value.ToString();
                   if (worksheet.Cells[row, column].Style.Font.Bold)
                   {
@@ -211,10 +211,10 @@ namespace Excel2ICL
                   {
                      cellItem.vertialAlignment = Alignment.down;
                   }
-                  if (mode)
+                  if (hasSize)
                   {
                      cellItem.width = width;
-                     cellItem.height = unitHigth;
+                     cellItem.height = unitHeight;
                   }
                   else
                   {
@@ -226,7 +226,7 @@ namespace Excel2ICL
                      cellItem.width = (int)Math.Ceiling(size.Width);
                      cellItem.height = (int)Math.Ceiling(size.Height);
                   }
-                  Trace.WriteLine($"\tCell({row},{height}).font={worksheet.Cells[row, column].Style.Font.Color.LookupColor()}");
+                  Trace.WriteLine($"\tCell({row},{columnCount}).font={worksheet.Cells[row, column].Style.Font.Color.LookupColor()}");
 
                   cellList.Add(cellItem);
                }
