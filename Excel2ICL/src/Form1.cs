@@ -178,7 +178,7 @@ namespace Excel2ICL
                   cellItem.value = worksheet.Cells[row, column].Value.ToString();
                   if (worksheet.Cells[row, column].Style.Font.Bold)
                   {
-                     font = new Font(worksheet.Cells[row, column].Style.Font.Name, (float)worksheet.Cells[row, column].Style.Font.Size, FontStyle.Bold);
+                     font = new Font(worksheet.Cells[row, column].Style.Font.Name, worksheet.Cells[row, column].Style.Font.Size, FontStyle.Bold);
                   }
                   cellItem.font = font;
                   cellItem.color = argb(worksheet.Cells[row, column].Style.Font.Color);
@@ -304,9 +304,8 @@ namespace Excel2ICL
 
                // JPEG has no transparency, so the background is filled before drawing.
                newGraphics.Clear(Utils.Utils.getColor(cellList[i].backgroundColor));
-               String str = cellList[i].value;
                using (SolidBrush brush = new SolidBrush(Utils.Utils.getFontColor(cellList[i].color)))
-                  newGraphics.DrawString(str, cellList[i].font, brush, x, y);
+                  newGraphics.DrawString(cellList[i].value, cellList[i].font, brush, x, y);
                backImg.Save(Path.Combine(path, "images", i + ".jpg"), ImageFormat.Jpeg);
             }
          }
@@ -342,7 +341,7 @@ namespace Excel2ICL
          }
          else if (msg.MsgType == MsgType.IclDone)
          {
-            progressBar.Value = 100;
+            progressBar.Value = progressBar.Maximum;
             MessageBox.Show(@"generate ICL OK");
          }
       }
