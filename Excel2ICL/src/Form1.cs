@@ -303,7 +303,7 @@ namespace Excel2ICL
                }
 
                // JPEG has no transparency, so the background is filled before drawing.
-               newGraphics.Clear(Utils.Utils.getColor(cellList[i].backgroundColor));
+               newGraphics.Clear(Utils.Utils.getBackgroundColor(cellList[i].backgroundColor));
                using (SolidBrush brush = new SolidBrush(Utils.Utils.getFontColor(cellList[i].color)))
                   newGraphics.DrawString(cellList[i].value, cellList[i].font, brush, x, y);
                backImg.Save(Path.Combine(path, "images", i + ".jpg"), ImageFormat.Jpeg);
