@@ -149,7 +149,7 @@ namespace Excel2ICL
                   else
                   {
                      // The run stops here, and nothing is rendered.
-                     MessageBox.Show(language.tip1);
+                     MessageBox.Show(language.tipA1Format);
                      return;
                   }
                }

@@ -9,6 +9,6 @@ public class Chinese : Language
         this.btnExcel = "读excel";
         this.btnICL = "生成ICL";
         this.lblExcel = "请选择excel文件";
-        this.tip1 = "A1格式不对,例子：40;3;100*50, 英文符号";
+        this.tipA1Format = "A1格式不对,例子：40;3;100*50, 英文符号";
     }
 }

@@ -9,6 +9,6 @@ public class English : Language
         this.btnICL = "generate ICL";
         this.lblExcel = "please select excel file";
         // Example format for A1: values separated by semicolons, then width*height.
-        this.tip1 = "A1 format error, example: 40;3;100*50, english char";
+        this.tipA1Format = "A1 format error, example: 40;3;100*50, english char";
     }
 }

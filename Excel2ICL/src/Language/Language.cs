@@ -9,5 +9,5 @@ public class Language
     public string btnExcel { get; set; }
     public string btnICL { get; set; }
     public string lblExcel { get; set; }
-    public string tip1 { get; set; }
+    public string tipA1Format { get; set; }
 }
