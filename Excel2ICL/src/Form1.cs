@@ -201,15 +201,15 @@ namespace Excel2ICL
                   // Any vertical alignment other than Top or Center is treated as bottom.
                   if (worksheet.Cells[row, column].Style.VerticalAlignment == ExcelVerticalAlignment.Top)
                   {
-                     cellItem.vertialAlignment = Alignment.up;
+                     cellItem.verticalAlignment = Alignment.up;
                   }
                   else if (worksheet.Cells[row, column].Style.VerticalAlignment == ExcelVerticalAlignment.Center)
                   {
-                     cellItem.vertialAlignment = Alignment.Center;
+                     cellItem.verticalAlignment = Alignment.Center;
                   }
                   else
                   {
-                     cellItem.vertialAlignment = Alignment.down;
+                     cellItem.verticalAlignment = Alignment.down;
                   }
                   if (hasSize)
                   {
@@ -278,17 +278,17 @@ namespace Excel2ICL
                   {
                      x = (int)(cellList[i].width - size.Width);
                   }
-                  if (cellList[i].vertialAlignment == Alignment.up)
+                  if (cellList[i].verticalAlignment == Alignment.up)
                   {
                      y = 0;
                   }
-                  else if (cellList[i].vertialAlignment == Alignment.Center)
+                  else if (cellList[i].verticalAlignment == Alignment.Center)
                   {
                      y = (int)(cellList[i].height - size.Height) / 2;
                      // y is clamped so the top of the text stays visible.
                      if (y < 0) y = 0;
                   }
-                  else if (cellList[i].vertialAlignment == Alignment.down)
+                  else if (cellList[i].verticalAlignment == Alignment.down)
                   {
                      y = (int)(cellList[i].height - size.Height);
                      if (y < 0) y = 0;

@@ -14,7 +14,7 @@ public class CellItem
     public string color;
     public string backgroundColor;
     public Alignment horiAlignment;
-    public Alignment vertialAlignment;
+    public Alignment verticalAlignment;
     public int width;
     public int height;
 }
