@@ -80,20 +80,20 @@ namespace Excel2ICL
 
       private void btnExcel_Click(object sender, EventArgs e)
       {
-         OpenFileDialog f = new OpenFileDialog();
+         OpenFileDialog dialog = new OpenFileDialog();
 
-         f.Filter = "excel file|*.xlsx;";
+         dialog.Filter = "excel file|*.xlsx;";
 
-         f.Multiselect = false;
+         dialog.Multiselect = false;
 
-         if (f.ShowDialog() == DialogResult.Cancel)
+         if (dialog.ShowDialog() == DialogResult.Cancel)
          {
             return;
          }
-         lblExcel.Text = f.FileName;
+         lblExcel.Text = dialog.FileName;
 
          // The images folder and the .icl file are both written into this directory.
-         path = Path.GetDirectoryName(f.FileName);
+         path = Path.GetDirectoryName(dialog.FileName);
 
       }
 
