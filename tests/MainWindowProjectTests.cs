@@ -181,7 +181,7 @@ namespace Tests
             Assert.Empty(Space.tempeditor.Document.Items);
             Handler("timer2_Tick");
             Assert.Equal("DWIN Project Path:" + project, main.TopText);
-            Handler("粘贴PToolStripButton_Click");
+            Handler("关闭CToolStripButton_Click");
             Assert.Null(Space.currentDocument);
             Assert.Empty(Rows);
             Handler("timer2_Tick");
@@ -198,7 +198,7 @@ namespace Tests
             Open(WriteProject());
             string turned = Path.Combine(root, "turned");
             Folders.SelectedPath = turned;
-            Answer(() => Handler("打印PToolStripButton_Click"), DialogResult.No, DialogResult.OK, DialogResult.OK);
+            Answer(() => Handler("另存为AToolStripButton_Click"), DialogResult.No, DialogResult.OK, DialogResult.OK);
             using (var bmp = new Bitmap(Path.Combine(turned, "2_wide.bmp")))
                 Assert.Equal(new Size(480, 640), bmp.Size);
             Assert.Equal("800X480", ClassINI.ReadValue("INIT", "SCREENDSIZE", "", Path.Combine(turned, "MineTia.hmi")));

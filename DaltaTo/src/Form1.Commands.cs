@@ -230,7 +230,7 @@ namespace DaltaTo
             if (e.KeyCode == Keys.A && e.Alt)
                 tDocumentSpace1.toolStripButton39_Click(null, null);
             if (e.KeyCode == Keys.C && e.Alt)
-                粘贴PToolStripButton_Click(sender, null);
+                关闭CToolStripButton_Click(sender, null);
             if (e.KeyCode == Keys.V && e.Alt)
                 tDocumentSpace1.toolStripButton40_Click(null, null);
             if (e.KeyCode == Keys.R && e.Alt)

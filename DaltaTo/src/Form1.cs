@@ -628,11 +628,11 @@ namespace DaltaTo
         }
 
         /// <summary> 
-        /// Handles the Click event of the 打印PToolStripButton control. 
+        /// Handles the Click event of the 另存为AToolStripButton control. 
         /// </summary> 
         /// <param name="sender">The source of the event.</param> 
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param> 
-        private void 打印PToolStripButton_Click(object sender, EventArgs e)
+        private void 另存为AToolStripButton_Click(object sender, EventArgs e)
         {
             if (this.tDocumentSpace1.frm_pre != null)
             {
@@ -683,7 +683,7 @@ namespace DaltaTo
         /// <summary> 
         /// 关闭 document. 
         /// </summary> 
-        private void 粘贴PToolStripButton_Click(object sender, EventArgs e)
+        private void 关闭CToolStripButton_Click(object sender, EventArgs e)
         {
             WaitSaveFinish();
             // Closing resets ProjectPath to empty, so later code sees that no project is open.
