@@ -397,14 +397,13 @@ namespace DaltaTo
             if (tDocumentSpace1.tempeditor == null)
             { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             DrawObject tmp;
-            int Cbh = toolStripComboBox1.SelectedIndex;
-            switch (Cbh)
+            switch (toolStripComboBox1.SelectedIndex)
             {
                 case 0: //变量显示和输入
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is VarInput)
                             tmp.SetSelectedState(true, false);
                     }
@@ -414,7 +413,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is PopMenu)
                             tmp.SetSelectedState(true, false);
                     }
@@ -424,7 +423,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is IncManager)
                             tmp.SetSelectedState(true, false);
                     }
@@ -434,7 +433,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is DragManager)
                             tmp.SetSelectedState(true, false);
                     }
@@ -444,7 +443,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is SwipeAdjust)
                             tmp.SetSelectedState(true, false);
                     }
@@ -454,7 +453,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is KeyCodeReturn)
                         {
                             // Key-code controls are split by BaseTouch: true here at index 5,
@@ -470,7 +469,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is KeyCodeReturn)
                             if (!((KeyCodeReturn)tmp.configObject).BaseTouch)
                                 tmp.SetSelectedState(true, false);
@@ -481,7 +480,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is TextInput)
                             tmp.SetSelectedState(true, false);
                     }
@@ -491,7 +490,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is SwipePage)
                             tmp.SetSelectedState(true, false);
                     }
@@ -501,7 +500,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is IconShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -511,7 +510,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is AnimateShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -521,7 +520,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is SliderShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -531,7 +530,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ArtTextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -541,7 +540,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ImageAnimateShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -551,7 +550,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ICONRotate)
                             tmp.SetSelectedState(true, false);
                     }
@@ -561,7 +560,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is bitIcon)
                             tmp.SetSelectedState(true, false);
                     }
@@ -571,7 +570,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is DataTextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -581,7 +580,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is TextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -591,7 +590,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is Clock_Dis)
                             tmp.SetSelectedState(true, false);
                     }
@@ -601,7 +600,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is RtcTextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -611,7 +610,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is Data_Window)
                             tmp.SetSelectedState(true, false);
                     }
@@ -621,7 +620,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ZoneScrolling)
                             tmp.SetSelectedState(true, false);
                     }
@@ -631,7 +630,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is Two_Dimension)
                             tmp.SetSelectedState(true, false);
                     }
