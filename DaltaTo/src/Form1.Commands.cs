@@ -323,21 +323,19 @@ namespace DaltaTo
 
         private void GetPressName()
         {
-            IntPtr iWin = new IntPtr(0);
             // FindWindow with a null class matches any top-level window whose title is exactly
             // "DWIN DGUS". If none is found or the process id comes back 0, Globel.PressName keeps
             // its previous value.
-            iWin = FindWindow(null,"DWIN DGUS");
-            if (iWin.ToInt32() > 0)
+            IntPtr window = FindWindow(null,"DWIN DGUS");
+            if (window.ToInt32() > 0)
             {
-                uint pTr = 0;
-                GetWindowThreadProcessId(iWin, out pTr);
-                if (pTr != 0)
+                uint processId = 0;
+                GetWindowThreadProcessId(window, out processId);
+                if (processId != 0)
                 {
                     // GetProcessById throws ArgumentException if that process has exited since its
                     // window was found.
-                    string ss = System.Diagnostics.Process.GetProcessById((int)pTr).ProcessName;
-                    Globel.PressName = ss;
+                    Globel.PressName = System.Diagnostics.Process.GetProcessById((int)processId).ProcessName;
                 }
             }
 
