@@ -702,23 +702,21 @@ namespace DaltaTo
                     {
                         if (this.Handle.ToInt32() != (int)m.WParam)
                         {
-                            COPYDATASTRUCT str = new COPYDATASTRUCT();
-                            Type mytype = str.GetType();
-                            str = (COPYDATASTRUCT)m.GetLParam(mytype);
+                            COPYDATASTRUCT copyData = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                             // dwData is read into TagIndex but nothing below uses it; the payload
                             // alone decides what is pasted.
-                            uint TagIndex = (uint)(int)str.dwData;
+                            uint TagIndex = (uint)(int)copyData.dwData;
                             // cbData is the byte count of the block at lpData; the block belongs
                             // to the sender and is only readable for the duration of this message,
                             // so it is copied into managed memory right away.
-                            byte[] strbyte = new byte[str.cbData];
-                            Marshal.Copy(str.lpData, strbyte, 0, strbyte.Length);
+                            byte[] payload = new byte[copyData.cbData];
+                            Marshal.Copy(copyData.lpData, payload, 0, payload.Length);
                             MemoryStream CopyMemoryStream = new MemoryStream();
                             if (JalviVan.Globel.tmpclipBoard != null)
                             {
                                 JalviVan.Globel.tmpclipBoard.Clear();
                             }
-                            CopyMemoryStream.Write((byte[])strbyte, 0, strbyte.Length);
+                            CopyMemoryStream.Write(payload, 0, payload.Length);
 
                             // The temporary clipboard list must exist and be empty before the
                             // rebuild calls below, which fill it; if it is null it is created here
