@@ -48,7 +48,7 @@ namespace DaltaTo
             ShowToolTip((Label)sender, myButton7.Text);
         }
 
-        private void myButton93_MouseEnter(object sender, EventArgs e)
+        private void myButton_MouseEnter(object sender, EventArgs e)
         {
             MyButton hovered=(MyButton)sender;
             string name=hovered.Name;
@@ -57,7 +57,7 @@ namespace DaltaTo
             Control con= tabPage13.Controls.Find(name, true)[0];
 
             MyButton match=con as MyButton;
-            ShowToolTip((MyButton)sender, match.Text);
+            ShowToolTip(hovered, match.Text);
         }
 
         private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
