@@ -263,7 +263,7 @@ namespace DaltaTo
             comboBox1.SelectedIndex = 0;
             this.Visible = true;
             this.ShowInTaskbar = true;
-            if (!bWin10)
+            if (!bVistaOrLater)
             {
                 // The maximum size is the primary working area plus 10 pixels wide and 5 high, so
                 // a 1920x1040 working area gives 1930x1045. Both branches use the same maximum;
@@ -286,7 +286,7 @@ namespace DaltaTo
             // Setting Size to MaximumSize raises SizeChanged, and its layout then replaces the
             // child sizes set above. If the form already has that size, the event does not fire
             // and this method's sizes stay in effect. For tDocumentSpace1 these are 5 pixels
-            // taller than Form1_SizeChanged's, and 10 pixels wider when bWin10 is false.
+            // taller than Form1_SizeChanged's, and 10 pixels wider when bVistaOrLater is false.
             this.Size = this.MaximumSize;
             // Runs after layout and position are set. Reading Handle creates the window handle if
             // it does not exist yet.
@@ -770,12 +770,12 @@ namespace DaltaTo
 
         /// <summary>
         /// tDocumentSpace1 starts 140 pixels down and fills the rest of the form. For a 1930x1045
-        /// form it gets 1920x900 when bWin10 is false and 1915x890 when it is true. panel1 and
+        /// form it gets 1920x900 when bVistaOrLater is false and 1915x890 when it is true. panel1 and
         /// tabControlEx1 only change width here.
         /// </summary>
         private void Form1_SizeChanged(object sender, EventArgs e)
         {
-            if (bWin10 == false)
+            if (bVistaOrLater == false)
             {
                 tDocumentSpace1.Location = new System.Drawing.Point(0, 140);
                 tDocumentSpace1.Size = new System.Drawing.Size(this.Width - 10, this.Height - 140 - 5);

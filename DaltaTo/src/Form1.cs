@@ -39,7 +39,7 @@ namespace DaltaTo
 
         private int nLanguage = 0;
 
-        private bool bWin10 = false;
+        private bool bVistaOrLater = false;
 
         private void Set_Text()
         {
@@ -413,10 +413,10 @@ namespace DaltaTo
             int majorversion = os.Version.Major;
             int minorversion = os.Version.Minor;
             // Major version 6 covers Vista, Windows 7 and Windows 8, not only Windows 10. Any OS
-            // at version 6 or above takes the bWin10 sizing path.
+            // at version 6 or above takes the bVistaOrLater sizing path.
             if (majorversion >= 6)//Windows7为6.1
             {
-                bWin10 = true;
+                bVistaOrLater = true;
             }
 
             InitializeComponent();
@@ -445,15 +445,15 @@ namespace DaltaTo
             timer1.Interval = 60000;
             timer1.Start();
             // Both branches set the same maximum size: the working area plus 10 px wide and 5 px
-            // high, so a maximized borderless frame can overhang the screen edges. On the bWin10
+            // high, so a maximized borderless frame can overhang the screen edges. On the bVistaOrLater
             // path the document space is also shrunk by a further 15 px in width and 10 px in
             // height.
-            if (!bWin10)
+            if (!bVistaOrLater)
             {
                 this.MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width + 10, Screen.PrimaryScreen.WorkingArea.Height + 5);
                 // The document space is 140 px shorter than the form. Those 140 px are the height
                 // left for the toolbars and tabs above it. For example, a form 800 px high gives a
-                // 660 px document space, or 650 px on the bWin10 path.
+                // 660 px document space, or 650 px on the bVistaOrLater path.
                 tDocumentSpace1.Size = new Size(this.Size.Width, this.Size.Height - 140);
                 panel1.Size = new Size(this.Size.Width - 10, panel1.Height);
                 tabControlEx1.Size = new Size(this.Size.Width - 10, panel1.Height);
