@@ -409,9 +409,7 @@ namespace DaltaTo
         public Form1()
         {
             OperatingSystem os = Environment.OSVersion;
-            PlatformID platformid = os.Platform;
             int majorversion = os.Version.Major;
-            int minorversion = os.Version.Minor;
             // Major version 6 covers Vista, Windows 7 and Windows 8, not only Windows 10. Any OS
             // at version 6 or above takes the bVistaOrLater sizing path.
             if (majorversion >= 6)//Windows7为6.1
