@@ -875,8 +875,8 @@ namespace DaltaTo
             this.button1.Visible = false;
             this.button1.Click += this.button1_Click;
             this.tabPage6.Controls.Add(this.button1);
-            this.tabControlEx1.BackColorA = Color.FromArgb(45, 62, 80);
-            this.tabControlEx1.BackColorC = Color.White;
+            this.tabControlEx1.AreaBackColor = Color.FromArgb(45, 62, 80);
+            this.tabControlEx1.SelectedBackColor = Color.White;
             this.tabControlEx1.Dock = DockStyle.Fill;
             this.tabControlEx1.Name = "tabControlEx1";
             this.tabControlEx1.SelectedIndex = 0;

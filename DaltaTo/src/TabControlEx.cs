@@ -42,52 +42,52 @@ namespace DaltaTo
             }
         }
         [Description("按钮点击时的背景色")]
-        public System.Drawing.Color BackColorC
+        public System.Drawing.Color SelectedBackColor
         {
             get
             {
-                return backColorC;
+                return selectedBackColor;
             }
             set
             {
-                backColorC = value;
+                selectedBackColor = value;
             }
         }
         [Description("按钮点击时显示图片")]
-        public System.Drawing.Image ImageC
+        public System.Drawing.Image SelectedImage
         {
             get
             {
-                return imageC;
+                return selectedImage;
             }
             set
             {
-                imageC = value;
+                selectedImage = value;
             }
 
         }
         [Description("背景色")]
-        public System.Drawing.Color BackColorA
+        public System.Drawing.Color AreaBackColor
         {
             get
             {
-                return backColorA;
+                return areaBackColor;
             }
             set
             {
-                backColorA = value;
+                areaBackColor = value;
             }
         }
         [Description("背景图片")]
-        public System.Drawing.Image ImageA
+        public System.Drawing.Image AreaImage
         {
             get
             {
-                return imageA;
+                return areaImage;
             }
             set
             {
-                imageA = value;
+                areaImage = value;
             }
         }
          private bool mouseDown = false;
@@ -106,10 +106,10 @@ namespace DaltaTo
 		};
         private System.Drawing.Color fontSelColor = System.Drawing.Color.Black;
         private System.Drawing.Color fontUnSelColor = System.Drawing.Color.WhiteSmoke;
-        private System.Drawing.Color backColorC = System.Drawing.Color.Transparent;
-        private System.Drawing.Image imageC = null;
-        private System.Drawing.Color backColorA = System.Drawing.Color.Transparent;
-        private System.Drawing.Image imageA = null;
+        private System.Drawing.Color selectedBackColor = System.Drawing.Color.Transparent;
+        private System.Drawing.Image selectedImage = null;
+        private System.Drawing.Color areaBackColor = System.Drawing.Color.Transparent;
+        private System.Drawing.Image areaImage = null;
         private int FORM_DELTA = 20;
         private int elapsed = 0;
         private int lastLowerBound = 0;
@@ -219,35 +219,35 @@ namespace DaltaTo
 
             // Transparent serves as "no fill"; Color equality also compares the named state, so
             // only Color.Transparent itself skips the fill.
-            if (backColorA != System.Drawing.Color.Transparent)
+            if (areaBackColor != System.Drawing.Color.Transparent)
             {
-                SolidBrush brush = new System.Drawing.SolidBrush(backColorA);
+                SolidBrush brush = new System.Drawing.SolidBrush(areaBackColor);
                 e.Graphics.FillRectangle(brush, this.ClientRectangle);
                 brush.Dispose();
             }
 
-            if (imageA != null)
+            if (areaImage != null)
             {
-                e.Graphics.DrawImage(imageA, this.ClientRectangle);
+                e.Graphics.DrawImage(areaImage, this.ClientRectangle);
             }
 
             for (int i = 0; i < TabCount; i++)
             {
-                if (imageC != null)
+                if (selectedImage != null)
                 {
                     if (SelectedIndex == i)
-                        e.Graphics.DrawImage(imageC, GetTabRect(i));
+                        e.Graphics.DrawImage(selectedImage, GetTabRect(i));
                 }
-                if (backColorC != System.Drawing.Color.Transparent)
+                if (selectedBackColor != System.Drawing.Color.Transparent)
                 {
                     if (SelectedIndex == i)
                     {
-                        SolidBrush brush = new System.Drawing.SolidBrush(backColorC);
+                        SolidBrush brush = new System.Drawing.SolidBrush(selectedBackColor);
                         Rectangle rect = GetTabRect(i);
 
 
                         // The fill runs 40 px below the tab so the highlight continues into the
-                        // page area, and it covers the imageC drawn just before.
+                        // page area, and it covers the selectedImage drawn just before.
                         Rectangle aa = new Rectangle(GetTabRect(i).X, GetTabRect(i).Y, GetTabRect(i).Width, GetTabRect(i).Height + 40);
                         e.Graphics.FillRectangle(brush, aa);
                         brush.Dispose();
