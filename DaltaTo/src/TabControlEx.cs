@@ -146,12 +146,12 @@ namespace DaltaTo
         private void setLowBound(Control container)
         {
             int lowBound = 0;
-            Control tem = null;
+            Control child = null;
             for (int i = 0; i < container.Controls.Count; i++)
             {
-                tem = container.Controls[i];
-                if (lowBound < tem.Bottom)
-                    lowBound = tem.Bottom;
+                child = container.Controls[i];
+                if (lowBound < child.Bottom)
+                    lowBound = child.Bottom;
             }
             // Tag gets the largest Bottom among the container's current children, or 0 if it has
             // none, replacing any earlier Tag.
@@ -243,17 +243,15 @@ namespace DaltaTo
                     if (SelectedIndex == i)
                     {
                         SolidBrush brush = new System.Drawing.SolidBrush(selectedBackColor);
-                        Rectangle rect = GetTabRect(i);
 
 
                         // The fill runs 40 px below the tab so the highlight continues into the
                         // page area, and it covers the selectedImage drawn just before.
-                        Rectangle aa = new Rectangle(GetTabRect(i).X, GetTabRect(i).Y, GetTabRect(i).Width, GetTabRect(i).Height + 40);
-                        e.Graphics.FillRectangle(brush, aa);
+                        Rectangle highlight = new Rectangle(GetTabRect(i).X, GetTabRect(i).Y, GetTabRect(i).Width, GetTabRect(i).Height + 40);
+                        e.Graphics.FillRectangle(brush, highlight);
                         brush.Dispose();
                     }
                 }
-                int curTabImageHWidth = 2;
                 System.Drawing.SizeF sizeF = e.Graphics.MeasureString(TabPages[i].Text, this.Font);
                 System.Drawing.Color curFontColor = fontUnSelColor;
                 if (SelectedIndex == i) curFontColor = fontSelColor;
