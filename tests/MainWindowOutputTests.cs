@@ -261,7 +261,7 @@ namespace Tests
         [Fact]
         public void ViewVariablesEditsTheVariableListOfTheProject()
         {
-            Run(() => Click("toolStripButton40_Click_1"), f =>
+            Run(() => Click("toolStripButton40_Click"), f =>
             {
                 var grid = (DataGridView)f.Controls.Find("dataGridView1", true)[0];
                 string[] typed = { "speed", "5000", "1", "note" };

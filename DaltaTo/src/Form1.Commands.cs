@@ -210,7 +210,7 @@ namespace DaltaTo
             if (tDocumentSpace1.frm_pre != null)
                 tDocumentSpace1.frm_pre.TopMost = true;
         }
-        private void toolStripButton40_Click_1(object sender, EventArgs e)
+        private void toolStripButton40_Click(object sender, EventArgs e)
         {
             tDocumentSpace1.toolStripButton40_Click(sender, e);
         }

@@ -302,7 +302,7 @@ namespace DaltaTo
             this.toolStripButton3.Click += this.toolStripButton3_Click;
             this.toolStripButton4.Click += this.toolStripButton4_Click;
             this.toolStripButton5.Click += this.toolStripButton5_Click;
-            this.toolStripButton40.Click += this.toolStripButton40_Click_1;
+            this.toolStripButton40.Click += this.toolStripButton40_Click;
             this.toolStripButton49.Click += this.toolStripButton49_Click;
             this.toolStripButton50.Click += this.toolStripButton50_Click;
             this.toolStripButton35.Click += this.toolStripButton35_Click;
@@ -417,7 +417,7 @@ namespace DaltaTo
             this.分辨率设置ToolStripMenuItem.Click += this.toolStripButton1_Click;
             this.编译ToolStripMenuItem.Click += this.toolStripButton2_Click;
             this.导入ToolStripMenuItem.Click += this.toolStripButton3_Click;
-            this.变量查看ToolStripMenuItem.Click += this.toolStripButton40_Click_1;
+            this.变量查看ToolStripMenuItem.Click += this.toolStripButton40_Click;
             this.变量导出为ExcelEToolStripMenuItem.Click += this.toolStripButton4_Click;
             this.下载ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.配置文件下载ToolStripMenuItem, this.号字库生成ToolStripMenuItem, this.iCO生成ToolStripMenuItem, this.图片转换ToolStripMenuItem });
             this.配置文件下载ToolStripMenuItem.Click += this.toolStripButton6_Click;
@@ -579,7 +579,7 @@ namespace DaltaTo
             this.myButton103.MouseEnter += this.myButton_MouseEnter;
             this.myButton96.SetBounds(814, 57, 86, 23);
             this.myButton96.Name = "myButton96";
-            this.myButton96.Click += this.toolStripButton40_Click_1;
+            this.myButton96.Click += this.toolStripButton40_Click;
             this.myButton96.MouseEnter += this.myButton_MouseEnter;
             this.myButton95.SetBounds(904, 57, 86, 23);
             this.myButton95.Name = "myButton95";
@@ -816,7 +816,7 @@ namespace DaltaTo
             this.tabPage5.Name = "tabPage5";
             this.myButton54.SetBounds(4, 3, 88, 78);
             this.myButton54.Name = "myButton54";
-            this.myButton54.Click += this.toolStripButton40_Click_1;
+            this.myButton54.Click += this.toolStripButton40_Click;
             this.myButton55.SetBounds(96, 3, 88, 78);
             this.myButton55.Name = "myButton55";
             this.myButton55.Click += this.toolStripButton49_Click;
