@@ -39,7 +39,7 @@ namespace DaltaTo
 
         private int nLanguage = 0;
 
-        private bool bWin10 = false;
+        private bool bVistaOrLater = false;
 
         private void Set_Text()
         {
@@ -409,14 +409,12 @@ namespace DaltaTo
         public Form1()
         {
             OperatingSystem os = Environment.OSVersion;
-            PlatformID platformid = os.Platform;
             int majorversion = os.Version.Major;
-            int minorversion = os.Version.Minor;
             // Major version 6 covers Vista, Windows 7 and Windows 8, not only Windows 10. Any OS
-            // at version 6 or above takes the bWin10 sizing path.
+            // at version 6 or above takes the bVistaOrLater sizing path.
             if (majorversion >= 6)//Windows7为6.1
             {
-                bWin10 = true;
+                bVistaOrLater = true;
             }
 
             InitializeComponent();
@@ -445,15 +443,15 @@ namespace DaltaTo
             timer1.Interval = 60000;
             timer1.Start();
             // Both branches set the same maximum size: the working area plus 10 px wide and 5 px
-            // high, so a maximized borderless frame can overhang the screen edges. On the bWin10
+            // high, so a maximized borderless frame can overhang the screen edges. On the bVistaOrLater
             // path the document space is also shrunk by a further 15 px in width and 10 px in
             // height.
-            if (!bWin10)
+            if (!bVistaOrLater)
             {
                 this.MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width + 10, Screen.PrimaryScreen.WorkingArea.Height + 5);
                 // The document space is 140 px shorter than the form. Those 140 px are the height
                 // left for the toolbars and tabs above it. For example, a form 800 px high gives a
-                // 660 px document space, or 650 px on the bWin10 path.
+                // 660 px document space, or 650 px on the bVistaOrLater path.
                 tDocumentSpace1.Size = new Size(this.Size.Width, this.Size.Height - 140);
                 panel1.Size = new Size(this.Size.Width - 10, panel1.Height);
                 tabControlEx1.Size = new Size(this.Size.Width - 10, panel1.Height);
@@ -628,11 +626,11 @@ namespace DaltaTo
         }
 
         /// <summary> 
-        /// Handles the Click event of the 打印PToolStripButton control. 
+        /// Handles the Click event of the 另存为AToolStripButton control. 
         /// </summary> 
         /// <param name="sender">The source of the event.</param> 
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param> 
-        private void 打印PToolStripButton_Click(object sender, EventArgs e)
+        private void 另存为AToolStripButton_Click(object sender, EventArgs e)
         {
             if (this.tDocumentSpace1.frm_pre != null)
             {
@@ -683,7 +681,7 @@ namespace DaltaTo
         /// <summary> 
         /// 关闭 document. 
         /// </summary> 
-        private void 粘贴PToolStripButton_Click(object sender, EventArgs e)
+        private void 关闭CToolStripButton_Click(object sender, EventArgs e)
         {
             WaitSaveFinish();
             // Closing resets ProjectPath to empty, so later code sees that no project is open.
@@ -702,23 +700,21 @@ namespace DaltaTo
                     {
                         if (this.Handle.ToInt32() != (int)m.WParam)
                         {
-                            COPYDATASTRUCT str = new COPYDATASTRUCT();
-                            Type mytype = str.GetType();
-                            str = (COPYDATASTRUCT)m.GetLParam(mytype);
+                            COPYDATASTRUCT copyData = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
                             // dwData is read into TagIndex but nothing below uses it; the payload
                             // alone decides what is pasted.
-                            uint TagIndex = (uint)(int)str.dwData;
+                            uint TagIndex = (uint)(int)copyData.dwData;
                             // cbData is the byte count of the block at lpData; the block belongs
                             // to the sender and is only readable for the duration of this message,
                             // so it is copied into managed memory right away.
-                            byte[] strbyte = new byte[str.cbData];
-                            Marshal.Copy(str.lpData, strbyte, 0, strbyte.Length);
+                            byte[] payload = new byte[copyData.cbData];
+                            Marshal.Copy(copyData.lpData, payload, 0, payload.Length);
                             MemoryStream CopyMemoryStream = new MemoryStream();
                             if (JalviVan.Globel.tmpclipBoard != null)
                             {
                                 JalviVan.Globel.tmpclipBoard.Clear();
                             }
-                            CopyMemoryStream.Write((byte[])strbyte, 0, strbyte.Length);
+                            CopyMemoryStream.Write(payload, 0, payload.Length);
 
                             // The temporary clipboard list must exist and be empty before the
                             // rebuild calls below, which fill it; if it is null it is created here

@@ -210,7 +210,7 @@ namespace DaltaTo
             if (tDocumentSpace1.frm_pre != null)
                 tDocumentSpace1.frm_pre.TopMost = true;
         }
-        private void toolStripButton40_Click_1(object sender, EventArgs e)
+        private void toolStripButton40_Click(object sender, EventArgs e)
         {
             tDocumentSpace1.toolStripButton40_Click(sender, e);
         }
@@ -230,7 +230,7 @@ namespace DaltaTo
             if (e.KeyCode == Keys.A && e.Alt)
                 tDocumentSpace1.toolStripButton39_Click(null, null);
             if (e.KeyCode == Keys.C && e.Alt)
-                粘贴PToolStripButton_Click(sender, null);
+                关闭CToolStripButton_Click(sender, null);
             if (e.KeyCode == Keys.V && e.Alt)
                 tDocumentSpace1.toolStripButton40_Click(null, null);
             if (e.KeyCode == Keys.R && e.Alt)
@@ -263,7 +263,7 @@ namespace DaltaTo
             comboBox1.SelectedIndex = 0;
             this.Visible = true;
             this.ShowInTaskbar = true;
-            if (!bWin10)
+            if (!bVistaOrLater)
             {
                 // The maximum size is the primary working area plus 10 pixels wide and 5 high, so
                 // a 1920x1040 working area gives 1930x1045. Both branches use the same maximum;
@@ -286,7 +286,7 @@ namespace DaltaTo
             // Setting Size to MaximumSize raises SizeChanged, and its layout then replaces the
             // child sizes set above. If the form already has that size, the event does not fire
             // and this method's sizes stay in effect. For tDocumentSpace1 these are 5 pixels
-            // taller than Form1_SizeChanged's, and 10 pixels wider when bWin10 is false.
+            // taller than Form1_SizeChanged's, and 10 pixels wider when bVistaOrLater is false.
             this.Size = this.MaximumSize;
             // Runs after layout and position are set. Reading Handle creates the window handle if
             // it does not exist yet.
@@ -323,21 +323,19 @@ namespace DaltaTo
 
         private void GetPressName()
         {
-            IntPtr iWin = new IntPtr(0);
             // FindWindow with a null class matches any top-level window whose title is exactly
             // "DWIN DGUS". If none is found or the process id comes back 0, Globel.PressName keeps
             // its previous value.
-            iWin = FindWindow(null,"DWIN DGUS");
-            if (iWin.ToInt32() > 0)
+            IntPtr window = FindWindow(null,"DWIN DGUS");
+            if (window.ToInt32() > 0)
             {
-                uint pTr = 0;
-                GetWindowThreadProcessId(iWin, out pTr);
-                if (pTr != 0)
+                uint processId = 0;
+                GetWindowThreadProcessId(window, out processId);
+                if (processId != 0)
                 {
                     // GetProcessById throws ArgumentException if that process has exited since its
                     // window was found.
-                    string ss = System.Diagnostics.Process.GetProcessById((int)pTr).ProcessName;
-                    Globel.PressName = ss;
+                    Globel.PressName = System.Diagnostics.Process.GetProcessById((int)processId).ProcessName;
                 }
             }
 
@@ -397,14 +395,13 @@ namespace DaltaTo
             if (tDocumentSpace1.tempeditor == null)
             { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
             DrawObject tmp;
-            int Cbh = toolStripComboBox1.SelectedIndex;
-            switch (Cbh)
+            switch (toolStripComboBox1.SelectedIndex)
             {
                 case 0: //变量显示和输入
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is VarInput)
                             tmp.SetSelectedState(true, false);
                     }
@@ -414,7 +411,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is PopMenu)
                             tmp.SetSelectedState(true, false);
                     }
@@ -424,7 +421,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is IncManager)
                             tmp.SetSelectedState(true, false);
                     }
@@ -434,7 +431,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is DragManager)
                             tmp.SetSelectedState(true, false);
                     }
@@ -444,7 +441,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is SwipeAdjust)
                             tmp.SetSelectedState(true, false);
                     }
@@ -454,7 +451,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is KeyCodeReturn)
                         {
                             // Key-code controls are split by BaseTouch: true here at index 5,
@@ -470,7 +467,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is KeyCodeReturn)
                             if (!((KeyCodeReturn)tmp.configObject).BaseTouch)
                                 tmp.SetSelectedState(true, false);
@@ -481,7 +478,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is TextInput)
                             tmp.SetSelectedState(true, false);
                     }
@@ -491,7 +488,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is SwipePage)
                             tmp.SetSelectedState(true, false);
                     }
@@ -501,7 +498,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is IconShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -511,7 +508,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is AnimateShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -521,7 +518,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is SliderShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -531,7 +528,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ArtTextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -541,7 +538,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ImageAnimateShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -551,7 +548,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ICONRotate)
                             tmp.SetSelectedState(true, false);
                     }
@@ -561,7 +558,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is bitIcon)
                             tmp.SetSelectedState(true, false);
                     }
@@ -571,7 +568,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is DataTextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -581,7 +578,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is TextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -591,7 +588,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is Clock_Dis)
                             tmp.SetSelectedState(true, false);
                     }
@@ -601,7 +598,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is RtcTextShow)
                             tmp.SetSelectedState(true, false);
                     }
@@ -611,7 +608,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is Data_Window)
                             tmp.SetSelectedState(true, false);
                     }
@@ -621,7 +618,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is ZoneScrolling)
                             tmp.SetSelectedState(true, false);
                     }
@@ -631,7 +628,7 @@ namespace DaltaTo
                     tDocumentSpace1.tempeditor.drawArea1.Document.Items.UnselectAll();
                     foreach (DrawObject o in tDocumentSpace1.tempeditor.drawArea1.Document.Items)
                     {
-                        tmp = (DrawObject)o;
+                        tmp = o;
                         if (tmp.configObject is Two_Dimension)
                             tmp.SetSelectedState(true, false);
                     }
@@ -773,12 +770,12 @@ namespace DaltaTo
 
         /// <summary>
         /// tDocumentSpace1 starts 140 pixels down and fills the rest of the form. For a 1930x1045
-        /// form it gets 1920x900 when bWin10 is false and 1915x890 when it is true. panel1 and
+        /// form it gets 1920x900 when bVistaOrLater is false and 1915x890 when it is true. panel1 and
         /// tabControlEx1 only change width here.
         /// </summary>
         private void Form1_SizeChanged(object sender, EventArgs e)
         {
-            if (bWin10 == false)
+            if (bVistaOrLater == false)
             {
                 tDocumentSpace1.Location = new System.Drawing.Point(0, 140);
                 tDocumentSpace1.Size = new System.Drawing.Size(this.Width - 10, this.Height - 140 - 5);
