@@ -67,14 +67,14 @@ namespace DaltaTo
         {
             if (tDocumentSpace1.tempeditor == null)
             { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
-            tDocumentSpace1.tUndo_Click(sender, null);
+            tDocumentSpace1.tLeft_Click(sender, null);
         }
         //恢复
         private void TmpTop_Click(object sender, EventArgs e)
         {
             if (tDocumentSpace1.tempeditor == null)
             { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
-            tDocumentSpace1.tRedo_Click();
+            tDocumentSpace1.tTop_Click();
         }
         //变宽
         private void TmpWidth_Click(object sender, EventArgs e)
@@ -355,7 +355,7 @@ namespace DaltaTo
         {
             if (tDocumentSpace1.tempeditor == null)
             { Globel.MessageShow(classlanguage.myFormMain.Value3); return; }
-            tDocumentSpace1.tRigth_Click();
+            tDocumentSpace1.tRight_Click();
         }
 
         private void toolStripButton12_Click(object sender, EventArgs e)

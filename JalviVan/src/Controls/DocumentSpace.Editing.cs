@@ -102,7 +102,7 @@ namespace JalviVan.Controls {
             this.Refresh();
         }
 
-        public void tRigth_Click() {
+        public void tRight_Click() {
             tempeditor.Document.RightA();
             this.Refresh();
         }

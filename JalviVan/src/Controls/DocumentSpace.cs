@@ -744,7 +744,7 @@ namespace JalviVan.Controls {
             catch { }
 		}
 
-		public void tUndo_Click(object sender, EventArgs e) {
+		public void tLeft_Click(object sender, EventArgs e) {
             tempeditor.Document.LeftA();
             this.Refresh();
         }
@@ -992,7 +992,7 @@ namespace JalviVan.Controls {
             }
         }
 
-        public void tRedo_Click() {
+        public void tTop_Click() {
             tempeditor.Document.TopA();
             this.Refresh();
         }
