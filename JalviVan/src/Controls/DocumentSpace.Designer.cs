@@ -792,7 +792,7 @@ namespace JalviVan.Controls {
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Controls.Add(this.toolStripContainer1);
 			this.Name = "DocumentSpace";
-			this.Load += new EventHandler(this.FrmMain_Load);
+			this.Load += new EventHandler(this.DocumentSpace_Load);
 			this.Resize += new EventHandler(this.DocumentSpace_Resize);
 			this.toolStripContainer1.ContentPanel.ResumeLayout(false);
 			this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);

@@ -492,7 +492,7 @@ namespace JalviVan.Controls {
         /// editor. terminal_init must run before NewDocument, which sizes the document from
         /// intWidth and intHeight. The tool starts in the language that Lang.ini records.
         /// </summary>
-        private void FrmMain_Load(object sender, EventArgs e) {
+        private void DocumentSpace_Load(object sender, EventArgs e) {
             IntiRun = false;
             Lang = 0;
             terminal_init();
@@ -1656,7 +1656,7 @@ namespace JalviVan.Controls {
         /// tabPage4_SizeChanged part-way through. Column headers are set after SetLang. Parent must
         /// be set, because its caption is changed here.
         /// </summary>
-        private void button1_Click_2(object sender, EventArgs e)
+        private void ApplyLanguage(object sender, EventArgs e)
         {
             Repaint = false;
             splitContainer1.Visible = false;
@@ -1695,7 +1695,7 @@ namespace JalviVan.Controls {
             enlishToolStripMenuItem.Checked = false;
             Lang = 1;
             WritePrivateProfileString("init", "Lang", Lang.ToString(), Application.StartupPath + "\\Config\\Terminal.ini");
-            this.button1_Click_2(null, null);
+            this.ApplyLanguage(null, null);
         }
 
         private void enlishToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1705,7 +1705,7 @@ namespace JalviVan.Controls {
             chineseToolStripMenuItem.Checked = false;
             Lang = 0;
             WritePrivateProfileString("init", "Lang", Lang.ToString(), Application.StartupPath + "\\Config\\Terminal.ini");
-            this.button1_Click_2(null, null);
+            this.ApplyLanguage(null, null);
         }
         bool Repaint = true;
         /// <summary>
