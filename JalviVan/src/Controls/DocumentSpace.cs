@@ -799,11 +799,11 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Aborts both aBuildpic and pic on the UI thread, so both fields must be set.
         /// </summary>
-        private void _AbortTreah() {
+        private void _AbortThreads() {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new AbortTreah(_AbortTreah);
+                var date = new AbortThreads(_AbortThreads);
                 object[] obj = new object[] { };
                 this.Invoke(date, obj);
             }
@@ -817,7 +817,7 @@ namespace JalviVan.Controls {
         private delegate void DeleDisText(Label Lab, string value);
         private delegate void DisRecText(TextBox TextB, string value);
         private delegate void WriteRTBText(TextBox TextB, string value);
-        private delegate void AbortTreah();
+        private delegate void AbortThreads();
         #endregion
 
         private void 设置TFTToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -918,7 +918,7 @@ namespace JalviVan.Controls {
         /// 800x480 scales width and height by different factors. The caller owns the returned
         /// bitmap.
         /// </summary>
-        internal Bitmap KiResizeImage(Image inImage, int newW, int newH) {
+        internal Bitmap ResizeImage(Image inImage, int newW, int newH) {
             Bitmap bmpOut = new Bitmap(newW, newH);
             Graphics g = Graphics.FromImage(bmpOut);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -1632,7 +1632,7 @@ namespace JalviVan.Controls {
         private void picConv(string NewF, string fileName, string Savepath) {
             try {
                 Bitmap MyResizeImage = new Bitmap(currentDocument.Width, currentDocument.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                Bitmap bm = new Bitmap(KiResizeImage(Image.FromFile(ClassINI.MapPath(filepath + "\\" + fileName)), currentDocument.Width, currentDocument.Height));
+                Bitmap bm = new Bitmap(ResizeImage(Image.FromFile(ClassINI.MapPath(filepath + "\\" + fileName)), currentDocument.Width, currentDocument.Height));
                 fileName = Path.ChangeExtension(fileName, ".bmp");
                 Graphics g = Graphics.FromImage(MyResizeImage);
                 g.DrawImage(bm, new Point(0, 0));

@@ -52,7 +52,7 @@ namespace JalviVan.Controls
             screen.Image = null;
             string file = ClassINI.MapPath(space.filepath + "\\" + space.dgvPictureList.Rows[page].Cells[1].Value);
             if (File.Exists(file))
-                using (Image picture = Image.FromFile(file)) screen.Image = space.KiResizeImage(picture, space.intWidth, space.intHeight);
+                using (Image picture = Image.FromFile(file)) screen.Image = space.ResizeImage(picture, space.intWidth, space.intHeight);
             if (old != null) old.Dispose();
         }
 
