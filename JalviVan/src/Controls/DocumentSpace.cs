@@ -758,9 +758,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new DisRecText(SetLabel1);
+                var method = new DisRecText(SetLabel1);
                 object[] obj = new object[] { TextB, value };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -772,9 +772,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new WriteRTBText(_WriteRTBText);
+                var method = new WriteRTBText(_WriteRTBText);
                 object[] obj = new object[] { TextB, value };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -786,9 +786,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new DeleDisText(DisLable);
+                var method = new DeleDisText(DisLable);
                 object[] obj = new object[] { Lab, value };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -803,9 +803,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new AbortThreads(_AbortThreads);
+                var method = new AbortThreads(_AbortThreads);
                 object[] obj = new object[] { };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -935,9 +935,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new changepg(Changepg);
+                var method = new changepg(Changepg);
                 object[] obj = new object[] { pgB, value, ctype };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
