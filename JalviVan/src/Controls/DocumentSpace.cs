@@ -512,23 +512,23 @@ namespace JalviVan.Controls {
         public void terminal_init() {
             this.cboToolResolution.Items.Clear();
             // ComboBox
-            StringBuilder buildttString = new StringBuilder(255);
+            StringBuilder entry = new StringBuilder(255);
             string path = Application.StartupPath + "\\Config\\Terminal.ini";
-            int returns = GetPrivateProfileInt("Resolution", "N", 255, path);
-            for (int i = 0; i < returns; i++) {
-                GetPrivateProfileString("Resolution", "R" + i.ToString(), "", buildttString, 255, path);
-                this.cboToolResolution.Items.Add(buildttString.ToString());
+            int count = GetPrivateProfileInt("Resolution", "N", 255, path);
+            for (int i = 0; i < count; i++) {
+                GetPrivateProfileString("Resolution", "R" + i.ToString(), "", entry, 255, path);
+                this.cboToolResolution.Items.Add(entry.ToString());
             }
-            int mm = 0;
+            int index = 0;
             if (this.cboToolResolution.Items.Count != 0) {
-                mm = GetPrivateProfileInt("init", "currsize", mm, path);
-                if (mm < 0) {
-                    mm = 0;
+                index = GetPrivateProfileInt("init", "currsize", index, path);
+                if (index < 0) {
+                    index = 0;
                 }
                 // Setting SelectedIndex raises cboToolResolution_SelectedIndexChanged, which
                 // parses the entry and writes currsize back. An index at or beyond the item count
                 // throws here.
-                this.cboToolResolution.SelectedIndex = mm;
+                this.cboToolResolution.SelectedIndex = index;
             }
 
             // Entries must read WIDTHXHEIGHT with an upper-case X: "800X480" gives 800 by 480. Any
