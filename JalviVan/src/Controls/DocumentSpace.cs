@@ -611,17 +611,15 @@ namespace JalviVan.Controls {
         }
 
 
-        private void fileCopyto(string OrignFile, string filename) {
+        private void fileCopyto(string originFile, string filename) {
             string NewFile;
-            string leaveMsg = OrignFile;
             NewFile = filepath + "\\" + filename;
-            File.Copy(OrignFile, NewFile, true);
+            File.Copy(originFile, NewFile, true);
         }
 
         private void openPic_FileOk(object sender, System.ComponentModel.CancelEventArgs e) {
-            OpenFileDialog asd = sender as OpenFileDialog;
-            string picpath = Path.GetDirectoryName(asd.FileName).ToString();
-            int index = 0;
+            OpenFileDialog dialog = sender as OpenFileDialog;
+            string picpath = Path.GetDirectoryName(dialog.FileName).ToString();
             string filenam = "";
             try {
                 // The handler is detached so adding rows does not reload the preview once per
@@ -629,21 +627,21 @@ namespace JalviVan.Controls {
                 dgvPictureList.SelectionChanged -= new EventHandler(dgvPictureList_SelectionChanged);
                 // New rows are appended in FileNames order, so row interval + j belongs to file j.
                 int interval = dgvPictureList.RowCount;
-                for (int j = 0; j < asd.FileNames.Length; j++)
+                for (int j = 0; j < dialog.FileNames.Length; j++)
                 {
-                    string[] strarrs = asd.FileNames[j].Split('\\', '/');
+                    string[] strarrs = dialog.FileNames[j].Split('\\', '/');
                     string picnames = strarrs[strarrs.Length - 1];
                     string[] picindex = picnames.Split('_');
-                    filenam = Path.GetFileName(asd.FileNames[j]);
+                    filenam = Path.GetFileName(dialog.FileNames[j]);
                     dgvPictureList.Rows.Add(1);
                     // Files outside the project folder are copied in, overwriting any file of the
                     // same name; the folder comparison ignores case. A failed copy is ignored and
                     // the row is still added.
-                    if (filepath.ToUpper() == Path.GetDirectoryName(asd.FileNames[j]).ToUpper()) { }
-                    else { try { fileCopyto(asd.FileNames[j], strarrs[strarrs.Length - 1]); } catch { } }
+                    if (filepath.ToUpper() == Path.GetDirectoryName(dialog.FileNames[j]).ToUpper()) { }
+                    else { try { fileCopyto(dialog.FileNames[j], strarrs[strarrs.Length - 1]); } catch { } }
                     
                     Regex regex = new Regex(@"^[0-9]+$");
-                    Match ma = regex.Match(picindex[0]);
+                    Match match = regex.Match(picindex[0]);
                     
                     tempDocument = new Document();
                     tempDocument.filename = "";
@@ -653,7 +651,7 @@ namespace JalviVan.Controls {
 
                     // The position is the part before the first '_' and must be all digits and at
                     // most 65535. "5_home.png" gives 5; "home.png" and "x5_home.png" give 0.
-                    if (picindex.Length >= 2 && ma.Success && int.Parse(picindex[0]) <= 65535)
+                    if (picindex.Length >= 2 && match.Success && int.Parse(picindex[0]) <= 65535)
                     {
                         currentDocument.PicList.Add(picindex[0] + " |" + strarrs[strarrs.Length - 1]);
                         dgvPictureList.Rows[interval + j].Cells[0].Value = picindex[0];
