@@ -1015,7 +1015,7 @@ namespace JalviVan.Controls {
             using (MemoryStream memoryStream = new MemoryStream()) {
 
                 string binpath = filepath + "\\HMIConfig.bin";
-                FileStream fileStrean = new FileStream(binpath, FileMode.Create, FileAccess.ReadWrite);
+                FileStream fileStream = new FileStream(binpath, FileMode.Create, FileAccess.ReadWrite);
                 Document TDoc = null;
                 try {
                     for (int i = 0; i < dgvPictureList.Rows.Count; i++) {
@@ -1023,7 +1023,7 @@ namespace JalviVan.Controls {
                         if (TDoc == null) continue;
                         PageNum = Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString());
                         if (!ValidCheck(TDoc, PageNum)) {
-                            fileStrean.Close();
+                            fileStream.Close();
                             return false;
                         }
 
@@ -1082,7 +1082,7 @@ namespace JalviVan.Controls {
                                     Temp[14] = (byte)(Convert.ToInt16("0x" + strlx, 16) >> 8);
                                     Temp[15] = (byte)(Convert.ToInt16("0x" + strlx, 16));
                                 }
-                                fileStrean.Write(Temp, 0, 16);
+                                fileStream.Write(Temp, 0, 16);
                             }
                         }
                     }
@@ -1091,11 +1091,11 @@ namespace JalviVan.Controls {
                     byte[] Temp1 = new byte[2];
                     Temp1[0] = 255;
                     Temp1[1] = 255;
-                    fileStrean.Write(Temp1, 0, 2);
-                    fileStrean.Close();
+                    fileStream.Write(Temp1, 0, 2);
+                    fileStream.Close();
                 }
                 catch {
-                    fileStrean.Close();
+                    fileStream.Close();
                     MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value24);
                     return false;
                 }
@@ -1114,14 +1114,14 @@ namespace JalviVan.Controls {
             int PageNum = 0;
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 string binpath = openFileDialog1.FileName;
-                int ff = 0;
-                FileStream fileStrean = new FileStream(binpath, FileMode.Open, FileAccess.Read);
+                int read = 0;
+                FileStream fileStream = new FileStream(binpath, FileMode.Open, FileAccess.Read);
                 Document TDoc = null;
                 try {
-                    ff = fileStrean.Read(Temp, 0, 16);
+                    read = fileStream.Read(Temp, 0, 16);
                     // Reading ends at the first read shorter than 16 bytes, which is the two-byte
                     // end marker in a file written by Buildconfigbin.
-                    while (ff == 16) {
+                    while (read == 16) {
                         PageNum = Temp[0];
                         PageNum = (PageNum << 8) + Temp[1];
                         int x = Temp[2];
@@ -1148,10 +1148,10 @@ namespace JalviVan.Controls {
 
                         // Rows are matched by position number, so the list must carry the same
                         // positions that were used when the file was built.
-                        int m = GetPictureindex(PageNum);
-                        if (m >= 0) //画面存在保存
+                        int pageRow = GetPictureindex(PageNum);
+                        if (pageRow >= 0) //画面存在保存
                         {
-                            TDoc = (Document)dgvPictureList.Rows[m].Cells[2].Value;
+                            TDoc = (Document)dgvPictureList.Rows[pageRow].Cells[2].Value;
                             DrawRectangle DRect = new DrawRectangle();
                             DRect.Rectangle = new System.Drawing.Rectangle(x, y, x2, y2);
                             if (lxs == 65280) { DRect.Toimage = "-1"; }
@@ -1159,17 +1159,17 @@ namespace JalviVan.Controls {
                             // The DHXG picture is found by its page number, and Cutfile points at
                             // that picture inside filepath\image (none for a page not listed).
                             if (dhxg == 65280) { DRect.DHXG = "-1"; }
-                            else { int xx = GetPictureindex(dhxg); DRect.DHXG = dhxg.ToString(); if (xx >= 0) DRect.Cutfile = filepath + "\\image\\" + dgvPictureList.Rows[xx].Cells[1].Value.ToString();  }
+                            else { int dhxgRow = GetPictureindex(dhxg); DRect.DHXG = dhxg.ToString(); if (dhxgRow >= 0) DRect.Cutfile = filepath + "\\image\\" + dgvPictureList.Rows[dhxgRow].Cells[1].Value.ToString();  }
                             if (codecmd == 65280) { DRect.CodeCMD = ""; }
                             else { DRect.CodeCMD = codecmd.ToString("X"); }
                             DRect.ScreenSize = new System.Drawing.Point(TDoc.Width, TDoc.Height);
                             TDoc.Items.Add(DRect);
                         }
-                        ff = fileStrean.Read(Temp, 0, 16);
+                        read = fileStream.Read(Temp, 0, 16);
                     }
-                    fileStrean.Close();
+                    fileStream.Close();
                 }
-                catch { fileStrean.Close(); }
+                catch { fileStream.Close(); }
             }
             return true;
         }
