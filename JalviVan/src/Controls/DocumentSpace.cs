@@ -1213,23 +1213,20 @@ namespace JalviVan.Controls {
         /// </summary>
         /// <param name="fpath">图片目录</param>
         private void Loadpiclist(string fpath) {
-            DirectoryInfo direc = new DirectoryInfo(fpath);
-            System.IO.FileInfo[] Temfile = direc.GetFiles();
-            int inti = -1;
+            DirectoryInfo folder = new DirectoryInfo(fpath);
+            System.IO.FileInfo[] files = folder.GetFiles();
+            int highest = -1;
             int picey = 24;
             int picex = 24;
             listBox2.Items.Clear();
             listBox4.Items.Clear();
-            foreach (FileInfo file in Temfile) {
+            foreach (FileInfo file in files) {
                 try {
                     string FileExt = Path.GetExtension(file.Name);
                     // Only these five extensions are listed, compared case-insensitively. Files
                     // ending in ".jpeg" are skipped here, although the add-picture dialog accepts
                     // them.
                     if (FileExt.ToLower() == ".bmp" || FileExt.ToLower() == ".jpg" || FileExt.ToLower() == ".ico" || FileExt.ToLower() == ".gif" || FileExt.ToLower() == ".png") {
-                        string ss = Path.Combine(LPath.Text, file.Name);
-
-                        bool validpicture = false;
                         char[] picNameArray = System.IO.Path.GetFileName(file.Name).ToCharArray();
                         string picNameindex = "";
                         // The position is taken from the leading digits of the name. "12_logo.bmp"
@@ -1257,7 +1254,7 @@ namespace JalviVan.Controls {
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = picNameindex;
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = System.IO.Path.GetFileName(file.Name);
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
-                                if (inti < Convert.ToInt32(picNameindex)) inti = Convert.ToInt32(picNameindex);
+                                if (highest < Convert.ToInt32(picNameindex)) highest = Convert.ToInt32(picNameindex);
 
                             }
                             else
@@ -1280,7 +1277,7 @@ namespace JalviVan.Controls {
             for (int i = 0; i < listBox2.Items.Count; i++)
             {
                 dgvPictureList.Rows.Add();
-                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = ++inti;
+                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = ++highest;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = listBox2.Items[i].ToString();
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
             }
