@@ -130,7 +130,6 @@ namespace JalviVan.Controls {
             if (this.DesignMode) return;
 
             this.Commands = new Dictionary<string, Command>();
-            Type thisType = this.GetType();
             foreach (string name in new[] { "SaveDocument", "CloseDocument", "Properties", "Paste" }) this.Commands.Add(name, new Command());
 
         }
@@ -211,8 +210,7 @@ namespace JalviVan.Controls {
 			currentDocument.Picpix = Convert.ToInt16(RWini.ReadString("INIT", "PICFIX", "0"));
             string szReturns = "";
             szReturns = RWini.ReadString("INIT", "SCREENDSIZE", szReturns);
-            string strResult = szReturns;
-            string[] strSplit = strResult.Split('X');
+            string[] strSplit = szReturns.Split('X');
             if (strSplit.Length >= 2) {
                 currentDocument.Width = Convert.ToInt32(strSplit[0]);
                 currentDocument.Height = Convert.ToInt32(strSplit[1]);
@@ -533,8 +531,7 @@ namespace JalviVan.Controls {
 
             // Entries must read WIDTHXHEIGHT with an upper-case X: "800X480" gives 800 by 480. Any
             // other text throws.
-            string strResult = this.cboToolResolution.Text;
-            string[] strSplit = strResult.Split('X');
+            string[] strSplit = this.cboToolResolution.Text.Split('X');
             intWidth = Convert.ToInt32(strSplit[0]);
             intHeight = Convert.ToInt32(strSplit[1]);
 
@@ -1709,8 +1706,7 @@ namespace JalviVan.Controls {
         /// </summary>
         private void cboToolResolution_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string strResult = this.cboToolResolution.Text;
-            string[] strSplit = strResult.Split('X');
+            string[] strSplit = this.cboToolResolution.Text.Split('X');
             intWidth = Convert.ToInt32(strSplit[0]);
             intHeight = Convert.ToInt32(strSplit[1]);
 
