@@ -442,7 +442,7 @@ namespace JalviVan.Controls {
         /// </summary>
         public void PasteSelection() {
             if ((this.tmpclipBoard != null) && (this.tmpclipBoard.Count > 0)) {
-                tempeditor.Document.ToClopBoard(tmpclipBoard);
+                tempeditor.Document.ToClipBoard(tmpclipBoard);
                 tempeditor.Document.Paste();
             }
             this.tempeditor.Refresh();

@@ -280,25 +280,25 @@ namespace JalviVan.Core
                 return;
             // Clipboard entries are clones, so later edits to the originals do not change what
             // gets pasted. With nothing selected, the earlier clipboard is left as it was.
-            clipBoard = new List<DrawObject>(); DrawObject Tobjects;
+            clipBoard = new List<DrawObject>(); DrawObject copy;
             foreach (DrawObject o in objectList)
             {
-                Tobjects = (DrawObject)o.Clone();
+                copy = (DrawObject)o.Clone();
                 if (cut) o.SetCutState(true);
-                clipBoard.Add(Tobjects);
+                clipBoard.Add(copy);
             }
         }
-        public void ToClopBoard(List<DrawObject> tempclipBoard)
+        public void ToClipBoard(List<DrawObject> objects)
         {
             // An empty list leaves the current clipboard unchanged rather than clearing it.
-            if (tempclipBoard.Count > 0)
+            if (objects.Count > 0)
             {
                 clipBoard = new List<DrawObject>();
-                DrawObject Tobjects;
-                foreach (DrawObject o in tempclipBoard)
+                DrawObject copy;
+                foreach (DrawObject o in objects)
                 {
-                    Tobjects = (DrawObject)o.Clone();
-                    clipBoard.Add(Tobjects);
+                    copy = (DrawObject)o.Clone();
+                    clipBoard.Add(copy);
                 }
             }
         }
