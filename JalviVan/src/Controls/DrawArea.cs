@@ -37,7 +37,7 @@ namespace JalviVan.Controls
 
 
 
-        private System.Drawing.Color BackColor = System.Drawing.Color.Blue;
+        private System.Drawing.Color backgroundColor = System.Drawing.Color.Blue;
         private Color fColor = Color.Black;
 
         public DrawArea()
@@ -136,11 +136,11 @@ namespace JalviVan.Controls
         {
             get
             {
-                return this.BackColor;
+                return this.backgroundColor;
             }
             set
             {
-                this.BackColor = value;
+                this.backgroundColor = value;
                 this.Refresh();
             }
         }
@@ -254,8 +254,8 @@ namespace JalviVan.Controls
             }
             e.Graphics.ScaleTransform(this.Zoom, this.Zoom);
 
-            using (Pen dottedpen = new Pen(Color.Black))
-                e.Graphics.DrawRectangle(dottedpen, aRectangle);
+            using (Pen borderPen = new Pen(Color.Black))
+                e.Graphics.DrawRectangle(borderPen, aRectangle);
 
             //Draw all the objects in the document
             if (this.Document != null)
