@@ -109,7 +109,7 @@ namespace JalviVan.Objects
             Initialize();
         }
 
-        private PointF[] DrawContent(ref System.Drawing.Graphics objGraphics,int forj)
+        private PointF[] DrawContent(ref System.Drawing.Graphics objGraphics,int phase)
         {
             if (this.Rectangle.Width < 30) return null;
             int[] b1 = new int[PointNumber];
@@ -117,8 +117,8 @@ namespace JalviVan.Objects
              int i;
             for (i = 0; i < b1.Length; i++)
             {
-                b1[i] = (byte)(10 * Math.Sin((i + forj * 17) / 25.0) + 25);
-                b2[i] = (byte)(10 * Math.Cos((i + forj * 17) / 25.0) + 65);
+                b1[i] = (byte)(10 * Math.Sin((i + phase * 17) / 25.0) + 25);
+                b2[i] = (byte)(10 * Math.Cos((i + phase * 17) / 25.0) + 65);
             }
             Pen aPen = new Pen(System.Drawing.Color.Red, 1);
             PointF[] apoint = new PointF[b1.Length];
@@ -181,7 +181,6 @@ namespace JalviVan.Objects
         public override void Draw(System.Drawing.Graphics g)
         {
             if (DisMode == TDismode.曲线演示) this.Rectangle = new Rectangle(this.Rectangle.X, this.Rectangle.Y, PointNumber * 5, PointNumber * 5);  
-            int wx = this.Rectangle.Width / PointNumber;
             using (SolidBrush aBrush = new SolidBrush(BColor))
             {
                 g.FillRectangle(aBrush, GetNormalizedRectangle(this.Rectangle));
