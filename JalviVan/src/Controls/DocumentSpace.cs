@@ -1393,15 +1393,15 @@ namespace JalviVan.Controls {
         /// <param name="index"></param>
         /// <returns></returns>
         public string GetPicture(int index) {
-            string filepath1 = "";
+            string fileName = "";
             // Returns the file name of the first row with this position, or "" when none matches.
             for (int i = 0; i < dgvPictureList.RowCount; i++) {
                   if (index == Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString())) {                   
-                        filepath1 = dgvPictureList.Rows[i].Cells[1].Value.ToString();
+                        fileName = dgvPictureList.Rows[i].Cells[1].Value.ToString();
                         break;
                     }
             }
-            return filepath1;
+            return fileName;
         }
 
         /// <summary>
@@ -1618,17 +1618,17 @@ namespace JalviVan.Controls {
         }
         /// <summary>
         /// Stretches the picture from filepath to the document size with bicubic filtering, then
-        /// draws it into a 24-bit bitmap so the BMP written is 24 bits per pixel. NewF is a prefix:
+        /// draws it into a 24-bit bitmap so the BMP written is 24 bits per pixel. prefix comes first:
         /// "3_" with "home.png" gives "3_home.bmp". A file that fails is skipped without a message.
         /// </summary>
-        private void picConv(string NewF, string fileName, string Savepath) {
+        private void picConv(string prefix, string fileName, string Savepath) {
             try {
                 Bitmap MyResizeImage = new Bitmap(currentDocument.Width, currentDocument.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 Bitmap bm = new Bitmap(ResizeImage(Image.FromFile(ClassINI.MapPath(filepath + "\\" + fileName)), currentDocument.Width, currentDocument.Height));
                 fileName = Path.ChangeExtension(fileName, ".bmp");
                 Graphics g = Graphics.FromImage(MyResizeImage);
                 g.DrawImage(bm, new Point(0, 0));
-                MyResizeImage.Save(ClassINI.MapPath(Savepath + "\\" + NewF + fileName), System.Drawing.Imaging.ImageFormat.Bmp);
+                MyResizeImage.Save(ClassINI.MapPath(Savepath + "\\" + prefix + fileName), System.Drawing.Imaging.ImageFormat.Bmp);
                 bm.Dispose();
                 MyResizeImage.Dispose();
             }
