@@ -38,7 +38,7 @@ namespace JalviVan.Controls {
         /// Stores clones, so later edits to the drawing do not change what is pasted. An empty
         /// selection leaves the previous clipboard as it was.
         /// </summary>
-        private void Copy_Selection(bool cut) {
+        private void CopyToClipboard(bool cut) {
             List<DrawObject> drawObjects = this.tempeditor.Document.GetSelectedObjects();
             if (drawObjects.Count == 0)
                 return;
@@ -423,7 +423,7 @@ namespace JalviVan.Controls {
         /// 冲剪已经选择的对象
         /// </summary>
         public void CopySelection() {
-            this.Copy_Selection(false);
+            this.CopyToClipboard(false);
             this.Commands["Paste"].Enable();
         }
 
@@ -432,7 +432,7 @@ namespace JalviVan.Controls {
         /// 剪切选择的对象
         /// </summary>
         private void CutSelection() {
-            this.Copy_Selection(true);
+            this.CopyToClipboard(true);
             tempeditor.Document.CutSelection();
             this.Commands["Paste"].Enable();
         }
