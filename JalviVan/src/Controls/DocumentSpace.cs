@@ -617,7 +617,7 @@ namespace JalviVan.Controls {
         private void openPic_FileOk(object sender, System.ComponentModel.CancelEventArgs e) {
             OpenFileDialog dialog = sender as OpenFileDialog;
             string picpath = Path.GetDirectoryName(dialog.FileName).ToString();
-            string filenam = "";
+            string fileName = "";
             try {
                 // The handler is detached so adding rows does not reload the preview once per
                 // file. It is reattached on both paths below.
@@ -629,7 +629,7 @@ namespace JalviVan.Controls {
                     string[] strarrs = dialog.FileNames[j].Split('\\', '/');
                     string picnames = strarrs[strarrs.Length - 1];
                     string[] picindex = picnames.Split('_');
-                    filenam = Path.GetFileName(dialog.FileNames[j]);
+                    fileName = Path.GetFileName(dialog.FileNames[j]);
                     dgvPictureList.Rows.Add(1);
                     // Files outside the project folder are copied in, overwriting any file of the
                     // same name; the folder comparison ignores case. A failed copy is ignored and
@@ -672,9 +672,9 @@ namespace JalviVan.Controls {
                 dgvPictureList.Rows.RemoveAt(dgvPictureList.RowCount - 1);
                 dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
                 if (Lang == 1)
-                    MessageBox.Show("文件：" + filenam + " 加入失败，请检查文件是否损坏或正在使用");
+                    MessageBox.Show("文件：" + fileName + " 加入失败，请检查文件是否损坏或正在使用");
                 else
-                    MessageBox.Show("Picture file: " + filenam + " Open Error, if file useing please check  ");
+                    MessageBox.Show("Picture file: " + fileName + " Open Error, if file useing please check  ");
             }
 
 
