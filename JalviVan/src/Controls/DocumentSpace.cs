@@ -38,7 +38,7 @@ namespace JalviVan.Controls {
         /// Stores clones, so later edits to the drawing do not change what is pasted. An empty
         /// selection leaves the previous clipboard as it was.
         /// </summary>
-        private void Copy_Selection(bool cut) {
+        private void CopyToClipboard(bool cut) {
             List<DrawObject> drawObjects = this.tempeditor.Document.GetSelectedObjects();
             if (drawObjects.Count == 0)
                 return;
@@ -130,7 +130,6 @@ namespace JalviVan.Controls {
             if (this.DesignMode) return;
 
             this.Commands = new Dictionary<string, Command>();
-            Type thisType = this.GetType();
             foreach (string name in new[] { "SaveDocument", "CloseDocument", "Properties", "Paste" }) this.Commands.Add(name, new Command());
 
         }
@@ -211,8 +210,7 @@ namespace JalviVan.Controls {
 			currentDocument.Picpix = Convert.ToInt16(RWini.ReadString("INIT", "PICFIX", "0"));
             string szReturns = "";
             szReturns = RWini.ReadString("INIT", "SCREENDSIZE", szReturns);
-            string strResult = szReturns;
-            string[] strSplit = strResult.Split('X');
+            string[] strSplit = szReturns.Split('X');
             if (strSplit.Length >= 2) {
                 currentDocument.Width = Convert.ToInt32(strSplit[0]);
                 currentDocument.Height = Convert.ToInt32(strSplit[1]);
@@ -425,7 +423,7 @@ namespace JalviVan.Controls {
         /// 冲剪已经选择的对象
         /// </summary>
         public void CopySelection() {
-            this.Copy_Selection(false);
+            this.CopyToClipboard(false);
             this.Commands["Paste"].Enable();
         }
 
@@ -434,7 +432,7 @@ namespace JalviVan.Controls {
         /// 剪切选择的对象
         /// </summary>
         private void CutSelection() {
-            this.Copy_Selection(true);
+            this.CopyToClipboard(true);
             tempeditor.Document.CutSelection();
             this.Commands["Paste"].Enable();
         }
@@ -444,7 +442,7 @@ namespace JalviVan.Controls {
         /// </summary>
         public void PasteSelection() {
             if ((this.tmpclipBoard != null) && (this.tmpclipBoard.Count > 0)) {
-                tempeditor.Document.ToClopBoard(tmpclipBoard);
+                tempeditor.Document.ToClipBoard(tmpclipBoard);
                 tempeditor.Document.Paste();
             }
             this.tempeditor.Refresh();
@@ -492,7 +490,7 @@ namespace JalviVan.Controls {
         /// editor. terminal_init must run before NewDocument, which sizes the document from
         /// intWidth and intHeight. The tool starts in the language that Lang.ini records.
         /// </summary>
-        private void FrmMain_Load(object sender, EventArgs e) {
+        private void DocumentSpace_Load(object sender, EventArgs e) {
             IntiRun = false;
             Lang = 0;
             terminal_init();
@@ -512,29 +510,28 @@ namespace JalviVan.Controls {
         public void terminal_init() {
             this.cboToolResolution.Items.Clear();
             // ComboBox
-            StringBuilder buildttString = new StringBuilder(255);
+            StringBuilder entry = new StringBuilder(255);
             string path = Application.StartupPath + "\\Config\\Terminal.ini";
-            int returns = GetPrivateProfileInt("Resolution", "N", 255, path);
-            for (int i = 0; i < returns; i++) {
-                GetPrivateProfileString("Resolution", "R" + i.ToString(), "", buildttString, 255, path);
-                this.cboToolResolution.Items.Add(buildttString.ToString());
+            int count = GetPrivateProfileInt("Resolution", "N", 255, path);
+            for (int i = 0; i < count; i++) {
+                GetPrivateProfileString("Resolution", "R" + i.ToString(), "", entry, 255, path);
+                this.cboToolResolution.Items.Add(entry.ToString());
             }
-            int mm = 0;
+            int index = 0;
             if (this.cboToolResolution.Items.Count != 0) {
-                mm = GetPrivateProfileInt("init", "currsize", mm, path);
-                if (mm < 0) {
-                    mm = 0;
+                index = GetPrivateProfileInt("init", "currsize", index, path);
+                if (index < 0) {
+                    index = 0;
                 }
                 // Setting SelectedIndex raises cboToolResolution_SelectedIndexChanged, which
                 // parses the entry and writes currsize back. An index at or beyond the item count
                 // throws here.
-                this.cboToolResolution.SelectedIndex = mm;
+                this.cboToolResolution.SelectedIndex = index;
             }
 
             // Entries must read WIDTHXHEIGHT with an upper-case X: "800X480" gives 800 by 480. Any
             // other text throws.
-            string strResult = this.cboToolResolution.Text;
-            string[] strSplit = strResult.Split('X');
+            string[] strSplit = this.cboToolResolution.Text.Split('X');
             intWidth = Convert.ToInt32(strSplit[0]);
             intHeight = Convert.ToInt32(strSplit[1]);
 
@@ -611,39 +608,37 @@ namespace JalviVan.Controls {
         }
 
 
-        private void fileCopyto(string OrignFile, string filename) {
+        private void fileCopyto(string originFile, string filename) {
             string NewFile;
-            string leaveMsg = OrignFile;
             NewFile = filepath + "\\" + filename;
-            File.Copy(OrignFile, NewFile, true);
+            File.Copy(originFile, NewFile, true);
         }
 
         private void openPic_FileOk(object sender, System.ComponentModel.CancelEventArgs e) {
-            OpenFileDialog asd = sender as OpenFileDialog;
-            string picpath = Path.GetDirectoryName(asd.FileName).ToString();
-            int index = 0;
-            string filenam = "";
+            OpenFileDialog dialog = sender as OpenFileDialog;
+            string picpath = Path.GetDirectoryName(dialog.FileName).ToString();
+            string fileName = "";
             try {
                 // The handler is detached so adding rows does not reload the preview once per
                 // file. It is reattached on both paths below.
                 dgvPictureList.SelectionChanged -= new EventHandler(dgvPictureList_SelectionChanged);
                 // New rows are appended in FileNames order, so row interval + j belongs to file j.
                 int interval = dgvPictureList.RowCount;
-                for (int j = 0; j < asd.FileNames.Length; j++)
+                for (int j = 0; j < dialog.FileNames.Length; j++)
                 {
-                    string[] strarrs = asd.FileNames[j].Split('\\', '/');
+                    string[] strarrs = dialog.FileNames[j].Split('\\', '/');
                     string picnames = strarrs[strarrs.Length - 1];
                     string[] picindex = picnames.Split('_');
-                    filenam = Path.GetFileName(asd.FileNames[j]);
+                    fileName = Path.GetFileName(dialog.FileNames[j]);
                     dgvPictureList.Rows.Add(1);
                     // Files outside the project folder are copied in, overwriting any file of the
                     // same name; the folder comparison ignores case. A failed copy is ignored and
                     // the row is still added.
-                    if (filepath.ToUpper() == Path.GetDirectoryName(asd.FileNames[j]).ToUpper()) { }
-                    else { try { fileCopyto(asd.FileNames[j], strarrs[strarrs.Length - 1]); } catch { } }
+                    if (filepath.ToUpper() == Path.GetDirectoryName(dialog.FileNames[j]).ToUpper()) { }
+                    else { try { fileCopyto(dialog.FileNames[j], strarrs[strarrs.Length - 1]); } catch { } }
                     
                     Regex regex = new Regex(@"^[0-9]+$");
-                    Match ma = regex.Match(picindex[0]);
+                    Match match = regex.Match(picindex[0]);
                     
                     tempDocument = new Document();
                     tempDocument.filename = "";
@@ -653,7 +648,7 @@ namespace JalviVan.Controls {
 
                     // The position is the part before the first '_' and must be all digits and at
                     // most 65535. "5_home.png" gives 5; "home.png" and "x5_home.png" give 0.
-                    if (picindex.Length >= 2 && ma.Success && int.Parse(picindex[0]) <= 65535)
+                    if (picindex.Length >= 2 && match.Success && int.Parse(picindex[0]) <= 65535)
                     {
                         currentDocument.PicList.Add(picindex[0] + " |" + strarrs[strarrs.Length - 1]);
                         dgvPictureList.Rows[interval + j].Cells[0].Value = picindex[0];
@@ -677,9 +672,9 @@ namespace JalviVan.Controls {
                 dgvPictureList.Rows.RemoveAt(dgvPictureList.RowCount - 1);
                 dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
                 if (Lang == 1)
-                    MessageBox.Show("文件：" + filenam + " 加入失败，请检查文件是否损坏或正在使用");
+                    MessageBox.Show("文件：" + fileName + " 加入失败，请检查文件是否损坏或正在使用");
                 else
-                    MessageBox.Show("Picture file: " + filenam + " Open Error, if file useing please check  ");
+                    MessageBox.Show("Picture file: " + fileName + " Open Error, if file useing please check  ");
             }
 
 
@@ -744,7 +739,7 @@ namespace JalviVan.Controls {
             catch { }
 		}
 
-		public void tUndo_Click(object sender, EventArgs e) {
+		public void tLeft_Click(object sender, EventArgs e) {
             tempeditor.Document.LeftA();
             this.Refresh();
         }
@@ -758,9 +753,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new DisRecText(SetLabel1);
+                var method = new DisRecText(SetLabel1);
                 object[] obj = new object[] { TextB, value };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -772,9 +767,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new WriteRTBText(_WriteRTBText);
+                var method = new WriteRTBText(_WriteRTBText);
                 object[] obj = new object[] { TextB, value };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -786,9 +781,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new DeleDisText(DisLable);
+                var method = new DeleDisText(DisLable);
                 object[] obj = new object[] { Lab, value };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -799,13 +794,13 @@ namespace JalviVan.Controls {
         /// <summary>
         /// Aborts both aBuildpic and pic on the UI thread, so both fields must be set.
         /// </summary>
-        private void _AbortTreah() {
+        private void _AbortThreads() {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new AbortTreah(_AbortTreah);
+                var method = new AbortThreads(_AbortThreads);
                 object[] obj = new object[] { };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -817,7 +812,7 @@ namespace JalviVan.Controls {
         private delegate void DeleDisText(Label Lab, string value);
         private delegate void DisRecText(TextBox TextB, string value);
         private delegate void WriteRTBText(TextBox TextB, string value);
-        private delegate void AbortTreah();
+        private delegate void AbortThreads();
         #endregion
 
         private void 设置TFTToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -918,7 +913,7 @@ namespace JalviVan.Controls {
         /// 800x480 scales width and height by different factors. The caller owns the returned
         /// bitmap.
         /// </summary>
-        internal Bitmap KiResizeImage(Image inImage, int newW, int newH) {
+        internal Bitmap ResizeImage(Image inImage, int newW, int newH) {
             Bitmap bmpOut = new Bitmap(newW, newH);
             Graphics g = Graphics.FromImage(bmpOut);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -935,9 +930,9 @@ namespace JalviVan.Controls {
             if (this.InvokeRequired) {
                 // 当前线程不是创建线程
                 // 创建委托参数
-                var date = new changepg(Changepg);
+                var method = new changepg(Changepg);
                 object[] obj = new object[] { pgB, value, ctype };
-                this.Invoke(date, obj);
+                this.Invoke(method, obj);
             }
             else {
                 // 相反，放在创建线程时执行的方法
@@ -992,7 +987,7 @@ namespace JalviVan.Controls {
             }
         }
 
-        public void tRedo_Click() {
+        public void tTop_Click() {
             tempeditor.Document.TopA();
             this.Refresh();
         }
@@ -1017,7 +1012,7 @@ namespace JalviVan.Controls {
             using (MemoryStream memoryStream = new MemoryStream()) {
 
                 string binpath = filepath + "\\HMIConfig.bin";
-                FileStream fileStrean = new FileStream(binpath, FileMode.Create, FileAccess.ReadWrite);
+                FileStream fileStream = new FileStream(binpath, FileMode.Create, FileAccess.ReadWrite);
                 Document TDoc = null;
                 try {
                     for (int i = 0; i < dgvPictureList.Rows.Count; i++) {
@@ -1025,7 +1020,7 @@ namespace JalviVan.Controls {
                         if (TDoc == null) continue;
                         PageNum = Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString());
                         if (!ValidCheck(TDoc, PageNum)) {
-                            fileStrean.Close();
+                            fileStream.Close();
                             return false;
                         }
 
@@ -1084,7 +1079,7 @@ namespace JalviVan.Controls {
                                     Temp[14] = (byte)(Convert.ToInt16("0x" + strlx, 16) >> 8);
                                     Temp[15] = (byte)(Convert.ToInt16("0x" + strlx, 16));
                                 }
-                                fileStrean.Write(Temp, 0, 16);
+                                fileStream.Write(Temp, 0, 16);
                             }
                         }
                     }
@@ -1093,11 +1088,11 @@ namespace JalviVan.Controls {
                     byte[] Temp1 = new byte[2];
                     Temp1[0] = 255;
                     Temp1[1] = 255;
-                    fileStrean.Write(Temp1, 0, 2);
-                    fileStrean.Close();
+                    fileStream.Write(Temp1, 0, 2);
+                    fileStream.Close();
                 }
                 catch {
-                    fileStrean.Close();
+                    fileStream.Close();
                     MessageBox.Show(classlanguage.myTDocumentSpaceForm.Value24);
                     return false;
                 }
@@ -1116,14 +1111,14 @@ namespace JalviVan.Controls {
             int PageNum = 0;
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 string binpath = openFileDialog1.FileName;
-                int ff = 0;
-                FileStream fileStrean = new FileStream(binpath, FileMode.Open, FileAccess.Read);
+                int read = 0;
+                FileStream fileStream = new FileStream(binpath, FileMode.Open, FileAccess.Read);
                 Document TDoc = null;
                 try {
-                    ff = fileStrean.Read(Temp, 0, 16);
+                    read = fileStream.Read(Temp, 0, 16);
                     // Reading ends at the first read shorter than 16 bytes, which is the two-byte
                     // end marker in a file written by Buildconfigbin.
-                    while (ff == 16) {
+                    while (read == 16) {
                         PageNum = Temp[0];
                         PageNum = (PageNum << 8) + Temp[1];
                         int x = Temp[2];
@@ -1150,10 +1145,10 @@ namespace JalviVan.Controls {
 
                         // Rows are matched by position number, so the list must carry the same
                         // positions that were used when the file was built.
-                        int m = GetPictureindex(PageNum);
-                        if (m >= 0) //画面存在保存
+                        int pageRow = GetPictureindex(PageNum);
+                        if (pageRow >= 0) //画面存在保存
                         {
-                            TDoc = (Document)dgvPictureList.Rows[m].Cells[2].Value;
+                            TDoc = (Document)dgvPictureList.Rows[pageRow].Cells[2].Value;
                             DrawRectangle DRect = new DrawRectangle();
                             DRect.Rectangle = new System.Drawing.Rectangle(x, y, x2, y2);
                             if (lxs == 65280) { DRect.Toimage = "-1"; }
@@ -1161,17 +1156,17 @@ namespace JalviVan.Controls {
                             // The DHXG picture is found by its page number, and Cutfile points at
                             // that picture inside filepath\image (none for a page not listed).
                             if (dhxg == 65280) { DRect.DHXG = "-1"; }
-                            else { int xx = GetPictureindex(dhxg); DRect.DHXG = dhxg.ToString(); if (xx >= 0) DRect.Cutfile = filepath + "\\image\\" + dgvPictureList.Rows[xx].Cells[1].Value.ToString();  }
+                            else { int dhxgRow = GetPictureindex(dhxg); DRect.DHXG = dhxg.ToString(); if (dhxgRow >= 0) DRect.Cutfile = filepath + "\\image\\" + dgvPictureList.Rows[dhxgRow].Cells[1].Value.ToString();  }
                             if (codecmd == 65280) { DRect.CodeCMD = ""; }
                             else { DRect.CodeCMD = codecmd.ToString("X"); }
                             DRect.ScreenSize = new System.Drawing.Point(TDoc.Width, TDoc.Height);
                             TDoc.Items.Add(DRect);
                         }
-                        ff = fileStrean.Read(Temp, 0, 16);
+                        read = fileStream.Read(Temp, 0, 16);
                     }
-                    fileStrean.Close();
+                    fileStream.Close();
                 }
-                catch { fileStrean.Close(); }
+                catch { fileStream.Close(); }
             }
             return true;
         }
@@ -1215,23 +1210,20 @@ namespace JalviVan.Controls {
         /// </summary>
         /// <param name="fpath">图片目录</param>
         private void Loadpiclist(string fpath) {
-            DirectoryInfo direc = new DirectoryInfo(fpath);
-            System.IO.FileInfo[] Temfile = direc.GetFiles();
-            int inti = -1;
+            DirectoryInfo folder = new DirectoryInfo(fpath);
+            System.IO.FileInfo[] files = folder.GetFiles();
+            int highest = -1;
             int picey = 24;
             int picex = 24;
             listBox2.Items.Clear();
             listBox4.Items.Clear();
-            foreach (FileInfo file in Temfile) {
+            foreach (FileInfo file in files) {
                 try {
                     string FileExt = Path.GetExtension(file.Name);
                     // Only these five extensions are listed, compared case-insensitively. Files
                     // ending in ".jpeg" are skipped here, although the add-picture dialog accepts
                     // them.
                     if (FileExt.ToLower() == ".bmp" || FileExt.ToLower() == ".jpg" || FileExt.ToLower() == ".ico" || FileExt.ToLower() == ".gif" || FileExt.ToLower() == ".png") {
-                        string ss = Path.Combine(LPath.Text, file.Name);
-
-                        bool validpicture = false;
                         char[] picNameArray = System.IO.Path.GetFileName(file.Name).ToCharArray();
                         string picNameindex = "";
                         // The position is taken from the leading digits of the name. "12_logo.bmp"
@@ -1259,7 +1251,7 @@ namespace JalviVan.Controls {
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = picNameindex;
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = System.IO.Path.GetFileName(file.Name);
                                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
-                                if (inti < Convert.ToInt32(picNameindex)) inti = Convert.ToInt32(picNameindex);
+                                if (highest < Convert.ToInt32(picNameindex)) highest = Convert.ToInt32(picNameindex);
 
                             }
                             else
@@ -1282,7 +1274,7 @@ namespace JalviVan.Controls {
             for (int i = 0; i < listBox2.Items.Count; i++)
             {
                 dgvPictureList.Rows.Add();
-                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = ++inti;
+                dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[0].Value = ++highest;
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[1].Value = listBox2.Items[i].ToString();
                 dgvPictureList.Rows[dgvPictureList.Rows.Count - 1].Cells[2].Value = NewPage();
             }
@@ -1401,15 +1393,15 @@ namespace JalviVan.Controls {
         /// <param name="index"></param>
         /// <returns></returns>
         public string GetPicture(int index) {
-            string filepath1 = "";
+            string fileName = "";
             // Returns the file name of the first row with this position, or "" when none matches.
             for (int i = 0; i < dgvPictureList.RowCount; i++) {
                   if (index == Convert.ToInt32(dgvPictureList.Rows[i].Cells[0].Value.ToString())) {                   
-                        filepath1 = dgvPictureList.Rows[i].Cells[1].Value.ToString();
+                        fileName = dgvPictureList.Rows[i].Cells[1].Value.ToString();
                         break;
                     }
             }
-            return filepath1;
+            return fileName;
         }
 
         /// <summary>
@@ -1626,17 +1618,17 @@ namespace JalviVan.Controls {
         }
         /// <summary>
         /// Stretches the picture from filepath to the document size with bicubic filtering, then
-        /// draws it into a 24-bit bitmap so the BMP written is 24 bits per pixel. NewF is a prefix:
+        /// draws it into a 24-bit bitmap so the BMP written is 24 bits per pixel. prefix comes first:
         /// "3_" with "home.png" gives "3_home.bmp". A file that fails is skipped without a message.
         /// </summary>
-        private void picConv(string NewF, string fileName, string Savepath) {
+        private void picConv(string prefix, string fileName, string Savepath) {
             try {
                 Bitmap MyResizeImage = new Bitmap(currentDocument.Width, currentDocument.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                Bitmap bm = new Bitmap(KiResizeImage(Image.FromFile(ClassINI.MapPath(filepath + "\\" + fileName)), currentDocument.Width, currentDocument.Height));
+                Bitmap bm = new Bitmap(ResizeImage(Image.FromFile(ClassINI.MapPath(filepath + "\\" + fileName)), currentDocument.Width, currentDocument.Height));
                 fileName = Path.ChangeExtension(fileName, ".bmp");
                 Graphics g = Graphics.FromImage(MyResizeImage);
                 g.DrawImage(bm, new Point(0, 0));
-                MyResizeImage.Save(ClassINI.MapPath(Savepath + "\\" + NewF + fileName), System.Drawing.Imaging.ImageFormat.Bmp);
+                MyResizeImage.Save(ClassINI.MapPath(Savepath + "\\" + prefix + fileName), System.Drawing.Imaging.ImageFormat.Bmp);
                 bm.Dispose();
                 MyResizeImage.Dispose();
             }
@@ -1656,7 +1648,7 @@ namespace JalviVan.Controls {
         /// tabPage4_SizeChanged part-way through. Column headers are set after SetLang. Parent must
         /// be set, because its caption is changed here.
         /// </summary>
-        private void button1_Click_2(object sender, EventArgs e)
+        private void ApplyLanguage(object sender, EventArgs e)
         {
             Repaint = false;
             splitContainer1.Visible = false;
@@ -1695,7 +1687,7 @@ namespace JalviVan.Controls {
             enlishToolStripMenuItem.Checked = false;
             Lang = 1;
             WritePrivateProfileString("init", "Lang", Lang.ToString(), Application.StartupPath + "\\Config\\Terminal.ini");
-            this.button1_Click_2(null, null);
+            this.ApplyLanguage(null, null);
         }
 
         private void enlishToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1705,7 +1697,7 @@ namespace JalviVan.Controls {
             chineseToolStripMenuItem.Checked = false;
             Lang = 0;
             WritePrivateProfileString("init", "Lang", Lang.ToString(), Application.StartupPath + "\\Config\\Terminal.ini");
-            this.button1_Click_2(null, null);
+            this.ApplyLanguage(null, null);
         }
         bool Repaint = true;
         /// <summary>
@@ -1714,8 +1706,7 @@ namespace JalviVan.Controls {
         /// </summary>
         private void cboToolResolution_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string strResult = this.cboToolResolution.Text;
-            string[] strSplit = strResult.Split('X');
+            string[] strSplit = this.cboToolResolution.Text.Split('X');
             intWidth = Convert.ToInt32(strSplit[0]);
             intHeight = Convert.ToInt32(strSplit[1]);
 
