@@ -10,11 +10,11 @@ namespace JalviVan.Controls
 {
 	public partial class Frm_VP_Edit : Form
 	{
-		EventHandler we;
+		EventHandler sendMsg;
 		public event EventHandler SendMsgEvent
 		{
-			add{ we += value; }
-			remove{ we -= value; }
+			add{ sendMsg += value; }
+			remove{ sendMsg -= value; }
 		}
 		public string filePath;
 		public bool isEdit = true;
@@ -163,7 +163,7 @@ namespace JalviVan.Controls
 			MyEventArg arg = new MyEventArg();
 			arg.Name = name;
 			arg.Addr = addr;
-			we(this, arg);
+			sendMsg(this, arg);
 			Close();
 		}
 		void btnCancelSelect_Click(object sender, EventArgs e)
@@ -183,14 +183,14 @@ namespace JalviVan.Controls
 		void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
 			Console.WriteLine("CellValidating : " + e.FormattedValue.ToString());
-			int a;
+			int number;
 			if(e.ColumnIndex == 0){
 				string name = e.FormattedValue.ToString();
 				// An empty name passes, so a row can be cleared without being reported as a
 				// duplicate.
 				if(string.IsNullOrEmpty(name))return;
-				bool isSucc = judgeName(e.FormattedValue.ToString(), e.RowIndex);
-				if(!isSucc){
+				bool unique = judgeName(e.FormattedValue.ToString(), e.RowIndex);
+				if(!unique){
 					this.dataGridView1.Rows[e.RowIndex].ErrorText = "reuse";
 					return;
 				}
@@ -198,13 +198,13 @@ namespace JalviVan.Controls
 			if(e.ColumnIndex == 1){
 				// Addresses must be whole numbers of at least 1000. Lengths (column 2) must be
 				// whole numbers of zero or more.
-				if(!int.TryParse(e.FormattedValue.ToString(), out a)||a<1000){
+				if(!int.TryParse(e.FormattedValue.ToString(), out number)||number<1000){
 					this.dataGridView1.Rows[e.RowIndex].ErrorText = "noInt";
 					return;
 				}
 			}
 			if(e.ColumnIndex == 2){
-				if(!int.TryParse(e.FormattedValue.ToString(), out a)||a<0){
+				if(!int.TryParse(e.FormattedValue.ToString(), out number)||number<0){
 					this.dataGridView1.Rows[e.RowIndex].ErrorText = "less";
 					return;
 				}
