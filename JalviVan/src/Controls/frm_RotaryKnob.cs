@@ -708,7 +708,7 @@ namespace JalviVan.Controls
             this.cb_Function.Name = "cb_Function";
             this.cb_Function.Size = new System.Drawing.Size(100, 20);
             this.cb_Function.TabIndex = 10;
-            this.cb_Function.SelectedIndexChanged += new System.EventHandler(this.cb_PageMode_SelectedIndexChanged);
+            this.cb_Function.SelectedIndexChanged += new System.EventHandler(this.cb_Function_SelectedIndexChanged);
             // 
             // rbtn_press
             // 
@@ -1335,8 +1335,8 @@ namespace JalviVan.Controls
 				panel6.Visible = false;
 			}
 			JalviVan.ConfigShow.RotaryKnob config = (JalviVan.ConfigShow.RotaryKnob)o.ConfigObject;
-			config.IsVariableIcon = (rbtn_VP.Checked) ? true : false;
-			config.IsSP = (rbtn_SP.Checked) ? true : false;
+			config.IsVariableIcon = rbtn_VP.Checked;
+			config.IsSP = rbtn_SP.Checked;
 		}
 
 		/// <summary>
@@ -1372,8 +1372,8 @@ namespace JalviVan.Controls
 				panel5.Visible = true;
 			}
 			JalviVan.ConfigShow.RotaryKnob config = (JalviVan.ConfigShow.RotaryKnob)o.ConfigObject;
-			config.IsPress = (rbtn_press.Checked) ? true : false;
-			config.IsRotaryKnob = (rbtn_knob.Checked) ? true : false;
+			config.IsPress = rbtn_press.Checked;
+			config.IsRotaryKnob = rbtn_knob.Checked;
 		}
 
 		/// <summary>
@@ -1406,7 +1406,7 @@ namespace JalviVan.Controls
 		/// Function index 0 (switch page) shows only the page ID. Any other index, including -1,
 		/// shows the VP adjustment panel.
 		/// </summary>
-		private void cb_PageMode_SelectedIndexChanged(object sender, EventArgs e)
+		private void cb_Function_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (cb_Function.SelectedIndex == 0)
 			{
