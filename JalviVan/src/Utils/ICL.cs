@@ -127,16 +127,16 @@ namespace JalviVan.Utils
                 buffer.AddRange(getBytes(0, 6));
                 buffer.AddRange(jpg);
 
-                int p = findFileHead(buffer);
+                int p = findStartOfScan(buffer);
                 if (p != -1)
                 {
                     // firstStart assumes a 12-byte start-of-scan segment after the 0xFFDA marker,
                     // so for p = 20 scan data begins at 34.
                     int firstStart = p + 2 + 12;
-                    int air = firstStart % 4;
-                    if (air > 0)//补4字节对齐
+                    int remainder = firstStart % 4;
+                    if (remainder > 0)//补4字节对齐
                     {
-                        int c = 4 - air;
+                        int c = 4 - remainder;
                         for (int a = 0; a < c; a++)
                         {
                             // Filler 0xFF bytes go inside the segment and its length byte is
@@ -151,27 +151,27 @@ namespace JalviVan.Utils
                     byte[] buf = new byte[8];
                     buffer.AddRange(buf);
                     // Length of scan data plus 8 trailing zeros, rounded up to a multiple of 4.
-                    int q = buffer.Count - firstStart;
-                    air = q % 4;
-                    if (air > 0)//补4字节对齐
+                    int scanLength = buffer.Count - firstStart;
+                    remainder = scanLength % 4;
+                    if (remainder > 0)//补4字节对齐
                     {
-                        int c = 4 - air;
+                        int c = 4 - remainder;
                         for (int a = 0; a < c; a++)
                         {
                             buffer.Add(0x00);
                         }
-                        q += c;
+                        scanLength += c;
                     }
                     // Minus 10 because the offset is counted from the end of the 10-byte
                     // width/height/offset/length prefix.
-                    byte[] qByte2 = getBytes(firstStart - 10, 2);
-                    buffer[4] = qByte2[0];
-                    buffer[5] = qByte2[1];
-                    byte[] qByte4 = getBytes(q, 4);
-                    buffer[6] = qByte4[0];
-                    buffer[7] = qByte4[1];
-                    buffer[8] = qByte4[2];
-                    buffer[9] = qByte4[3];
+                    byte[] offsetBytes = getBytes(firstStart - 10, 2);
+                    buffer[4] = offsetBytes[0];
+                    buffer[5] = offsetBytes[1];
+                    byte[] lengthBytes = getBytes(scanLength, 4);
+                    buffer[6] = lengthBytes[0];
+                    buffer[7] = lengthBytes[1];
+                    buffer[8] = lengthBytes[2];
+                    buffer[9] = lengthBytes[3];
                     data.AddRange(buffer);
                 }
                 post(MsgType.Progress, (i + 1) * 100 / (maxId + 1));
@@ -226,7 +226,7 @@ namespace JalviVan.Utils
             return bytes;
         }
 
-        int findFileHead(List<byte> list)
+        int findStartOfScan(List<byte> list)
         {
             int index = -1;
             while (true)
@@ -263,10 +263,10 @@ namespace JalviVan.Utils
             List<byte> list = new List<byte>();
             list.AddRange(img);
 
-            int p = findFileHead(list);
+            int p = findStartOfScan(list);
             // Shrinks the start-of-scan segment to 12 bytes and cuts everything after the 0xFFD9
             // end marker.
-            int len = (int)list[p + 3];
+            int len = list[p + 3];
             int extra = len - 12;
             if (extra > 0)
                 list.RemoveRange(p + 14, extra);
@@ -289,8 +289,7 @@ namespace JalviVan.Utils
         {
             char[] array = key.ToCharArray();
             string str = "";
-            char[] chars2 = array;
-            foreach (char c in chars2)
+            foreach (char c in array)
             {
                 if (Char.IsDigit(c))
                 {
@@ -343,16 +342,16 @@ namespace JalviVan.Utils
             buffer.AddRange(getBytes(height, 2));
             buffer.AddRange(getBytes(0, 6));
             buffer.AddRange(img);
-            int p = findFileHead(buffer);
+            int p = findStartOfScan(buffer);
             if (p == -1)
             {
                 return null;
             }
             int firstStart = p + 2 + 12;
-            int air = firstStart % 4;
-            if (air > 0)//补4字节对齐
+            int remainder = firstStart % 4;
+            if (remainder > 0)//补4字节对齐
             {
-                int c = 4 - air;
+                int c = 4 - remainder;
                 for (int a = 0; a < c; a++)
                 {
                     buffer.Insert(firstStart, 0xff);
@@ -362,25 +361,25 @@ namespace JalviVan.Utils
             }
             byte[] buf = new byte[8];
             buffer.AddRange(buf);
-            int q = buffer.Count - firstStart;
-            air = q % 4;
-            if (air > 0)//补4字节对齐
+            int scanLength = buffer.Count - firstStart;
+            remainder = scanLength % 4;
+            if (remainder > 0)//补4字节对齐
             {
-                int c = 4 - air;
+                int c = 4 - remainder;
                 for (int a = 0; a < c; a++)
                 {
                     buffer.Add(0x00);
                 }
-                q += c;
+                scanLength += c;
             }
-            byte[] qByte2 = getBytes(firstStart - 10, 2);
-            buffer[4] = qByte2[0];
-            buffer[5] = qByte2[1];
-            byte[] qByte4 = getBytes(q, 4);
-            buffer[6] = qByte4[0];
-            buffer[7] = qByte4[1];
-            buffer[8] = qByte4[2];
-            buffer[9] = qByte4[3];
+            byte[] offsetBytes = getBytes(firstStart - 10, 2);
+            buffer[4] = offsetBytes[0];
+            buffer[5] = offsetBytes[1];
+            byte[] lengthBytes = getBytes(scanLength, 4);
+            buffer[6] = lengthBytes[0];
+            buffer[7] = lengthBytes[1];
+            buffer[8] = lengthBytes[2];
+            buffer[9] = lengthBytes[3];
 
             return buffer;
         }
