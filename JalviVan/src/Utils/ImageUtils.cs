@@ -66,7 +66,7 @@ namespace JalviVan.Utils
             {
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                SizeF x = g.MeasureString(strs[index], font);
+                SizeF longest = g.MeasureString(strs[index], font);
                 for (int i = 0; i < strs.Length; i++)
                 {                    
                     if (i == index)
@@ -74,11 +74,11 @@ namespace JalviVan.Utils
                         float x_0 = 0;
                         if (cell.align == HriAlign.Center)
                         {
-                            x_0 = (origMap.Width - x.Width) / 2;
+                            x_0 = (origMap.Width - longest.Width) / 2;
                         }
                         else if (cell.align == HriAlign.Right)
                         {
-                            x_0 = origMap.Width - x.Width;
+                            x_0 = origMap.Width - longest.Width;
                         }
 
                         float y_0 = 0;
@@ -86,13 +86,13 @@ namespace JalviVan.Utils
                         {
                             // The block height is the row height times the line count, e.g. 3
                             // lines of 20 px in a 100 px image start at y 20.
-                            y_0 = (origMap.Height - x.Height * strs.Length) / 2;
+                            y_0 = (origMap.Height - longest.Height * strs.Length) / 2;
                         }
                         else if (cell.verticalAlign == VerticalAlign.Bottom)
                         {
-                            y_0 = (origMap.Height - x.Height * strs.Length);
+                            y_0 = (origMap.Height - longest.Height * strs.Length);
                         }
-                        float y = y_0 + i * x.Height;
+                        float y = y_0 + i * longest.Height;
                         g.DrawString(strs[i], font, brush, x_0, y);
                     }
                     else
@@ -101,26 +101,26 @@ namespace JalviVan.Utils
 
                         // Every other line is centred inside the widest line's box, which is then
                         // placed by the cell alignment; Left keeps the plain centring offset.
-                        float x_0 = (x.Width - size_i.Width) / 2;
+                        float x_0 = (longest.Width - size_i.Width) / 2;
                         if (cell.align == HriAlign.Center)
                         {
-                            x_0 = (x.Width - size_i.Width) / 2 + (origMap.Width - x.Width) / 2;
+                            x_0 = (longest.Width - size_i.Width) / 2 + (origMap.Width - longest.Width) / 2;
                         }
                         else if (cell.align == HriAlign.Right)
                         {
-                            x_0 = (x.Width - size_i.Width) / 2 + (origMap.Width - x.Width);
+                            x_0 = (longest.Width - size_i.Width) / 2 + (origMap.Width - longest.Width);
                         }
 
                         float y_0 = 0;
                         if (cell.verticalAlign == VerticalAlign.Center)
                         {
-                            y_0 = (origMap.Height - x.Height * strs.Length) / 2;
+                            y_0 = (origMap.Height - longest.Height * strs.Length) / 2;
                         }
                         else if (cell.verticalAlign == VerticalAlign.Bottom)
                         {
-                            y_0 = (origMap.Height - x.Height * strs.Length);
+                            y_0 = (origMap.Height - longest.Height * strs.Length);
                         }
-                        float y_add = i * x.Height;
+                        float y_add = i * longest.Height;
 
                         g.DrawString(strs[i], font, brush, x_0, y_0 + y_add);
                     }
@@ -158,26 +158,26 @@ namespace JalviVan.Utils
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 // Single-line version: the text is placed as one block without splitting on line
                 // breaks.
-                SizeF x = g.MeasureString(value, font);
+                SizeF textSize = g.MeasureString(value, font);
 
                 float x_0 = 0;
                 if (cell.align == HriAlign.Center)
                 {
-                    x_0 = (origMap.Width - x.Width) / 2;
+                    x_0 = (origMap.Width - textSize.Width) / 2;
                 }
                 else if (cell.align == HriAlign.Right)
                 {
-                    x_0 = origMap.Width - x.Width;
+                    x_0 = origMap.Width - textSize.Width;
                 }
 
                 float y_0 = 0;
                 if (cell.verticalAlign == VerticalAlign.Center)
                 {
-                    y_0 = (origMap.Height - x.Height) / 2;
+                    y_0 = (origMap.Height - textSize.Height) / 2;
                 }
                 else if (cell.verticalAlign == VerticalAlign.Bottom)
                 {
-                    y_0 = (origMap.Height - x.Height);
+                    y_0 = (origMap.Height - textSize.Height);
                 }
                 float y = y_0;
 
