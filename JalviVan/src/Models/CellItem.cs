@@ -50,23 +50,23 @@ namespace JalviVan.Models
             this.fontName = font.FontName;
             size = (int)font.FontHeightInPoints;
             this.color = Color.FromArgb(255, rgb[0], rgb[1], rgb[2]);
-            var hriAlign = xlsCell.CellStyle.Alignment;
-            var verticalAlign2 = xlsCell.CellStyle.VerticalAlignment;
+            var horizontal = xlsCell.CellStyle.Alignment;
+            var vertical = xlsCell.CellStyle.VerticalAlignment;
             // Only Center and Right are mapped; any other horizontal alignment stays Left, and
             // likewise vertical falls back to Up.
-            if (hriAlign == HorizontalAlignment.Center)
+            if (horizontal == HorizontalAlignment.Center)
             {
                 align = HriAlign.Center;
             }
-            else if (hriAlign == HorizontalAlignment.Right)
+            else if (horizontal == HorizontalAlignment.Right)
             {
                 align = HriAlign.Right;
             }
-            if (verticalAlign2 == VerticalAlignment.Center)
+            if (vertical == VerticalAlignment.Center)
             {
                 verticalAlign = VerticalAlign.Center;
             }
-            else if (verticalAlign2 == VerticalAlignment.Bottom)
+            else if (vertical == VerticalAlignment.Bottom)
             {
                 verticalAlign = VerticalAlign.Bottom;
             }
