@@ -323,8 +323,6 @@ namespace JalviVan.ConfigShow
             }
 
             this.Mode = bt[21];
-            this.Var_MS = this.Var_MS;
-            this.ICOFileName = this.ICOFileName;
             // Rebuilding the text forms keeps VarDis_Positon and VarStrPoint in step with the
             // numeric fields just read.
             this.VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();

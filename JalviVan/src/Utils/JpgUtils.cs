@@ -162,8 +162,7 @@ namespace JalviVan.Utils
 
         public byte[] getImageBytesBySize(Image img, long limitSize) {
             long qua = this.getQualityBySize(img, limitSize);
-            byte[] getByte = this.getImageBytes(img, qua);
-            return getByte;
+            return this.getImageBytes(img, qua);
         }
 
     }
