@@ -189,7 +189,7 @@ namespace JalviVan.Controls
 				// An empty name passes, so a row can be cleared without being reported as a
 				// duplicate.
 				if(string.IsNullOrEmpty(name))return;
-				bool unique = judgeName(e.FormattedValue.ToString(), e.RowIndex);
+				bool unique = isNameUnique(e.FormattedValue.ToString(), e.RowIndex);
 				if(!unique){
 					this.dataGridView1.Rows[e.RowIndex].ErrorText = "reuse";
 					return;
@@ -266,7 +266,7 @@ namespace JalviVan.Controls
 						}
 					}else{
 						dataGridView1.Rows[e.RowIndex].Cells["len"].Value = getLen(e.RowIndex);
-						change(e.RowIndex);
+						updateNextAddresses(e.RowIndex);
 					}
 				}
 				
@@ -277,13 +277,13 @@ namespace JalviVan.Controls
 						dataGridView1.Rows[e.RowIndex].Cells["addr"].Value = null;
 						return;
 					}
-					change(e.RowIndex);
+					updateNextAddresses(e.RowIndex);
 				}
 				if(e.ColumnIndex == 2){
 					if(dataGridView1.Rows[e.RowIndex].Cells["name"].Value == null){
 						dataGridView1.Rows[e.RowIndex].Cells["len"].Value = null;
 						return;
-					}else change(e.RowIndex);
+					}else updateNextAddresses(e.RowIndex);
 				}
 			}
 		}
@@ -291,7 +291,7 @@ namespace JalviVan.Controls
 		/// Returns false if any other row already has the same name; the comparison is exact and
 		/// case-sensitive. The row being edited and rows with no name are ignored.
 		/// </summary>
-		public bool judgeName(string name, int row){
+		public bool isNameUnique(string name, int row){
 			int i = 0;
 			while(i<dataGridView1.Rows.Count){
 				if(i == row){
@@ -310,7 +310,7 @@ namespace JalviVan.Controls
 			return true;
 		}
 		
-		public void change(int row){
+		public void updateNextAddresses(int row){
 			// Runs after an address or length edit: each later named row gets the previous named
 			// row's address plus that row's length. Example: row 0 at 1000 with length 4 and row 1
 			// of length 2 put row 1 at 1004 and row 2 at 1006. Rows with no name are skipped and
