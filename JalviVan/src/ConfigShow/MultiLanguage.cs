@@ -377,7 +377,7 @@ namespace JalviVan.ConfigShow
             return mlClone;
         }
 
-        public override ShowBase Clone(string VarAdder)
+        public override ShowBase Clone(string varAddress)
         {
             MultiLanguage mlClone = new MultiLanguage();
 
@@ -398,8 +398,8 @@ namespace JalviVan.ConfigShow
 
             mlClone.Desc_Point = this.Desc_Point;
             mlClone.VarDescAddress = this.VarDescAddress;
-            // Applied after the copied address, so VarAdder wins whenever it is valid hex.
-            mlClone.VarStrPoint = VarAdder;
+            // Applied after the copied address, so varAddress wins whenever it is valid hex.
+            mlClone.VarStrPoint = varAddress;
 
             mlClone.DataConfig = this.DataConfig;
             mlClone.DataLen = this.DataLen;

@@ -125,10 +125,10 @@ namespace JalviVan.ConfigShow
         /// <summary>
         /// A copy at another variable address.
         /// </summary>
-        public virtual ShowBase Clone(string VarAdder)
+        public virtual ShowBase Clone(string varAddress)
         {
             ShowBase show = Clone();
-            show.VarStrPoint = VarAdder;
+            show.VarStrPoint = varAddress;
             return show;
         }
 
