@@ -817,8 +817,7 @@ namespace JalviVan.ConfigShow
                 
                 // Bit 7 marks the display type byte. For example, ControlType 1 gives 3 | 0x80,
                 // which is 0x83.
-                int type = (controlType | 0x80);
-                list.Add((byte)type);
+                list.Add((byte)(controlType | 0x80));
 
                 // The branch uses the editor index, while the type byte above uses the mapped
                 // code.

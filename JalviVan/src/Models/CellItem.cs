@@ -77,8 +77,7 @@ namespace JalviVan.Models
             FontStyle fs = FontStyle.Regular;
             if (bold)
                 fs = FontStyle.Bold;
-            Font font = new Font(fontName, size, fs);
-            return font;
+            return new Font(fontName, size, fs);
         }
 
         public Guid getGuid()

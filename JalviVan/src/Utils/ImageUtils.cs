@@ -179,9 +179,8 @@ namespace JalviVan.Utils
                 {
                     y_0 = (origMap.Height - textSize.Height);
                 }
-                float y = y_0;
 
-                g.DrawString(value, font, brush, x_0, y);
+                g.DrawString(value, font, brush, x_0, y_0);
             }
             return origMap;
         }
