@@ -323,8 +323,6 @@ namespace JalviVan.ConfigShow
             }
 
             this.Mode = bt[21];
-            this.Var_MS = this.Var_MS;
-            this.ICOFileName = this.ICOFileName;
             // Rebuilding the text forms keeps VarDis_Positon and VarStrPoint in step with the
             // numeric fields just read.
             this.VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();
@@ -379,7 +377,7 @@ namespace JalviVan.ConfigShow
             return mlClone;
         }
 
-        public override ShowBase Clone(string VarAdder)
+        public override ShowBase Clone(string varAddress)
         {
             MultiLanguage mlClone = new MultiLanguage();
 
@@ -400,8 +398,8 @@ namespace JalviVan.ConfigShow
 
             mlClone.Desc_Point = this.Desc_Point;
             mlClone.VarDescAddress = this.VarDescAddress;
-            // Applied after the copied address, so VarAdder wins whenever it is valid hex.
-            mlClone.VarStrPoint = VarAdder;
+            // Applied after the copied address, so varAddress wins whenever it is valid hex.
+            mlClone.VarStrPoint = varAddress;
 
             mlClone.DataConfig = this.DataConfig;
             mlClone.DataLen = this.DataLen;
